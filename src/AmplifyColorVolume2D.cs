@@ -1,0 +1,33 @@
+/*
+ * A 2D box trigger that tells a proxy's effect when the proxy enters or leaves it. It does so only
+ * if that effect uses volumes and its mask includes this object's layer.
+ */
+using UnityEngine;
+
+
+[AddComponentMenu( "Image Effects/Amplify Color Volume 2D" )]
+[RequireComponent( typeof( BoxCollider2D ) )]
+public class AmplifyColorVolume2D : AmplifyColorVolumeBase
+{
+	void OnTriggerEnter2D( Collider2D other )
+	{
+		AmplifyColorTriggerProxy2D triggerProxy = other.GetComponent<AmplifyColorTriggerProxy2D>();
+
+		// Layer test example: an object on layer 8 gives 1 << 8 = 256, so VolumeCollisionMask must
+		// have bit 256 set, or the proxy is ignored.
+		if ( triggerProxy != null && triggerProxy.OwnerEffect.UseVolumes && ( ( triggerProxy.OwnerEffect.VolumeCollisionMask & ( 1 << gameObject.layer ) ) != 0 ) )
+		{
+			triggerProxy.OwnerEffect.EnterVolume( this );
+		}
+	}
+
+	void OnTriggerExit2D( Collider2D other )
+	{
+		AmplifyColorTriggerProxy2D triggerProxy = other.GetComponent<AmplifyColorTriggerProxy2D>();
+
+		if ( triggerProxy != null && triggerProxy.OwnerEffect.UseVolumes && ( ( triggerProxy.OwnerEffect.VolumeCollisionMask & ( 1 << gameObject.layer ) ) != 0 ) )
+		{
+			triggerProxy.OwnerEffect.ExitVolume( this );
+		}
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class EnableOnAdvancedDevices : MonoBehaviour
+{
+    private void Start()
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+public class EntityComponent : EntityComponentBase
+{
+    public EntityVO VO
+    {
+        get;
+        set;
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+public class EntityRef : MonoBehaviour
+{
+    public Entity Entity
+    {
+        get;
+        set;
+    }
+}

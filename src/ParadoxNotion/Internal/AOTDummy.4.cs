@@ -1,0 +1,130 @@
+using System;
+
+namespace ParadoxNotion.Internal
+{
+    /// <summary>
+    /// To provide AOT instantiation pattern to IL2CPP as generics can't be created by Reflection in such platforms.
+    /// </summary>
+    partial class AOTDummy
+    {
+
+        class FlowCanvas_Nodes_InsertListItem_UnityEngine_Vector2 : FlowCanvas.Nodes.InsertListItem<UnityEngine.Vector2> { }
+        class FlowCanvas_Nodes_InsertListItem_UnityEngine_Vector3 : FlowCanvas.Nodes.InsertListItem<UnityEngine.Vector3> { }
+        class FlowCanvas_Nodes_InsertListItem_UnityEngine_Vector4 : FlowCanvas.Nodes.InsertListItem<UnityEngine.Vector4> { }
+        class FlowCanvas_Nodes_InsertListItem_UnityEngine_Quaternion : FlowCanvas.Nodes.InsertListItem<UnityEngine.Quaternion> { }
+        class FlowCanvas_Nodes_InsertListItem_UnityEngine_Keyframe : FlowCanvas.Nodes.InsertListItem<UnityEngine.Keyframe> { }
+        class FlowCanvas_Nodes_InsertListItem_UnityEngine_Bounds : FlowCanvas.Nodes.InsertListItem<UnityEngine.Bounds> { }
+        class FlowCanvas_Nodes_InsertListItem_UnityEngine_Color : FlowCanvas.Nodes.InsertListItem<UnityEngine.Color> { }
+        class FlowCanvas_Nodes_InsertListItem_UnityEngine_Rect : FlowCanvas.Nodes.InsertListItem<UnityEngine.Rect> { }
+        class FlowCanvas_Nodes_InsertListItem_UnityEngine_ContactPoint : FlowCanvas.Nodes.InsertListItem<UnityEngine.ContactPoint> { }
+        class FlowCanvas_Nodes_InsertListItem_UnityEngine_ContactPoint2D : FlowCanvas.Nodes.InsertListItem<UnityEngine.ContactPoint2D> { }
+        class FlowCanvas_Nodes_InsertListItem_UnityEngine_Collision : FlowCanvas.Nodes.InsertListItem<UnityEngine.Collision> { }
+        class FlowCanvas_Nodes_InsertListItem_UnityEngine_Collision2D : FlowCanvas.Nodes.InsertListItem<UnityEngine.Collision2D> { }
+        class FlowCanvas_Nodes_InsertListItem_UnityEngine_RaycastHit : FlowCanvas.Nodes.InsertListItem<UnityEngine.RaycastHit> { }
+        class FlowCanvas_Nodes_InsertListItem_UnityEngine_RaycastHit2D : FlowCanvas.Nodes.InsertListItem<UnityEngine.RaycastHit2D> { }
+        class FlowCanvas_Nodes_InsertListItem_UnityEngine_Space : FlowCanvas.Nodes.InsertListItem<UnityEngine.Space> { }
+        class FlowCanvas_Nodes_InsertListItem_UnityEngine_LayerMask : FlowCanvas.Nodes.InsertListItem<UnityEngine.LayerMask> { }
+        class FlowCanvas_Nodes_PickValue_System_Boolean : FlowCanvas.Nodes.PickValue<System.Boolean> { }
+        class FlowCanvas_Nodes_PickValue_System_Single : FlowCanvas.Nodes.PickValue<System.Single> { }
+        class FlowCanvas_Nodes_PickValue_System_Int32 : FlowCanvas.Nodes.PickValue<System.Int32> { }
+        class FlowCanvas_Nodes_PickValue_UnityEngine_Vector2 : FlowCanvas.Nodes.PickValue<UnityEngine.Vector2> { }
+        class FlowCanvas_Nodes_PickValue_UnityEngine_Vector3 : FlowCanvas.Nodes.PickValue<UnityEngine.Vector3> { }
+        class FlowCanvas_Nodes_PickValue_UnityEngine_Vector4 : FlowCanvas.Nodes.PickValue<UnityEngine.Vector4> { }
+        class FlowCanvas_Nodes_PickValue_UnityEngine_Quaternion : FlowCanvas.Nodes.PickValue<UnityEngine.Quaternion> { }
+        class FlowCanvas_Nodes_PickValue_UnityEngine_Keyframe : FlowCanvas.Nodes.PickValue<UnityEngine.Keyframe> { }
+        class FlowCanvas_Nodes_PickValue_UnityEngine_Bounds : FlowCanvas.Nodes.PickValue<UnityEngine.Bounds> { }
+        class FlowCanvas_Nodes_PickValue_UnityEngine_Color : FlowCanvas.Nodes.PickValue<UnityEngine.Color> { }
+        class FlowCanvas_Nodes_PickValue_UnityEngine_Rect : FlowCanvas.Nodes.PickValue<UnityEngine.Rect> { }
+        class FlowCanvas_Nodes_PickValue_UnityEngine_ContactPoint : FlowCanvas.Nodes.PickValue<UnityEngine.ContactPoint> { }
+        class FlowCanvas_Nodes_PickValue_UnityEngine_ContactPoint2D : FlowCanvas.Nodes.PickValue<UnityEngine.ContactPoint2D> { }
+        class FlowCanvas_Nodes_PickValue_UnityEngine_Collision : FlowCanvas.Nodes.PickValue<UnityEngine.Collision> { }
+        class FlowCanvas_Nodes_PickValue_UnityEngine_Collision2D : FlowCanvas.Nodes.PickValue<UnityEngine.Collision2D> { }
+        class FlowCanvas_Nodes_PickValue_UnityEngine_RaycastHit : FlowCanvas.Nodes.PickValue<UnityEngine.RaycastHit> { }
+        class FlowCanvas_Nodes_PickValue_UnityEngine_RaycastHit2D : FlowCanvas.Nodes.PickValue<UnityEngine.RaycastHit2D> { }
+        class FlowCanvas_Nodes_PickValue_UnityEngine_Space : FlowCanvas.Nodes.PickValue<UnityEngine.Space> { }
+        class FlowCanvas_Nodes_PickValue_UnityEngine_LayerMask : FlowCanvas.Nodes.PickValue<UnityEngine.LayerMask> { }
+        class FlowCanvas_Nodes_ReadFlowParameter_System_Boolean : FlowCanvas.Nodes.ReadFlowParameter<System.Boolean> { }
+        class FlowCanvas_Nodes_ReadFlowParameter_System_Single : FlowCanvas.Nodes.ReadFlowParameter<System.Single> { }
+        class FlowCanvas_Nodes_ReadFlowParameter_System_Int32 : FlowCanvas.Nodes.ReadFlowParameter<System.Int32> { }
+        class FlowCanvas_Nodes_ReadFlowParameter_UnityEngine_Vector2 : FlowCanvas.Nodes.ReadFlowParameter<UnityEngine.Vector2> { }
+        class FlowCanvas_Nodes_ReadFlowParameter_UnityEngine_Vector3 : FlowCanvas.Nodes.ReadFlowParameter<UnityEngine.Vector3> { }
+        class FlowCanvas_Nodes_ReadFlowParameter_UnityEngine_Vector4 : FlowCanvas.Nodes.ReadFlowParameter<UnityEngine.Vector4> { }
+        class FlowCanvas_Nodes_ReadFlowParameter_UnityEngine_Quaternion : FlowCanvas.Nodes.ReadFlowParameter<UnityEngine.Quaternion> { }
+        class FlowCanvas_Nodes_ReadFlowParameter_UnityEngine_Keyframe : FlowCanvas.Nodes.ReadFlowParameter<UnityEngine.Keyframe> { }
+        class FlowCanvas_Nodes_ReadFlowParameter_UnityEngine_Bounds : FlowCanvas.Nodes.ReadFlowParameter<UnityEngine.Bounds> { }
+        class FlowCanvas_Nodes_ReadFlowParameter_UnityEngine_Color : FlowCanvas.Nodes.ReadFlowParameter<UnityEngine.Color> { }
+        class FlowCanvas_Nodes_ReadFlowParameter_UnityEngine_Rect : FlowCanvas.Nodes.ReadFlowParameter<UnityEngine.Rect> { }
+        class FlowCanvas_Nodes_ReadFlowParameter_UnityEngine_ContactPoint : FlowCanvas.Nodes.ReadFlowParameter<UnityEngine.ContactPoint> { }
+        class FlowCanvas_Nodes_ReadFlowParameter_UnityEngine_ContactPoint2D : FlowCanvas.Nodes.ReadFlowParameter<UnityEngine.ContactPoint2D> { }
+        class FlowCanvas_Nodes_ReadFlowParameter_UnityEngine_Collision : FlowCanvas.Nodes.ReadFlowParameter<UnityEngine.Collision> { }
+        class FlowCanvas_Nodes_ReadFlowParameter_UnityEngine_Collision2D : FlowCanvas.Nodes.ReadFlowParameter<UnityEngine.Collision2D> { }
+        class FlowCanvas_Nodes_ReadFlowParameter_UnityEngine_RaycastHit : FlowCanvas.Nodes.ReadFlowParameter<UnityEngine.RaycastHit> { }
+        class FlowCanvas_Nodes_ReadFlowParameter_UnityEngine_RaycastHit2D : FlowCanvas.Nodes.ReadFlowParameter<UnityEngine.RaycastHit2D> { }
+        class FlowCanvas_Nodes_ReadFlowParameter_UnityEngine_Space : FlowCanvas.Nodes.ReadFlowParameter<UnityEngine.Space> { }
+        class FlowCanvas_Nodes_ReadFlowParameter_UnityEngine_LayerMask : FlowCanvas.Nodes.ReadFlowParameter<UnityEngine.LayerMask> { }
+        class FlowCanvas_Nodes_RelayValueInput_System_Boolean : FlowCanvas.Nodes.RelayValueInput<System.Boolean> { }
+        class FlowCanvas_Nodes_RelayValueInput_System_Single : FlowCanvas.Nodes.RelayValueInput<System.Single> { }
+        class FlowCanvas_Nodes_RelayValueInput_System_Int32 : FlowCanvas.Nodes.RelayValueInput<System.Int32> { }
+        class FlowCanvas_Nodes_RelayValueInput_UnityEngine_Vector2 : FlowCanvas.Nodes.RelayValueInput<UnityEngine.Vector2> { }
+        class FlowCanvas_Nodes_RelayValueInput_UnityEngine_Vector3 : FlowCanvas.Nodes.RelayValueInput<UnityEngine.Vector3> { }
+        class FlowCanvas_Nodes_RelayValueInput_UnityEngine_Vector4 : FlowCanvas.Nodes.RelayValueInput<UnityEngine.Vector4> { }
+        class FlowCanvas_Nodes_RelayValueInput_UnityEngine_Quaternion : FlowCanvas.Nodes.RelayValueInput<UnityEngine.Quaternion> { }
+        class FlowCanvas_Nodes_RelayValueInput_UnityEngine_Keyframe : FlowCanvas.Nodes.RelayValueInput<UnityEngine.Keyframe> { }
+        class FlowCanvas_Nodes_RelayValueInput_UnityEngine_Bounds : FlowCanvas.Nodes.RelayValueInput<UnityEngine.Bounds> { }
+        class FlowCanvas_Nodes_RelayValueInput_UnityEngine_Color : FlowCanvas.Nodes.RelayValueInput<UnityEngine.Color> { }
+        class FlowCanvas_Nodes_RelayValueInput_UnityEngine_Rect : FlowCanvas.Nodes.RelayValueInput<UnityEngine.Rect> { }
+        class FlowCanvas_Nodes_RelayValueInput_UnityEngine_ContactPoint : FlowCanvas.Nodes.RelayValueInput<UnityEngine.ContactPoint> { }
+        class FlowCanvas_Nodes_RelayValueInput_UnityEngine_ContactPoint2D : FlowCanvas.Nodes.RelayValueInput<UnityEngine.ContactPoint2D> { }
+        class FlowCanvas_Nodes_RelayValueInput_UnityEngine_Collision : FlowCanvas.Nodes.RelayValueInput<UnityEngine.Collision> { }
+        class FlowCanvas_Nodes_RelayValueInput_UnityEngine_Collision2D : FlowCanvas.Nodes.RelayValueInput<UnityEngine.Collision2D> { }
+        class FlowCanvas_Nodes_RelayValueInput_UnityEngine_RaycastHit : FlowCanvas.Nodes.RelayValueInput<UnityEngine.RaycastHit> { }
+        class FlowCanvas_Nodes_RelayValueInput_UnityEngine_RaycastHit2D : FlowCanvas.Nodes.RelayValueInput<UnityEngine.RaycastHit2D> { }
+        class FlowCanvas_Nodes_RelayValueInput_UnityEngine_Space : FlowCanvas.Nodes.RelayValueInput<UnityEngine.Space> { }
+        class FlowCanvas_Nodes_RelayValueInput_UnityEngine_LayerMask : FlowCanvas.Nodes.RelayValueInput<UnityEngine.LayerMask> { }
+        class FlowCanvas_Nodes_RelayValueOutput_System_Boolean : FlowCanvas.Nodes.RelayValueOutput<System.Boolean> { }
+        class FlowCanvas_Nodes_RelayValueOutput_System_Single : FlowCanvas.Nodes.RelayValueOutput<System.Single> { }
+        class FlowCanvas_Nodes_RelayValueOutput_System_Int32 : FlowCanvas.Nodes.RelayValueOutput<System.Int32> { }
+        class FlowCanvas_Nodes_RelayValueOutput_UnityEngine_Vector2 : FlowCanvas.Nodes.RelayValueOutput<UnityEngine.Vector2> { }
+        class FlowCanvas_Nodes_RelayValueOutput_UnityEngine_Vector3 : FlowCanvas.Nodes.RelayValueOutput<UnityEngine.Vector3> { }
+        class FlowCanvas_Nodes_RelayValueOutput_UnityEngine_Vector4 : FlowCanvas.Nodes.RelayValueOutput<UnityEngine.Vector4> { }
+        class FlowCanvas_Nodes_RelayValueOutput_UnityEngine_Quaternion : FlowCanvas.Nodes.RelayValueOutput<UnityEngine.Quaternion> { }
+        class FlowCanvas_Nodes_RelayValueOutput_UnityEngine_Keyframe : FlowCanvas.Nodes.RelayValueOutput<UnityEngine.Keyframe> { }
+        class FlowCanvas_Nodes_RelayValueOutput_UnityEngine_Bounds : FlowCanvas.Nodes.RelayValueOutput<UnityEngine.Bounds> { }
+        class FlowCanvas_Nodes_RelayValueOutput_UnityEngine_Color : FlowCanvas.Nodes.RelayValueOutput<UnityEngine.Color> { }
+        class FlowCanvas_Nodes_RelayValueOutput_UnityEngine_Rect : FlowCanvas.Nodes.RelayValueOutput<UnityEngine.Rect> { }
+        class FlowCanvas_Nodes_RelayValueOutput_UnityEngine_ContactPoint : FlowCanvas.Nodes.RelayValueOutput<UnityEngine.ContactPoint> { }
+        class FlowCanvas_Nodes_RelayValueOutput_UnityEngine_ContactPoint2D : FlowCanvas.Nodes.RelayValueOutput<UnityEngine.ContactPoint2D> { }
+        class FlowCanvas_Nodes_RelayValueOutput_UnityEngine_Collision : FlowCanvas.Nodes.RelayValueOutput<UnityEngine.Collision> { }
+        class FlowCanvas_Nodes_RelayValueOutput_UnityEngine_Collision2D : FlowCanvas.Nodes.RelayValueOutput<UnityEngine.Collision2D> { }
+        class FlowCanvas_Nodes_RelayValueOutput_UnityEngine_RaycastHit : FlowCanvas.Nodes.RelayValueOutput<UnityEngine.RaycastHit> { }
+        class FlowCanvas_Nodes_RelayValueOutput_UnityEngine_RaycastHit2D : FlowCanvas.Nodes.RelayValueOutput<UnityEngine.RaycastHit2D> { }
+        class FlowCanvas_Nodes_RelayValueOutput_UnityEngine_Space : FlowCanvas.Nodes.RelayValueOutput<UnityEngine.Space> { }
+        class FlowCanvas_Nodes_RelayValueOutput_UnityEngine_LayerMask : FlowCanvas.Nodes.RelayValueOutput<UnityEngine.LayerMask> { }
+        class FlowCanvas_Nodes_RemoveListItem_System_Boolean : FlowCanvas.Nodes.RemoveListItem<System.Boolean> { }
+        class FlowCanvas_Nodes_RemoveListItem_System_Single : FlowCanvas.Nodes.RemoveListItem<System.Single> { }
+        class FlowCanvas_Nodes_RemoveListItem_System_Int32 : FlowCanvas.Nodes.RemoveListItem<System.Int32> { }
+        class FlowCanvas_Nodes_RemoveListItem_UnityEngine_Vector2 : FlowCanvas.Nodes.RemoveListItem<UnityEngine.Vector2> { }
+        class FlowCanvas_Nodes_RemoveListItem_UnityEngine_Vector3 : FlowCanvas.Nodes.RemoveListItem<UnityEngine.Vector3> { }
+        class FlowCanvas_Nodes_RemoveListItem_UnityEngine_Vector4 : FlowCanvas.Nodes.RemoveListItem<UnityEngine.Vector4> { }
+        class FlowCanvas_Nodes_RemoveListItem_UnityEngine_Quaternion : FlowCanvas.Nodes.RemoveListItem<UnityEngine.Quaternion> { }
+        class FlowCanvas_Nodes_RemoveListItem_UnityEngine_Keyframe : FlowCanvas.Nodes.RemoveListItem<UnityEngine.Keyframe> { }
+        class FlowCanvas_Nodes_RemoveListItem_UnityEngine_Bounds : FlowCanvas.Nodes.RemoveListItem<UnityEngine.Bounds> { }
+        class FlowCanvas_Nodes_RemoveListItem_UnityEngine_Color : FlowCanvas.Nodes.RemoveListItem<UnityEngine.Color> { }
+        class FlowCanvas_Nodes_RemoveListItem_UnityEngine_Rect : FlowCanvas.Nodes.RemoveListItem<UnityEngine.Rect> { }
+        class FlowCanvas_Nodes_RemoveListItem_UnityEngine_ContactPoint : FlowCanvas.Nodes.RemoveListItem<UnityEngine.ContactPoint> { }
+        class FlowCanvas_Nodes_RemoveListItem_UnityEngine_ContactPoint2D : FlowCanvas.Nodes.RemoveListItem<UnityEngine.ContactPoint2D> { }
+        class FlowCanvas_Nodes_RemoveListItem_UnityEngine_Collision : FlowCanvas.Nodes.RemoveListItem<UnityEngine.Collision> { }
+        class FlowCanvas_Nodes_RemoveListItem_UnityEngine_Collision2D : FlowCanvas.Nodes.RemoveListItem<UnityEngine.Collision2D> { }
+        class FlowCanvas_Nodes_RemoveListItem_UnityEngine_RaycastHit : FlowCanvas.Nodes.RemoveListItem<UnityEngine.RaycastHit> { }
+        class FlowCanvas_Nodes_RemoveListItem_UnityEngine_RaycastHit2D : FlowCanvas.Nodes.RemoveListItem<UnityEngine.RaycastHit2D> { }
+        class FlowCanvas_Nodes_RemoveListItem_UnityEngine_Space : FlowCanvas.Nodes.RemoveListItem<UnityEngine.Space> { }
+        class FlowCanvas_Nodes_RemoveListItem_UnityEngine_LayerMask : FlowCanvas.Nodes.RemoveListItem<UnityEngine.LayerMask> { }
+        class FlowCanvas_Nodes_RemoveListItemAt_System_Boolean : FlowCanvas.Nodes.RemoveListItemAt<System.Boolean> { }
+        class FlowCanvas_Nodes_RemoveListItemAt_System_Single : FlowCanvas.Nodes.RemoveListItemAt<System.Single> { }
+        class FlowCanvas_Nodes_RemoveListItemAt_System_Int32 : FlowCanvas.Nodes.RemoveListItemAt<System.Int32> { }
+        class FlowCanvas_Nodes_RemoveListItemAt_UnityEngine_Vector2 : FlowCanvas.Nodes.RemoveListItemAt<UnityEngine.Vector2> { }
+        class FlowCanvas_Nodes_RemoveListItemAt_UnityEngine_Vector3 : FlowCanvas.Nodes.RemoveListItemAt<UnityEngine.Vector3> { }
+        class FlowCanvas_Nodes_RemoveListItemAt_UnityEngine_Vector4 : FlowCanvas.Nodes.RemoveListItemAt<UnityEngine.Vector4> { }
+        class FlowCanvas_Nodes_RemoveListItemAt_UnityEngine_Quaternion : FlowCanvas.Nodes.RemoveListItemAt<UnityEngine.Quaternion> { }
+    }
+}

@@ -1,0 +1,134 @@
+using System;
+using FlowCanvas.Nodes;
+namespace ParadoxNotion.Internal
+{
+	// <summary>
+	// Avoid AOT crash
+	// We need to create a class that uses all those generic parameters, but is unreachable.
+	// </summary>
+	internal partial class AOTDummy2
+	{
+		class FlowCanvas_Nodes_Cache_UnityEngine_RaycastHit : Cache<UnityEngine.RaycastHit> { }
+		class FlowCanvas_Nodes_Cache_UnityEngine_RaycastHit2D : Cache<UnityEngine.RaycastHit2D> { }
+		class FlowCanvas_Nodes_Cache_UnityEngine_Space : Cache<UnityEngine.Space> { }
+		class FlowCanvas_Nodes_Cache_UnityEngine_LayerMask : Cache<UnityEngine.LayerMask> { }
+		class FlowCanvas_Nodes_CastTo_System_Boolean : CastTo<System.Boolean> { }
+		class FlowCanvas_Nodes_CastTo_System_Single : CastTo<System.Single> { }
+		class FlowCanvas_Nodes_CastTo_System_Int32 : CastTo<System.Int32> { }
+		class FlowCanvas_Nodes_CastTo_UnityEngine_Vector2 : CastTo<UnityEngine.Vector2> { }
+		class FlowCanvas_Nodes_CastTo_UnityEngine_Vector3 : CastTo<UnityEngine.Vector3> { }
+		class FlowCanvas_Nodes_CastTo_UnityEngine_Vector4 : CastTo<UnityEngine.Vector4> { }
+		class FlowCanvas_Nodes_CastTo_UnityEngine_Quaternion : CastTo<UnityEngine.Quaternion> { }
+		class FlowCanvas_Nodes_CastTo_UnityEngine_Keyframe : CastTo<UnityEngine.Keyframe> { }
+		class FlowCanvas_Nodes_CastTo_UnityEngine_Bounds : CastTo<UnityEngine.Bounds> { }
+		class FlowCanvas_Nodes_CastTo_UnityEngine_Color : CastTo<UnityEngine.Color> { }
+		class FlowCanvas_Nodes_CastTo_UnityEngine_Rect : CastTo<UnityEngine.Rect> { }
+		class FlowCanvas_Nodes_CastTo_UnityEngine_ContactPoint : CastTo<UnityEngine.ContactPoint> { }
+		class FlowCanvas_Nodes_CastTo_UnityEngine_ContactPoint2D : CastTo<UnityEngine.ContactPoint2D> { }
+		class FlowCanvas_Nodes_CastTo_UnityEngine_Collision : CastTo<UnityEngine.Collision> { }
+		class FlowCanvas_Nodes_CastTo_UnityEngine_Collision2D : CastTo<UnityEngine.Collision2D> { }
+		class FlowCanvas_Nodes_CastTo_UnityEngine_RaycastHit : CastTo<UnityEngine.RaycastHit> { }
+		class FlowCanvas_Nodes_CastTo_UnityEngine_RaycastHit2D : CastTo<UnityEngine.RaycastHit2D> { }
+		class FlowCanvas_Nodes_CastTo_UnityEngine_Space : CastTo<UnityEngine.Space> { }
+		class FlowCanvas_Nodes_CastTo_UnityEngine_LayerMask : CastTo<UnityEngine.LayerMask> { }
+		class FlowCanvas_Nodes_CodeEvent_System_Boolean : CodeEvent<System.Boolean> { }
+		class FlowCanvas_Nodes_CodeEvent_System_Single : CodeEvent<System.Single> { }
+		class FlowCanvas_Nodes_CodeEvent_System_Int32 : CodeEvent<System.Int32> { }
+		class FlowCanvas_Nodes_CodeEvent_UnityEngine_Vector2 : CodeEvent<UnityEngine.Vector2> { }
+		class FlowCanvas_Nodes_CodeEvent_UnityEngine_Vector3 : CodeEvent<UnityEngine.Vector3> { }
+		class FlowCanvas_Nodes_CodeEvent_UnityEngine_Vector4 : CodeEvent<UnityEngine.Vector4> { }
+		class FlowCanvas_Nodes_CodeEvent_UnityEngine_Quaternion : CodeEvent<UnityEngine.Quaternion> { }
+		class FlowCanvas_Nodes_CodeEvent_UnityEngine_Keyframe : CodeEvent<UnityEngine.Keyframe> { }
+		class FlowCanvas_Nodes_CodeEvent_UnityEngine_Bounds : CodeEvent<UnityEngine.Bounds> { }
+		class FlowCanvas_Nodes_CodeEvent_UnityEngine_Color : CodeEvent<UnityEngine.Color> { }
+		class FlowCanvas_Nodes_CodeEvent_UnityEngine_Rect : CodeEvent<UnityEngine.Rect> { }
+		class FlowCanvas_Nodes_CodeEvent_UnityEngine_ContactPoint : CodeEvent<UnityEngine.ContactPoint> { }
+		class FlowCanvas_Nodes_CodeEvent_UnityEngine_ContactPoint2D : CodeEvent<UnityEngine.ContactPoint2D> { }
+		class FlowCanvas_Nodes_CodeEvent_UnityEngine_Collision : CodeEvent<UnityEngine.Collision> { }
+		class FlowCanvas_Nodes_CodeEvent_UnityEngine_Collision2D : CodeEvent<UnityEngine.Collision2D> { }
+		class FlowCanvas_Nodes_CodeEvent_UnityEngine_RaycastHit : CodeEvent<UnityEngine.RaycastHit> { }
+		class FlowCanvas_Nodes_CodeEvent_UnityEngine_RaycastHit2D : CodeEvent<UnityEngine.RaycastHit2D> { }
+		class FlowCanvas_Nodes_CodeEvent_UnityEngine_Space : CodeEvent<UnityEngine.Space> { }
+		class FlowCanvas_Nodes_CodeEvent_UnityEngine_LayerMask : CodeEvent<UnityEngine.LayerMask> { }
+		class FlowCanvas_Nodes_CreateCollection_System_Boolean : CreateCollection<System.Boolean> { }
+		class FlowCanvas_Nodes_CreateCollection_System_Single : CreateCollection<System.Single> { }
+		class FlowCanvas_Nodes_CreateCollection_System_Int32 : CreateCollection<System.Int32> { }
+		class FlowCanvas_Nodes_CreateCollection_UnityEngine_Vector2 : CreateCollection<UnityEngine.Vector2> { }
+		class FlowCanvas_Nodes_CreateCollection_UnityEngine_Vector3 : CreateCollection<UnityEngine.Vector3> { }
+		class FlowCanvas_Nodes_CreateCollection_UnityEngine_Vector4 : CreateCollection<UnityEngine.Vector4> { }
+		class FlowCanvas_Nodes_CreateCollection_UnityEngine_Quaternion : CreateCollection<UnityEngine.Quaternion> { }
+		class FlowCanvas_Nodes_CreateCollection_UnityEngine_Keyframe : CreateCollection<UnityEngine.Keyframe> { }
+		class FlowCanvas_Nodes_CreateCollection_UnityEngine_Bounds : CreateCollection<UnityEngine.Bounds> { }
+		class FlowCanvas_Nodes_CreateCollection_UnityEngine_Color : CreateCollection<UnityEngine.Color> { }
+		class FlowCanvas_Nodes_CreateCollection_UnityEngine_Rect : CreateCollection<UnityEngine.Rect> { }
+		class FlowCanvas_Nodes_CreateCollection_UnityEngine_ContactPoint : CreateCollection<UnityEngine.ContactPoint> { }
+		class FlowCanvas_Nodes_CreateCollection_UnityEngine_ContactPoint2D : CreateCollection<UnityEngine.ContactPoint2D> { }
+		class FlowCanvas_Nodes_CreateCollection_UnityEngine_Collision : CreateCollection<UnityEngine.Collision> { }
+		class FlowCanvas_Nodes_CreateCollection_UnityEngine_Collision2D : CreateCollection<UnityEngine.Collision2D> { }
+		class FlowCanvas_Nodes_CreateCollection_UnityEngine_RaycastHit : CreateCollection<UnityEngine.RaycastHit> { }
+		class FlowCanvas_Nodes_CreateCollection_UnityEngine_RaycastHit2D : CreateCollection<UnityEngine.RaycastHit2D> { }
+		class FlowCanvas_Nodes_CreateCollection_UnityEngine_Space : CreateCollection<UnityEngine.Space> { }
+		class FlowCanvas_Nodes_CreateCollection_UnityEngine_LayerMask : CreateCollection<UnityEngine.LayerMask> { }
+		class FlowCanvas_Nodes_CustomEvent_System_Boolean : CustomEvent<System.Boolean> { }
+		class FlowCanvas_Nodes_CustomEvent_System_Single : CustomEvent<System.Single> { }
+		class FlowCanvas_Nodes_CustomEvent_System_Int32 : CustomEvent<System.Int32> { }
+		class FlowCanvas_Nodes_CustomEvent_UnityEngine_Vector2 : CustomEvent<UnityEngine.Vector2> { }
+		class FlowCanvas_Nodes_CustomEvent_UnityEngine_Vector3 : CustomEvent<UnityEngine.Vector3> { }
+		class FlowCanvas_Nodes_CustomEvent_UnityEngine_Vector4 : CustomEvent<UnityEngine.Vector4> { }
+		class FlowCanvas_Nodes_CustomEvent_UnityEngine_Quaternion : CustomEvent<UnityEngine.Quaternion> { }
+		class FlowCanvas_Nodes_CustomEvent_UnityEngine_Keyframe : CustomEvent<UnityEngine.Keyframe> { }
+		class FlowCanvas_Nodes_CustomEvent_UnityEngine_Bounds : CustomEvent<UnityEngine.Bounds> { }
+		class FlowCanvas_Nodes_CustomEvent_UnityEngine_Color : CustomEvent<UnityEngine.Color> { }
+		class FlowCanvas_Nodes_CustomEvent_UnityEngine_Rect : CustomEvent<UnityEngine.Rect> { }
+		class FlowCanvas_Nodes_CustomEvent_UnityEngine_ContactPoint : CustomEvent<UnityEngine.ContactPoint> { }
+		class FlowCanvas_Nodes_CustomEvent_UnityEngine_ContactPoint2D : CustomEvent<UnityEngine.ContactPoint2D> { }
+		class FlowCanvas_Nodes_CustomEvent_UnityEngine_Collision : CustomEvent<UnityEngine.Collision> { }
+		class FlowCanvas_Nodes_CustomEvent_UnityEngine_Collision2D : CustomEvent<UnityEngine.Collision2D> { }
+		class FlowCanvas_Nodes_CustomEvent_UnityEngine_RaycastHit : CustomEvent<UnityEngine.RaycastHit> { }
+		class FlowCanvas_Nodes_CustomEvent_UnityEngine_RaycastHit2D : CustomEvent<UnityEngine.RaycastHit2D> { }
+		class FlowCanvas_Nodes_CustomEvent_UnityEngine_Space : CustomEvent<UnityEngine.Space> { }
+		class FlowCanvas_Nodes_CustomEvent_UnityEngine_LayerMask : CustomEvent<UnityEngine.LayerMask> { }
+		class FlowCanvas_Nodes_ForEach_System_Boolean : ForEach<System.Boolean> { }
+		class FlowCanvas_Nodes_ForEach_System_Single : ForEach<System.Single> { }
+		class FlowCanvas_Nodes_ForEach_System_Int32 : ForEach<System.Int32> { }
+		class FlowCanvas_Nodes_ForEach_UnityEngine_Vector2 : ForEach<UnityEngine.Vector2> { }
+		class FlowCanvas_Nodes_ForEach_UnityEngine_Vector3 : ForEach<UnityEngine.Vector3> { }
+		class FlowCanvas_Nodes_ForEach_UnityEngine_Vector4 : ForEach<UnityEngine.Vector4> { }
+		class FlowCanvas_Nodes_ForEach_UnityEngine_Quaternion : ForEach<UnityEngine.Quaternion> { }
+		class FlowCanvas_Nodes_ForEach_UnityEngine_Keyframe : ForEach<UnityEngine.Keyframe> { }
+		class FlowCanvas_Nodes_ForEach_UnityEngine_Bounds : ForEach<UnityEngine.Bounds> { }
+		class FlowCanvas_Nodes_ForEach_UnityEngine_Color : ForEach<UnityEngine.Color> { }
+		class FlowCanvas_Nodes_ForEach_UnityEngine_Rect : ForEach<UnityEngine.Rect> { }
+		class FlowCanvas_Nodes_ForEach_UnityEngine_ContactPoint : ForEach<UnityEngine.ContactPoint> { }
+		class FlowCanvas_Nodes_ForEach_UnityEngine_ContactPoint2D : ForEach<UnityEngine.ContactPoint2D> { }
+		class FlowCanvas_Nodes_ForEach_UnityEngine_Collision : ForEach<UnityEngine.Collision> { }
+		class FlowCanvas_Nodes_ForEach_UnityEngine_Collision2D : ForEach<UnityEngine.Collision2D> { }
+		class FlowCanvas_Nodes_ForEach_UnityEngine_RaycastHit : ForEach<UnityEngine.RaycastHit> { }
+		class FlowCanvas_Nodes_ForEach_UnityEngine_RaycastHit2D : ForEach<UnityEngine.RaycastHit2D> { }
+		class FlowCanvas_Nodes_ForEach_UnityEngine_Space : ForEach<UnityEngine.Space> { }
+		class FlowCanvas_Nodes_ForEach_UnityEngine_LayerMask : ForEach<UnityEngine.LayerMask> { }
+		class FlowCanvas_Nodes_GetFirstListItem_System_Boolean : GetFirstListItem<System.Boolean> { }
+		class FlowCanvas_Nodes_GetFirstListItem_System_Single : GetFirstListItem<System.Single> { }
+		class FlowCanvas_Nodes_GetFirstListItem_System_Int32 : GetFirstListItem<System.Int32> { }
+		class FlowCanvas_Nodes_GetFirstListItem_UnityEngine_Vector2 : GetFirstListItem<UnityEngine.Vector2> { }
+		class FlowCanvas_Nodes_GetFirstListItem_UnityEngine_Vector3 : GetFirstListItem<UnityEngine.Vector3> { }
+		class FlowCanvas_Nodes_GetFirstListItem_UnityEngine_Vector4 : GetFirstListItem<UnityEngine.Vector4> { }
+		class FlowCanvas_Nodes_GetFirstListItem_UnityEngine_Quaternion : GetFirstListItem<UnityEngine.Quaternion> { }
+		class FlowCanvas_Nodes_GetFirstListItem_UnityEngine_Keyframe : GetFirstListItem<UnityEngine.Keyframe> { }
+		class FlowCanvas_Nodes_GetFirstListItem_UnityEngine_Bounds : GetFirstListItem<UnityEngine.Bounds> { }
+		class FlowCanvas_Nodes_GetFirstListItem_UnityEngine_Color : GetFirstListItem<UnityEngine.Color> { }
+		class FlowCanvas_Nodes_GetFirstListItem_UnityEngine_Rect : GetFirstListItem<UnityEngine.Rect> { }
+		class FlowCanvas_Nodes_GetFirstListItem_UnityEngine_ContactPoint : GetFirstListItem<UnityEngine.ContactPoint> { }
+		class FlowCanvas_Nodes_GetFirstListItem_UnityEngine_ContactPoint2D : GetFirstListItem<UnityEngine.ContactPoint2D> { }
+		class FlowCanvas_Nodes_GetFirstListItem_UnityEngine_Collision : GetFirstListItem<UnityEngine.Collision> { }
+		class FlowCanvas_Nodes_GetFirstListItem_UnityEngine_Collision2D : GetFirstListItem<UnityEngine.Collision2D> { }
+		class FlowCanvas_Nodes_GetFirstListItem_UnityEngine_RaycastHit : GetFirstListItem<UnityEngine.RaycastHit> { }
+		class FlowCanvas_Nodes_GetFirstListItem_UnityEngine_RaycastHit2D : GetFirstListItem<UnityEngine.RaycastHit2D> { }
+		class FlowCanvas_Nodes_GetFirstListItem_UnityEngine_Space : GetFirstListItem<UnityEngine.Space> { }
+		class FlowCanvas_Nodes_GetFirstListItem_UnityEngine_LayerMask : GetFirstListItem<UnityEngine.LayerMask> { }
+		class FlowCanvas_Nodes_GetLastListItem_System_Boolean : GetLastListItem<System.Boolean> { }
+		class FlowCanvas_Nodes_GetLastListItem_System_Single : GetLastListItem<System.Single> { }
+		class FlowCanvas_Nodes_GetLastListItem_System_Int32 : GetLastListItem<System.Int32> { }
+		class FlowCanvas_Nodes_GetLastListItem_UnityEngine_Vector2 : GetLastListItem<UnityEngine.Vector2> { }
+	}
+}

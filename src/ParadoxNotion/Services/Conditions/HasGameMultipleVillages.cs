@@ -1,0 +1,14 @@
+using NodeCanvas.Framework;
+using ParadoxNotion;
+using ParadoxNotion.Design;
+
+namespace ParadoxNotion.Services.Conditions {
+	[Category("Custom/Conditions")]
+	public class HasGameMultipleVillages : ConditionTask {
+
+		protected override bool OnCheck()
+		{
+			return Context.Me.GameplayManager.GameModeObject.HasMultipleVillages();
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using NodeCanvas.Framework;
+using ParadoxNotion;
+using ParadoxNotion.Design;
+
+
+namespace ParadoxNotion.Services.Conditions {
+	[Category("Custom/Conditions")]
+	public class IsStandGroundStanceSet : ConditionTask {
+
+		override protected bool OnCheck() {
+			Entity entity = blackboard.GetEntity();
+			return entity != null && EntityUtils.IsStanceStandGround( entity );
+		}
+	};
+};
