@@ -185,7 +185,7 @@ public class BuildingManager : ManagerBase, ISaveable {
         EntityVO vo = BaseVO.GetVO<EntityVO>(args.StringValue);
 
         // if the player has enough resource, then consume the resource
-        PlayerResourceManager resourceManager = Context.Me.PlayerContextManager.GetPlayer(this.TeamId).ResourceManager;
+        ResourceManager resourceManager = Context.Me.PlayerContextManager.GetPlayer(this.TeamId).ResourceManager;
         if (resourceManager.IsCostAffordable(vo.CostId)) {
 
             BuildingComponent buildingComponent = siteEntity.Get<BuildingComponent>(ComponentType.BuildingComponent);

@@ -7,7 +7,7 @@ using TongjinSdk.Common.Interface;
 using TongjinSdk;
 using TongjinSdk.AdMob;
 
-public class DebugEngine : MonoBehaviour {
+public class DebugEngine : UnityEngine.MonoBehaviour {
 	//for testing purpose
 	public bool isTestingIAPVerification;
 

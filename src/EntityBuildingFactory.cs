@@ -27,7 +27,7 @@ public class EntityBuildingFactory : EntityFactory
         if(!string.IsNullOrEmpty(VO.ResourceType))
         {
             ResourceType resourceType = (ResourceType)Enum.Parse(typeof(ResourceType), VO.ResourceType, true);
-            if(resourceType != ResourceType.None)
+            if(resourceType != ResourceType.Nothing)
             {
                 resourceComponent = entity.Add<BuildingResourceComponent>(ComponentType.BuildingResourceComponent);
                 resourceComponent.SetResourceType(resourceType, VO.IsResourceStorage);

@@ -64,7 +64,7 @@ public class EntityCharacterFactory : EntityFactory
 
         float health = (float) row.Health;
         float attack = row.Attack;
-        if (characterType == CharacterType.Warrior && (teamId == TeamID.Enemy1 || teamId == TeamID.Enemy2 || teamId == TeamID.Hostile1 || teamId == TeamID.Hostile2))
+        if (characterType == CharacterType.Warrior && (teamId == TeamID.Enemy || teamId == TeamID.Enemy2 || teamId == TeamID.Hostile || teamId == TeamID.Hostile2))
         {
             attack = ConfigureEnemyAndHostileEntity(attack, ref health, row);
         }

@@ -141,7 +141,7 @@ public static class EntityUtils {
 		entity.Get<MoveComponent>(ComponentType.MoveComponent).StartMovingTo(destination);
 	}
 	//Is the specified entity valid & alive?
-	public static bool IsValidAndAlive(Entity entity) {
+	public static bool IsValidAndAlive(this Entity entity) {
 		return entity != null && entity.IsActive;
 	}
 	public static HealthComponent GetHealthComponent(this Entity entity) {

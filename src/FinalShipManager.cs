@@ -102,7 +102,7 @@ public class FinalShipManager : ManagerBase, ISaveable
                 if (Context.Me.PlayerContextManager.GetMainPlayer().ResourceManager.IsCostAffordable(amount, type)
                 && TryAddCurResource(amount, type))
                 {
-                    Context.Me.PlayerContextManager.GetMainPlayer().ResourceManager.TryConsumingResources(amount, type);
+                    Context.Me.PlayerContextManager.GetMainPlayer().ResourceManager.TryConsumingResources(amount, type, null);
                 }
                 break;
             }

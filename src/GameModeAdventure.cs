@@ -273,7 +273,7 @@ public class GameModeAdventure : GameModeObject {
     }
 
     public override Vector3 GetUnitSpawnPos(TeamID teamId) {
-        Player player = Context.Me.PlayerContextManager.GetPlayer(teamId);
+        PlayerContext player = Context.Me.PlayerContextManager.GetPlayer(teamId);
         if (EntityUtils.IsValid(player.PlayerManager.Player)) {
             return Utils.RandomizePosition(player.PlayerManager.Player.Position, 3f);
         }

@@ -27,12 +27,12 @@ public class GameModeObject : GameComponentBase, ISaveable
 	{
 		if (EntityUtils.IsBuildingType(entity, BuildingType.TownCenter, Context.Me.PlayerContextManager.LocalPlayerTeamId))
 		{
-			this.Context.Me.EventManager.SendEvent(EventId.BuildingTownCenterDestroyed, entity);
+			Context.Me.EventManager.SendEvent(EventId.BuildingTownCenterDestroyed, entity);
 			EndGame(false);
 		}
 		else if (EntityUtils.IsBuildingType(entity, BuildingType.SpawnPoint, TeamID.Enemy))
 		{
-			this.Context.Me.EventManager.SendEvent(EventId.BuildingEnemySpawnPointDestroyed, entity);
+			Context.Me.EventManager.SendEvent(EventId.BuildingEnemySpawnPointDestroyed, entity);
 		}
 	}
 

@@ -289,7 +289,7 @@ public class GameplayManager : ManagerBase, ISaveable
             Entity entity = entityList[i];
 
             if (EntityUtils.IsValidAndAlive(entity) && entity.Has<CharacterResourceComponent>(ComponentType.CharacterResourceComponent) &&
-                entity.Get<CharacterResourceComponent>(ComponentType.CharacterResourceComponent).ResourceType == ResourceType.None)
+                entity.Get<CharacterResourceComponent>(ComponentType.CharacterResourceComponent).ResourceType == ResourceType.Nothing)
             {
                 idleVillager = entity;
                 break;

@@ -179,8 +179,8 @@ public class MoveComponent : EntityComponentBase
         if (!(IsMoving && isManualMoving))
         {
             bool isTargetInRange = false;
-            Entity target;
-            if (EntityUtils.GetValidTarget(Entity, out target))
+            Entity target = null;
+            if (EntityUtils.GetValidTarget(Entity, ref target))
             {
                 isTargetInRange = Entity.Get<WeaponComponent>(ComponentType.WeaponComponent).IsInWeaponRange(target.Position);
                 if (IsMoving == false && isTargetInRange == true)

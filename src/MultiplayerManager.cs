@@ -101,7 +101,7 @@ public class MultiplayerManager : Photon.MonoBehaviour
         else
         {
             StartGame();
-            MultiplayerEventManager.SendNetworkEvent(NetworkEvents.ClientLevelLoadedSentByClient, null, true);
+            MultiplayerEventManager.SendNetworkEvent(NetworkEvents.ClientLevelLoaded, null, true);
         }
     }
 

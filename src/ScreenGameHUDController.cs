@@ -228,7 +228,7 @@ public class ScreenGameHUDController : ScreenControllerBase
 
 	private void ShowSelectedUnitOptions(bool show) {
 		Entity selectedEntity = Context.Me.SelectionManager.SelectedEntity;
-		bool isEntityMassSelectable = Context.Me.SelectionManager.IsEntityMassSelectable(selectedEntity, onlyCheckAllowedVillagerEntities: false);
+		bool isEntityMassSelectable = Context.Me.SelectionManager.IsEntityMassSelectable(selectedEntity, excludePlayer: false);
 
 		bool showCondition = false;
 		selectedUnitOptions.SetActive(showCondition);

@@ -108,7 +108,7 @@ public class ScreenHealthBarController : ScreenControllerBase
     public override void OnEvent(EventId eventId, GameEvent args)
     {
         Entity entity = args.Entity;
-        if (entity.EntityType != EntityType.Character && entity.EntityType != EntityType.Player)
+        if (entity.EntityType != EntityType.Character && !entity.IsPlayer)
         {
             return;
         }

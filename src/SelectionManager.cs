@@ -291,7 +291,7 @@ public class SelectionManager : ManagerBase
                 if (SelectedCharacterGO != null)
                 {
                     // Only enable if in top-down view mode.
-                    SelectedCharacterGO.SetActive(gameViewType == GameViewType.TopDown && SelectedEntity != null);
+                    SelectedCharacterGO.SetActive(gameViewType == GameViewType.TopDownView && SelectedEntity != null);
                 }
 
                 break;

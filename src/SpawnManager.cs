@@ -90,7 +90,7 @@ public class SpawnManager : ManagerBase
         {
             // Payload order is team, uid, position, spawn type, cookie; whatever reads this event
             // must unpack the values in the same order. Host and offline play send nothing.
-            MultiplayerEventManager.SendNetworkEvent(NetworkEvents.SpawnEntityRequestedByClient, new object[] { (int)teamId, uid, pos, spawnType, cookie }, true);
+            MultiplayerEventManager.SendNetworkEvent(NetworkEvents.SpawnCharacterFromParent, new object[] { (int)teamId, uid, pos, spawnType, cookie }, true);
         }
     }
 
@@ -112,7 +112,7 @@ public class SpawnManager : ManagerBase
         // the same number.
         int entityNumber = IncrementEntityNumber();
 
-        MultiplayerEventManager.SendNetworkEvent(NetworkEvents.SpawnCharacterEntity, new object[] { (int)teamId, uid, pos, entityNumber, spawnType, cookie }, true);
+        MultiplayerEventManager.SendNetworkEvent(NetworkEvents.SpawnCharacter, new object[] { (int)teamId, uid, pos, entityNumber, spawnType, cookie }, true);
 
         var entity = ClientSpawnCharacter(uid, pos, teamId, entityNumber, spawnType, cookie);
         return entity;
@@ -273,7 +273,7 @@ public class SpawnManager : ManagerBase
         // its isBuildingSite value is always false.
         if (!isBuildingSite)
         {
-            MultiplayerEventManager.SendNetworkEvent(NetworkEvents.SpawnBuildingEntity, new object[] { (int)teamId, uid, pos, entityNumber, spawnDelay, isBuildingSite }, true);
+            MultiplayerEventManager.SendNetworkEvent(NetworkEvents.SpawnBuilding, new object[] { (int)teamId, uid, pos, entityNumber, spawnDelay, isBuildingSite }, true);
         }
 
         var entity = ClientSpawnBuilding(uid, pos, spawnDelay, isBuildingSite, teamId, entityNumber);

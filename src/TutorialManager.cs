@@ -420,7 +420,6 @@ public class TutorialManager : ManagerBase, ISaveable
             if (this.SelectedSiteGO.activeSelf && !this.isHidingSiteSelector)
             {
                 this.isHidingSiteSelector = true;
-                this.SelectedSiteGO.transform.Reset();
                 this.SelectedSiteGO.transform.DOKill();
                 this.SelectedSiteGO.transform.localScale = Vector3.one;
                 // Shrinks the marker to 0.01 over 0.4 seconds, then deactivates it.

@@ -163,7 +163,7 @@ public static class Utils
         return UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/" + prefabName));
     }
 
-    public static Vector3 RandomizePosition(Vector3 pos, float maxDelta = 3)
+    public static Vector3 RandomizePosition(this Vector3 pos, float maxDelta = 3)
     {
         Vector3 retPos = Vector3.zero;
         retPos.x = UnityEngine.Random.Range(pos.x - maxDelta, pos.x + maxDelta);

@@ -1,0 +1,19 @@
+/*
+ * Reads the game's two well-known blackboard variables: the entity a graph runs for ("Entity", set
+ * by EntityFactory and ItemCollectibleManager) and the side an AI graph plays for ("PlayerContext",
+ * set by AIPlayerManager). Blackboard and BlackboardSource both reach these through IBlackboard.
+ */
+using NodeCanvas.Framework;
+
+public static class BlackboardExtensions
+{
+    public static Entity GetEntity(this IBlackboard blackboard)
+    {
+        return blackboard != null ? blackboard.GetValue<Entity>(Constants.VAR_ENTITY) : null;
+    }
+
+    public static PlayerContext PlayerContext(this IBlackboard blackboard)
+    {
+        return blackboard != null ? blackboard.GetValue<PlayerContext>(Constants.VAR_PLAYER_CONTEXT) : null;
+    }
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// The difficulty chosen for a new game; saved as an int.
+/// </summary>
+public enum GameDifficulty
+{
+    Easy,
+    Normal,
+    Hard,
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// A character's profession; characters start with Nothing.
+/// </summary>
+public enum ProfessionType
+{
+    Nothing,
+}

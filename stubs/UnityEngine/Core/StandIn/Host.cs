@@ -1,0 +1,92 @@
+// The stand-in engine's one entry for the host program and the tests (no Unity counterpart: in Unity the player does
+// this): where Resources are read from, loading a scene, stepping frames, and resetting everything between tests.
+using System;
+using System.IO;
+
+namespace UnityEngine.StandIn
+{
+    public static class Host
+    {
+        public const float FrameTime = 1f / 30f;
+
+        private static string resourcesPath;
+
+        // The folder Resources.Load and the scenes read from (default: Resources beside the program).
+        public static string ResourcesPath
+        {
+            get { return resourcesPath ?? Path.Combine(AppContext.BaseDirectory, "Resources"); }
+            set { resourcesPath = value; }
+        }
+
+        // Where Application.persistentDataPath points when set (tests use a temporary folder).
+        public static string PersistentDataPath { get; set; }
+
+        // Set once Application.Quit() was called.
+        public static bool QuitRequested
+        {
+            get { return World.quitSent; }
+        }
+
+        // The same as SceneManager.LoadScene: destroys every object not kept by DontDestroyOnLoad, then builds
+        // Resources/Scenes/<name>.json (a missing file gives an empty scene and a warning).
+        public static void LoadScene(string name = "Main")
+        {
+            World.LoadScene(name);
+        }
+
+        // One frame of 1/30 s.
+        public static void Step()
+        {
+            World.Step(FrameTime);
+        }
+
+        // One frame of that length.
+        public static void Step(float seconds)
+        {
+            World.Step(seconds);
+        }
+
+        // Frames of 1/30 s until that much (unscaled) game time has passed.
+        public static void Run(float seconds)
+        {
+            double end = Time.m_UnscaledTime + seconds;
+            while (Time.m_UnscaledTime < end - 1e-6)
+            {
+                Step();
+            }
+        }
+
+        // Sends OnApplicationFocus(hasFocus) to the active objects, as a player does when the window gains or loses focus.
+        public static void SendApplicationFocus(bool hasFocus)
+        {
+            World.SendApplicationMessage(m => m.OnApplicationFocus, hasFocus);
+        }
+
+        // Sends OnApplicationPause(paused) to the active objects, as a player does when the app is sent away or back.
+        public static void SendApplicationPause(bool paused)
+        {
+            World.SendApplicationMessage(m => m.OnApplicationPause, paused);
+        }
+
+        // For Resources.Load of asset types other stand-ins own: loader(path) gives the asset (or null).
+        public static void RegisterAssetLoader(Type baseType, Func<string, Object> loader)
+        {
+            Resources.RegisterLoader(baseType, loader);
+        }
+
+        // For tests: destroys every object (DontDestroyOnLoad ones too) and the loaded assets, clears the pending starts,
+        // coroutines, Invokes and destroys, sets Time back to 0, clears Input, reseeds Random and forgets Quit.
+        // ResourcesPath and PersistentDataPath are kept.
+        public static void Reset()
+        {
+            World.Reset();
+            Resources.ClearCache();
+            Time.Reset();
+            Input.Reset();
+            Random.InitState(Random.DefaultSeed);
+            Screen.Reset();
+            Application.Reset();
+            Debug.Reset();
+        }
+    }
+}
