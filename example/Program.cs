@@ -27,21 +27,7 @@ public static class Program
                 continue;
             }
             any = true;
-            Console.WriteLine("> " + command);
-            if (command == "quit" || Host.QuitRequested)
-            {
-                break;
-            }
-            try
-            {
-                Run(command.Split((char[])null, 2, StringSplitOptions.RemoveEmptyEntries));
-            }
-            catch (Exception e)
-            {
-                Console.WriteLine(e);
-            }
-            Host.Step();
-            if (Host.QuitRequested)
+            if (!Command(command))
             {
                 break;
             }
@@ -52,6 +38,26 @@ public static class Program
             PrintScreen();
         }
         return 0;
+    }
+
+    // Runs one command line and steps a frame after it; false once the host should end.
+    public static bool Command(string command)
+    {
+        Console.WriteLine("> " + command);
+        if (command == "quit" || Host.QuitRequested)
+        {
+            return false;
+        }
+        try
+        {
+            Run(command.Split((char[])null, 2, StringSplitOptions.RemoveEmptyEntries));
+        }
+        catch (Exception e)
+        {
+            Debug.LogException(e);
+        }
+        Host.Step();
+        return !Host.QuitRequested;
     }
 
     private static IEnumerable<string> ReadLines()
@@ -152,46 +158,42 @@ public static class Program
         return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
     }
 
-    // Walks the UI root (the root canvases, or without one every root object) through its active objects.
+    // The screens and popups are the active objects two levels under a root canvas (UIRoot/MainMenu/StartMenu),
+    // printed with their active buttons; then the text of every active Text.
     private static void PrintScreen()
     {
-        List<string> screens = new List<string>();
         List<string> texts = new List<string>();
-        List<Canvas> canvases = new List<Canvas>(Object.FindObjectsOfType<Canvas>()).FindAll(c => c.isRootCanvas);
-        foreach (Transform t in Object.FindObjectsOfType<Transform>())
+        Console.WriteLine("screens:");
+        foreach (Canvas canvas in Object.FindObjectsOfType<Canvas>())
         {
-            if (canvases.Count > 0 ? canvases.Exists(c => c.transform == t) : t.parent == null)
+            if (!canvas.isRootCanvas || !canvas.gameObject.activeInHierarchy)
             {
-                Walk(t, screens, texts);
+                continue;
+            }
+            foreach (Transform group in canvas.transform)
+            {
+                foreach (Transform screen in group)
+                {
+                    if (screen.gameObject.activeInHierarchy && screen.childCount > 0)
+                    {
+                        List<string> buttons = new List<string>();
+                        foreach (Button button in screen.GetComponentsInChildren<Button>())
+                        {
+                            buttons.Add(button.name);
+                        }
+                        Console.WriteLine("  " + PathOf(screen) + (buttons.Count > 0 ? " [" + string.Join(", ", buttons) + "]" : ""));
+                    }
+                }
             }
         }
-        Console.WriteLine("screens: " + (screens.Count > 0 ? string.Join(", ", screens) : "(none)"));
+        foreach (Text text in Object.FindObjectsOfType<Text>())
+        {
+            if (text.isActiveAndEnabled)
+            {
+                texts.Add("  " + PathOf(text.transform) + ": \"" + text.text.Replace("\n", "\\n") + "\"");
+            }
+        }
         Console.WriteLine("texts:" + (texts.Count > 0 ? "" : " (none)"));
         texts.ForEach(Console.WriteLine);
-    }
-
-    private static void Walk(Transform t, List<string> screens, List<string> texts)
-    {
-        if (!t.gameObject.activeInHierarchy)
-        {
-            return;
-        }
-        bool screen = t.name.StartsWith("Screen") || t.name.StartsWith("Popup") || t.name.EndsWith("Popup");
-        foreach (Component c in t.GetComponents<Component>())
-        {
-            screen |= c.GetType().Name.EndsWith("Controller");
-            if (c is Text && ((Text)c).enabled)
-            {
-                texts.Add("  " + PathOf(t) + ": \"" + ((Text)c).text.Replace("\n", "\\n") + "\"");
-            }
-        }
-        if (screen)
-        {
-            screens.Add(PathOf(t));
-        }
-        foreach (Transform child in t)
-        {
-            Walk(child, screens, texts);
-        }
     }
 }

@@ -396,7 +396,7 @@ public class SelectionManager : ManagerBase
         SelectedEntity = null;
         SelectedEntityCamPosGO = null;
         IsEntitySelected = false;
-        Context.Me.EventManager.SendEvent(EventId.SelectedEntitySet);
+        Context.Me.EventManager.SendEvent(EventId.SelectedEntitySet, (Entity)null);
     }
 
     /// <summary>
@@ -499,7 +499,7 @@ public class SelectionManager : ManagerBase
                                         .OnComplete(HideSiteSelectorHelper);
             SelectedBuildingEntity = null;
 
-            Context.Me.EventManager.SendEvent(EventId.SelectedBuildingEntitySet);
+            Context.Me.EventManager.SendEvent(EventId.SelectedBuildingEntitySet, (Entity)null);
         }
     }
 

@@ -1,8 +1,8 @@
 // Stand-in for Unity's UnityEngine.Resources: Load reads from the folder Host.ResourcesPath. A GameObject comes from
 // <path>.prefab.json (one placeholder object, see UnityEngine.StandIn.SceneLoader) or, without that file, is a blank
 // object named after the path's last segment; either is a template kept out of the scene until instantiated. A
-// TextAsset is <path>.json, .txt or .bytes (null when none exists). Sprite, Texture2D, AudioClip, Material and Mesh are
-// blank placeholders named after the path. Other asset types are loaded by the loaders other stand-ins register with
+// TextAsset is <path>.json, .txt or .bytes (null when none exists). Sprite, Texture2D, AudioClip (a minute of silence),
+// Material and Mesh are blank placeholders named after the path. Other asset types are loaded by the loaders other stand-ins register with
 // Host.RegisterAssetLoader. The same path and type give the same object each time.
 using System;
 using System.Collections.Generic;
@@ -111,7 +111,7 @@ namespace UnityEngine
             }
             if (type == typeof(AudioClip))
             {
-                return AudioClip.Create(LastSegment(path), 0, 1, 44100, false);
+                return AudioClip.Create(LastSegment(path), 60 * 1000, 1, 1000, false);
             }
             if (type == typeof(Material))
             {
