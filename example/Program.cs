@@ -37,6 +37,8 @@ public static class Program
             Wait(2f);
             PrintScreen();
         }
+        // The program closes as an application does, so the game hears that it quits.
+        Application.Quit();
         return 0;
     }
 

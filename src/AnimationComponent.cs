@@ -81,6 +81,10 @@ public class AnimationComponent : EntityComponentBase
 				Context.Me.EventManager.SendEvent(EventId.AnimationEventAttackReceived, Entity);
 			}
 		}
+		else if (eventId == EventId.EntitySpecialReadyToFire && args.Entity != null && args.Entity == Entity)
+		{
+			Context.Me.EventManager.SendEvent(EventId.AnimationEventSpecialAttackReceived, Entity);
+		}
       return;
     }
 

@@ -82,6 +82,7 @@ public class EnemyWaveManager : ManagerBase, ISaveable
         ObserveEvent(EventId.BuildingEnemySpawnPointDestroyed);
         ObserveEvent(EventId.DayStarted);
         ObserveEvent(EventId.NightStarted);
+        ObserveEvent(EventId.EntityDied);
     }
 
     public override void OnEvent(EventId eventId, GameEvent args)

@@ -84,6 +84,7 @@ public class ItemCollectibleManager : ManagerBase, ISaveable
         base.RegisterEvents();
         ObserveEvent(EventId.LevelLoaded);
         ObserveEvent(EventId.EntityAboutToDie);
+        ObserveEvent(EventId.PlayerEntitySet);
     }
 
     public override void OnEvent(EventId eventId, GameEvent args)
@@ -92,8 +93,8 @@ public class ItemCollectibleManager : ManagerBase, ISaveable
         if(eventId == EventId.LevelLoaded)
         {
             // Starter items go only to a fresh game; a saved game gets its inventory from Load
-            // instead.
-            if(!Context.Me.GameplayManager.IsSavedGame)
+            // instead. The inventory is the local player's: other sides get none.
+            if(!Context.Me.GameplayManager.IsSavedGame && TeamId == Context.Me.PlayerContextManager.LocalPlayerTeamId)
             {
                 // The two health potions share one slot with Num 2 if MaxStack allows it, so the
                 // guaranteed grant fills two slots.
@@ -111,6 +112,14 @@ public class ItemCollectibleManager : ManagerBase, ISaveable
                     CollectItem("itemContainer", BaseVO.GetVO<ItemVO>("itemSpawnerArcher"));
                 if(UnityEngine.Random.value < .05f)
                     CollectItem("itemContainer", BaseVO.GetVO<ItemVO>("itemTowerSpawner"));
+            }
+        }
+        else if(eventId == EventId.PlayerEntitySet && args.Entity == Context.Me.PlayerContextManager.GetMainPlayer().PlayerManager.Player)
+        {
+            // The hero spawns after the starter items are given: it takes the buffs of what is held.
+            for(int i = 0; i < ItemList.Count; i++)
+            {
+                HandleItemCollectedDiscarded(ItemDictionary[ItemList[i]], false);
             }
         }
     }

@@ -119,7 +119,8 @@ public class NetworkCharacterComponent : EntityComponentBase
             bool hasManualTargetChanged = currentManualTargetEntityNumber != lastManualTargetEntityNumber;
             if (hasTargetChanged || hasManualTargetChanged)
             {
-                targetSyncData[0] = targetSyncData[1] = TargetComponent.ManualTarget != null ? TargetComponent.ManualTarget.EntityNumber : -1;
+                targetSyncData[0] = currentTargetEntityNumber;
+                targetSyncData[1] = currentManualTargetEntityNumber;
 
                 lastTargetEntityNumber = currentTargetEntityNumber;
                 lastManualTargetEntityNumber = currentManualTargetEntityNumber;

@@ -307,7 +307,7 @@ public class PopupMainBuildController : PopupControllerBase
 
     bool IsFriendlyBuilding(Entity entity)
     {
-        return EntityUtils.IsBuildingType(entity, lastBuildingType, Context.Me.PlayerContextManager.LocalPlayerTeamId);
+        return EntityUtils.IsBuildingType(entity, lastBuildingType, Context.Me.PlayerContextManager.LocalPlayerTeamId) && !EntityUtils.IsDead(entity);
     }
 
     void LockOrUnlockButton(string buttonName, bool show)

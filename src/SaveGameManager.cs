@@ -1,9 +1,10 @@
 /*
  * Saves and loads the running game as one Easy Save stream: every ISaveable writes its values in a
  * fixed order, GameplayManager first (it sets the game mode and the level info), then the shared
- * managers, then each side's resources, buildings and items. On load the game is marked as a saved
- * one and the level is built right after GameplayManager, so the LevelLoaded handlers skip their
- * new-game work and CreepManager finds its mob points.
+ * managers, then each side's buildings, resources and items, and the statistics last, so the saved
+ * caps and counts replace what the rebuilt entities added to them. On load the game is marked as a
+ * saved one and the level is built right after GameplayManager, so the LevelLoaded handlers skip
+ * their new-game work and CreepManager finds its mob points.
  */
 using System.Collections.Generic;
 
@@ -65,7 +66,6 @@ public class SaveGameManager : ManagerBase
         List<ISaveable> saveables = new List<ISaveable>
         {
             context.ResearchManager,
-            context.StatsManager,
             context.Get<GameModeHelperManager>(ComponentType.GameModeHelperManager),
             context.DayNightManager,
             context.EnemyWaveManager,
@@ -80,11 +80,12 @@ public class SaveGameManager : ManagerBase
             PlayerContext player = context.PlayerContextManager.GetPlayer(team);
             if (player != null)
             {
-                saveables.Add(player.ResourceManager);
                 saveables.Add(player.BuildingManager);
+                saveables.Add(player.ResourceManager);
                 saveables.Add(player.ItemCollectibleManager);
             }
         }
+        saveables.Add(context.StatsManager);
         return saveables;
     }
 }

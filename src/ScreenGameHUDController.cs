@@ -348,6 +348,9 @@ public class ScreenGameHUDController : ScreenControllerBase
 	}
 
 	void OnShipProgressButtonClicked() {
+		if (Context.Me.GameplayManager.GameModeObject.ShouldDisplayShip()) {
+			Context.Me.EventManager.SendEvent(EventId.UIFinalShipProgressClicked);
+		}
 	}
 
 	#region Drag Select
@@ -449,7 +452,7 @@ public class ScreenGameHUDController : ScreenControllerBase
 
 	void SendStanceChangedEvent(StanceType stanceType) {
 		Entity selectedEntity = Context.Me.SelectionManager.SelectedEntity;
-		if (EntityUtils.IsValid(selectedEntity)) {
+		if (EntityUtils.IsValid(selectedEntity) || Context.Me.SelectionManager.IsSecondarySelectionOn) {
 			StanceChangeEvent evt = Context.Me.CookieManager.StanceChangeEvent;
 			evt.SetParams(stanceType, selectedEntity);
 			Context.Me.EventManager.SendEvent(EventId.StanceChangeRequested, evt);
@@ -671,6 +674,10 @@ public class ScreenGameHUDController : ScreenControllerBase
 			case EventId.CrystalMineCaptured:
 					ShowNotificationText(args.BoolValue ? "Crystal Mine Captured!" : "Lost Crystal Mine!");
 					break;
+
+			case EventId.FinalShipBuildPercent:
+				SetShipBuildProgress(args.IntValue);
+				break;
 
 				case EventId.DebugAutoSpawnMinionsSet:
                 RefreshDebugStates();

@@ -151,7 +151,7 @@ public class ScreenStartMenuController : ScreenControllerBase
 
     void OnQuitGameClicked()
     {
-        
+        Application.Quit();
     }
 
     void OnRateGameClicked()

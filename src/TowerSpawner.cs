@@ -105,6 +105,7 @@ public class TowerSpawner : ISaveable
             timeBeforeNextTower -= dt;
             if (timeBeforeNextTower <= 0)
             {
+                RandomizeTowerSpawnTimer();
                 SpawnTower();
             }
         }

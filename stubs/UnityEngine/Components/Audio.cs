@@ -1,13 +1,15 @@
 // Stand-in for Unity's UnityEngine.AudioSource: no sound is made. The source keeps its clip, volume, pitch, loop,
 // mute and playOnAwake; Play starts the clip, which counts as playing until the clip's length has passed (in real
 // time, faster or slower with pitch) unless it loops; Pause, UnPause and Stop work as in Unity; a source whose
-// playOnAwake is on plays its clip when it is enabled. PlayOneShot plays alongside without changing isPlaying.
+// playOnAwake is on plays its clip when it is enabled. PlayOneShot plays a clip alongside, without changing the
+// source's clip, and the source counts as playing until that clip has ended too.
 namespace UnityEngine
 {
     public class AudioSource : Behaviour
     {
         private bool playing;
         private bool paused;
+        private double oneShotEnd;
 
         public AudioClip clip { get; set; }
 
@@ -26,7 +28,7 @@ namespace UnityEngine
 
         public bool isPlaying
         {
-            get { return playing && !paused; }
+            get { return (playing || Time.m_Realtime < oneShotEnd) && !paused; }
         }
 
         public void Play()
@@ -45,6 +47,7 @@ namespace UnityEngine
             playing = false;
             paused = false;
             time = 0f;
+            oneShotEnd = 0;
         }
 
         public void Pause()
@@ -70,7 +73,9 @@ namespace UnityEngine
             if (clip == null)
             {
                 Debug.LogWarning("PlayOneShot was called with a null AudioClip.");
+                return;
             }
+            oneShotEnd = System.Math.Max(oneShotEnd, Time.m_Realtime + clip.length / Mathf.Max(Mathf.Abs(pitch), 0.01f));
         }
 
         private void OnEnable()

@@ -1,6 +1,7 @@
 // Stand-in for Unity's colliders (UnityEngine.Collider, BoxCollider, SphereCollider, CapsuleCollider,
 // CharacterController, Collider2D, BoxCollider2D, CircleCollider2D): each collider keeps its shape and works out
-// its world bounds from its transform; Physics uses them for raycasts, OverlapSphere and trigger messages.
+// its world bounds from its transform; Physics uses them for raycasts, OverlapSphere and trigger messages, and the
+// 2D colliders send their own trigger messages.
 // A sphere collider is a sphere; the other 3D shapes are taken as the box that holds them.
 using System.Collections.Generic;
 
@@ -168,18 +169,113 @@ namespace UnityEngine
         }
     }
 
+    // 2D colliders lie in the x-y plane, each taken as the axis-aligned box that holds it. Each fixed step,
+    // overlapping pairs where one collider is a trigger and one side has a Rigidbody2D get OnTriggerEnter2D /
+    // OnTriggerStay2D / OnTriggerExit2D, as the 3D ones do.
     public class Collider2D : Behaviour
     {
+        private static readonly List<Collider2D> all = new List<Collider2D>();
+        private static Dictionary<long, Collider2D[]> touching = new Dictionary<long, Collider2D[]>();
+
         public bool isTrigger { get; set; }
+
+        public Collider2D()
+        {
+            all.Add(this);
+        }
+
+        internal Vector2 Center
+        {
+            get { return transform.position; }
+        }
+
+        // Half size of the box that holds the shape.
+        internal virtual Vector2 WorldHalfSize
+        {
+            get { return Vector2.zero; }
+        }
+
+        private bool IsLive
+        {
+            get { return isActiveAndEnabled && m_Live; }
+        }
+
+        private bool Overlaps(Collider2D other)
+        {
+            Vector2 half = WorldHalfSize + other.WorldHalfSize;
+            return Mathf.Abs(Center.x - other.Center.x) <= half.x && Mathf.Abs(Center.y - other.Center.y) <= half.y;
+        }
+
+        // The first live collider runs the trigger pass for all, once per fixed step.
+        private void FixedUpdate()
+        {
+            all.RemoveAll(c => c == null);
+            List<Collider2D> live = all.FindAll(c => c.IsLive && c.m_Started);
+            if (live.Count == 0 || !ReferenceEquals(live[0], this))
+            {
+                return;
+            }
+            Dictionary<long, Collider2D[]> now = new Dictionary<long, Collider2D[]>();
+            for (int i = 0; i < live.Count; i++)
+            {
+                for (int j = i + 1; j < live.Count; j++)
+                {
+                    Rigidbody2D a = live[i].GetComponentInParent<Rigidbody2D>();
+                    Rigidbody2D b = live[j].GetComponentInParent<Rigidbody2D>();
+                    if ((live[i].isTrigger || live[j].isTrigger) && (a != null || b != null) && !ReferenceEquals(a, b) && live[i].Overlaps(live[j]))
+                    {
+                        now[((long)live[i].GetInstanceID() << 32) ^ (uint)live[j].GetInstanceID()] = new[] { live[i], live[j] };
+                    }
+                }
+            }
+            Dictionary<long, Collider2D[]> before = touching;
+            touching = now;
+            foreach (KeyValuePair<long, Collider2D[]> kv in now)
+            {
+                Send(kv.Value, before.ContainsKey(kv.Key) ? "OnTriggerStay2D" : "OnTriggerEnter2D");
+            }
+            foreach (KeyValuePair<long, Collider2D[]> kv in before)
+            {
+                if (!now.ContainsKey(kv.Key) && kv.Value[0].IsLive && kv.Value[1].IsLive)
+                {
+                    Send(kv.Value, "OnTriggerExit2D");
+                }
+            }
+        }
+
+        private static void Send(Collider2D[] pair, string method)
+        {
+            StandIn.Messages.Send(pair[0].gameObject, method, pair[1]);
+            StandIn.Messages.Send(pair[1].gameObject, method, pair[0]);
+        }
     }
 
     public class BoxCollider2D : Collider2D
     {
         public Vector2 size { get; set; } = Vector2.one;
+
+        internal override Vector2 WorldHalfSize
+        {
+            get
+            {
+                Vector3 s = transform.lossyScale;
+                return new Vector2(Mathf.Abs(size.x * s.x), Mathf.Abs(size.y * s.y)) * 0.5f;
+            }
+        }
     }
 
     public class CircleCollider2D : Collider2D
     {
         public float radius { get; set; } = 0.5f;
+
+        internal override Vector2 WorldHalfSize
+        {
+            get
+            {
+                Vector3 s = transform.lossyScale;
+                float r = radius * Mathf.Max(Mathf.Abs(s.x), Mathf.Abs(s.y));
+                return new Vector2(r, r);
+            }
+        }
     }
 }

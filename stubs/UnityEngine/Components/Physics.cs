@@ -372,8 +372,8 @@ namespace UnityEngine
         }
     }
 
-    // The types below are named by the game only as framework generic arguments: 2D physics and collision
-    // messages are not simulated (no game code listens to them).
+    // The types below are named by the game only as framework generic arguments: collision messages are not
+    // simulated (no game code listens to them).
     public struct RaycastHit2D
     {
     }

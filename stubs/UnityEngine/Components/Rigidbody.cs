@@ -1,7 +1,7 @@
 // Stand-in for Unity's UnityEngine.Rigidbody and Rigidbody2D. A Rigidbody makes its colliders count as a body for
 // trigger contacts; a non-kinematic one moves its transform by its velocity each fixed step (gravity added when
 // useGravity is on) and comes to rest on the ground plane y = 0. AddExplosionForce pushes it away from the blast,
-// less with distance and not at all beyond the radius. Rigidbody2D only keeps its values.
+// less with distance and not at all beyond the radius. Rigidbody2D keeps its values and makes its 2D colliders a body.
 namespace UnityEngine
 {
     public class Rigidbody : Component

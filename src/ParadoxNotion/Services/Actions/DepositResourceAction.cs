@@ -1,0 +1,21 @@
+using NodeCanvas.Framework;
+using ParadoxNotion;
+using ParadoxNotion.Design;
+
+
+namespace ParadoxNotion.Services.Actions {
+	[Category("Custom/Actions")]
+
+	/// <summary>
+	/// Puts the villager's load into the storage it stands at, crediting its team.
+	/// </summary>
+	public class DepositResourceAction : ActionTask {
+
+		protected override void OnExecute() {
+			Entity entity = blackboard.GetEntity();
+			entity.Get<CharacterResourceComponent>( ComponentType.CharacterResourceComponent ).DepositResource();
+			Context.Me.EventManager.SendEvent( EventId.ResourceDeposited, entity );
+			EndAction( true );
+		}
+	};
+};
