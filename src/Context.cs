@@ -4,7 +4,8 @@
  * runs one Create() over all of them (setup, event registration, initialization, each in that order)
  * and sends AllManagersInitialized. Going home tears the same instances down and creates them again
  * on the next frame, the way a reloaded scene starts over, so GameplayManager keeps what its
- * next-level path stored. A pause stops the managers' updates and the game clock.
+ * next-level path stored. The managers' updates run only in a match, and a pause stops them and the
+ * game clock.
  */
 using UnityEngine;
 
@@ -118,10 +119,17 @@ public class Context : GameComponentBase
 
             case EventId.GamePaused:
                 isPaused = args.BoolValue;
-                canUpdate = !isPaused;
                 Time.timeScale = isPaused ? 0f : 1f;
                 break;
         }
+    }
+
+    // The game advances only in a match that is not paused; the menu and the popups over a paused game
+    // keep their always-on updates.
+    public override void DoUpdate(float dt)
+    {
+        canUpdate = !GameplayManager.IsGameInMainMenu() && !isPaused;
+        base.DoUpdate(dt);
     }
 
     public override void DoAlwaysOnUpdate(float dt)
@@ -141,7 +149,6 @@ public class Context : GameComponentBase
         Destroy();
 
         isPaused = false;
-        canUpdate = true;
         Time.timeScale = 1f;
 
         Create();

@@ -409,12 +409,13 @@ public class EconomyTests : GameTest
     {
         List<float> nights = Record(EventId.NightStarted);
         List<float> days = Record(EventId.DayStarted);
+        List<float> starts = Record(EventId.GameStarted);
         StartGame();
         Do("wait 45");
 
         Assert.Equal(2, nights.Count);
         Assert.Single(days);
-        Assert.Equal(20f, nights[0], 0);
+        Assert.Equal(20f, nights[0] - starts[0], 0);
         Assert.Equal(10f, days[0] - nights[0], 0);
         Assert.Equal(10f, nights[1] - days[0], 0);
         Assert.Equal(1, Context.Me.GameplayManager.Days);

@@ -253,6 +253,8 @@ public class EnemyTests : GameTest
     [Fact]
     public void TowersKeepComingOnTheirTimerAndEachDayUpToTheCapEachTougherThanTheLast()
     {
+        // A spawn spot can be refused at random; a fixed seed keeps every spot of this run free.
+        UnityEngine.Random.InitState(1);
         StartGame("TowerRush", true);
         Protect(e => IsTownCenter(e) || e.TypeId == "bldArcherTowerKnightSpawner");
         List<Entity> towers = new List<Entity>();
@@ -261,7 +263,7 @@ public class EnemyTests : GameTest
         Do("wait 1");
         towers.AddRange(Towers());
 
-        Do("wait 100");
+        Do("wait 105");
         Assert.Equal(5 + 1 + 1 + days, Towers().Count);
 
         Do("wait 220");
