@@ -11,11 +11,6 @@ public class CombatTests : GameTest
     const string Hud = "UIRoot/GameHUD/";
     const string Items = Hud + "ItemsPopup/";
 
-    void StartGame(string hero = "ChooseChief")
-    {
-        Do("click Start", "click SinglePlayerButton", "click FixedDays", "wait 0.5", "click " + hero, "wait 1");
-    }
-
     static PlayerContext Main
     {
         get { return Context.Me.PlayerContextManager.GetMainPlayer(); }
@@ -26,11 +21,6 @@ public class CombatTests : GameTest
         get { return Main.PlayerManager.Player; }
     }
 
-    static HealthComponent Health(Entity entity)
-    {
-        return entity.Get<HealthComponent>(ComponentType.HealthComponent);
-    }
-
     static Entity Spawn(string typeId, float x, float z, TeamID team)
     {
         return Context.Me.SpawnManager.SpawnCharacter(typeId, new Vector3(x, 0f, z), team);
@@ -39,17 +29,6 @@ public class CombatTests : GameTest
     static ItemVO Item(string id)
     {
         return BaseVO.GetVO<ItemVO>(id);
-    }
-
-    static string TextOf(string path)
-    {
-        return GameObject.Find(path).GetComponent<Text>().text;
-    }
-
-    static bool IsShown(string path)
-    {
-        GameObject go = GameObject.Find(path);
-        return go != null && go.activeInHierarchy;
     }
 
     // Takes every item out of the inventory (the starter items are partly random).
@@ -83,7 +62,7 @@ public class CombatTests : GameTest
     [Fact]
     public void PetSpawnsFollowsItsOwnerAndFadesOutAfterTheOwnerDies()
     {
-        StartGame("ChoosePeasant");
+        StartGame(hero: "ChoosePeasant");
         Entity owner = Hero;
         Entity pet = owner.Get<PetOwnerComponent>(ComponentType.PetOwnerComponent).PetEntity;
         Assert.Equal("charPetLynx", pet.TypeId);
@@ -111,7 +90,7 @@ public class CombatTests : GameTest
     [Fact]
     public void AKilledPetComesBackAfterTenSeconds()
     {
-        StartGame("ChoosePeasant");
+        StartGame(hero: "ChoosePeasant");
         PetOwnerComponent owner = Hero.Get<PetOwnerComponent>(ComponentType.PetOwnerComponent);
         Entity pet = owner.PetEntity;
 

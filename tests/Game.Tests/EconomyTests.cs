@@ -11,11 +11,6 @@ public class EconomyTests : GameTest
 {
     const string Hud = "UIRoot/GameHUD/";
 
-    void StartGame(string mode = "FixedDays", string hero = "ChooseChief")
-    {
-        Do("click Start", "click SinglePlayerButton", "click " + mode, "wait 0.5", "click " + hero, "wait 1");
-    }
-
     static ResourceManager Resources
     {
         get { return Context.Me.PlayerContextManager.GetMainPlayer().ResourceManager; }
@@ -52,11 +47,6 @@ public class EconomyTests : GameTest
     static Entity SiteAt(int row, int col)
     {
         return Friendly("bldBuildingSite").FirstOrDefault(s => Building(s).Row == row && Building(s).Col == col);
-    }
-
-    static string Text(string path)
-    {
-        return GameObject.Find(Hud + path).GetComponent<Text>().text;
     }
 
     static bool Interactable(string path)
@@ -233,7 +223,7 @@ public class EconomyTests : GameTest
 
         Assert.Equal(BuildingComponent.MAX_LEVEL, Building(tree).LevelNumber);
         Assert.Null(GameObject.Find(Hud + "UpgradePopup/UpgradeButton"));
-        Assert.Equal("Max Level", Text("UpgradePopup/BuildingDetailsBefore/BuildingLevel"));
+        Assert.Equal("Max Level", TextOf(Hud + "UpgradePopup/BuildingDetailsBefore/BuildingLevel"));
     }
 
     [Fact]
@@ -250,7 +240,7 @@ public class EconomyTests : GameTest
         Assert.True(deposits.Count >= 2);
         Assert.True(Resources.ResourceFood > 30);
         Assert.True(Resources.ResourceWood > 30);
-        Assert.Equal(Resources.ResourceFood + "/100", Text("ResourceHUD/FoodContainer/FoodValue"));
+        Assert.Equal(Resources.ResourceFood + "/100", TextOf(Hud + "ResourceHUD/FoodContainer/FoodValue"));
         Assert.Empty(Exceptions);
     }
 
@@ -279,7 +269,7 @@ public class EconomyTests : GameTest
 
         Assert.Equal(200, Resources.ResourceFoodMax);
         Assert.Equal(100, Resources.ResourceWoodMax);
-        Assert.EndsWith("/200", Text("ResourceHUD/FoodContainer/FoodValue"));
+        Assert.EndsWith("/200", TextOf(Hud + "ResourceHUD/FoodContainer/FoodValue"));
 
         Tap(mill);
         Do("click Sell", "wait 2");
@@ -300,20 +290,20 @@ public class EconomyTests : GameTest
         hands.DepositResource();
         Do("wait 0.5");
         Assert.Equal(100, Resources.ResourceGold);
-        Assert.Equal("100/100", Text("ResourceHUD/GoldContainer/GoldValue"));
+        Assert.Equal("100/100", TextOf(Hud + "ResourceHUD/GoldContainer/GoldValue"));
     }
 
     [Fact]
     public void J9_TrainingAWarriorSpawnsItPaysAndCountsThePopulation()
     {
         StartGame();
-        Assert.Equal("3/5", Text("BaseHUD/PopulationContainer/PopulationValue"));
+        Assert.Equal("3/5", TextOf(Hud + "BaseHUD/PopulationContainer/PopulationValue"));
         Units();
         AssertCost(10, 5, 0, "click Warrior");
         Do("wait 1");
 
         Assert.Single(Friendly("charWarrior"));
-        Assert.Equal("4/5", Text("BaseHUD/PopulationContainer/PopulationValue"));
+        Assert.Equal("4/5", TextOf(Hud + "BaseHUD/PopulationContainer/PopulationValue"));
         Assert.Empty(Exceptions);
     }
 
@@ -329,7 +319,7 @@ public class EconomyTests : GameTest
         Assert.Single(limitReached);
 
         Build("House", "bldHouse");
-        Assert.Equal("5/10", Text("BaseHUD/PopulationContainer/PopulationValue"));
+        Assert.Equal("5/10", TextOf(Hud + "BaseHUD/PopulationContainer/PopulationValue"));
         Units("Warrior");
         Assert.Equal(3, Friendly("charWarrior").Count);
     }
@@ -356,7 +346,7 @@ public class EconomyTests : GameTest
     [Fact]
     public void J9_ModesWithAllUnitsUnlockedStartUnlocked()
     {
-        StartGame("QuickSurvival");
+        Do("click Start", "click SinglePlayerButton", "click QuickSurvival", "wait 0.5", "click ChooseChief", "wait 1");
 
         Assert.True(Unlocked("ShieldWarrior"));
         Assert.True(Unlocked("Mage"));
@@ -383,7 +373,7 @@ public class EconomyTests : GameTest
         Assert.Equal(1, research.ResearchLevel);
         Assert.Equal(0.5f, Context.Me.ResearchManager.GetGlobalResearchValue(ResearchType.IncreaseUnitSpeed));
         Assert.Equal(speed + 0.5f, move.Speed, 3);
-        Assert.Equal("Speed: level 1", Text("StatuePopup/TitleText"));
+        Assert.Equal("Speed: level 1", TextOf(Hud + "StatuePopup/TitleText"));
         Assert.Empty(Exceptions);
     }
 
@@ -419,7 +409,7 @@ public class EconomyTests : GameTest
         Assert.Equal(10f, days[0] - nights[0], 0);
         Assert.Equal(10f, nights[1] - days[0], 0);
         Assert.Equal(1, Context.Me.GameplayManager.Days);
-        Assert.Equal("Days: 1/5", Text("BaseHUD/ShipProgressBarButton/ShipProgressText"));
+        Assert.Equal("Days: 1/5", TextOf(Hud + "BaseHUD/ShipProgressBarButton/ShipProgressText"));
         Assert.Equal(DebugEngine.Instance.nightProgressBarColor, GameObject.Find(Hud + "BaseHUD/ShipProgressBarButton/ShipProgressBar").GetComponent<Image>().color);
         Assert.Empty(Exceptions);
     }

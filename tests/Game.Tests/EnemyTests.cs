@@ -61,11 +61,6 @@ public class EnemyTests : GameTest
         return Context.Me.TeamManager.GetTeam(team).EntityList.Where(e => e.IsActive).ToList();
     }
 
-    static HealthComponent Health(Entity entity)
-    {
-        return entity.Get<HealthComponent>(ComponentType.HealthComponent);
-    }
-
     // Counts the wave enemies spawned in each night (random map bosses are the SummonTowerRush ids).
     List<int> CountWaves()
     {

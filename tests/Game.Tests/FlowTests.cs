@@ -8,11 +8,6 @@ using Xunit;
 
 public class FlowTests : GameTest
 {
-    void StartGame(string modeButton)
-    {
-        Do("click Start", "click SinglePlayerButton", "click " + modeButton, "click ChooseChief", "wait 1");
-    }
-
     // Steps the game in slices until the condition holds or the time is up.
     void WaitUntil(System.Func<bool> condition, float maxSeconds)
     {
@@ -20,17 +15,6 @@ public class FlowTests : GameTest
         {
             Do("wait 5");
         }
-    }
-
-    static bool IsShown(string path)
-    {
-        GameObject go = GameObject.Find("UIRoot/" + path);
-        return go != null && go.activeInHierarchy;
-    }
-
-    static string TextOf(string path)
-    {
-        return GameObject.Find("UIRoot/" + path).GetComponent<Text>().text;
     }
 
     static ResourceManager Stock
@@ -59,7 +43,7 @@ public class FlowTests : GameTest
         Vector3[] positions = Villagers().Select(e => e.Position).ToArray();
         Do("wait 3");
 
-        Assert.True(IsShown("GameHUD/GamePausePopup"));
+        Assert.True(IsShown("UIRoot/GameHUD/GamePausePopup"));
         Assert.False(Context.Me.IsGameplayActive());
         Assert.Equal(0f, Time.timeScale);
         Assert.Equal(pausedAt, Context.Me.DayNightManager.currentTimeOfDay);
@@ -67,7 +51,7 @@ public class FlowTests : GameTest
 
         Do("click Resume", "wait 2");
 
-        Assert.False(IsShown("GameHUD/GamePausePopup"));
+        Assert.False(IsShown("UIRoot/GameHUD/GamePausePopup"));
         Assert.True(Context.Me.IsGameplayActive());
         Assert.Equal(1f, Time.timeScale);
         Assert.True(Context.Me.DayNightManager.currentTimeOfDay > pausedAt);
@@ -86,11 +70,11 @@ public class FlowTests : GameTest
         StartGame("FixedDays");
 
         Do("key Escape", "wait 1");
-        Assert.True(IsShown("GameHUD/GamePausePopup"));
+        Assert.True(IsShown("UIRoot/GameHUD/GamePausePopup"));
         Assert.False(Context.Me.IsGameplayActive());
 
         Do("key Escape", "wait 1");
-        Assert.False(IsShown("GameHUD/GamePausePopup"));
+        Assert.False(IsShown("UIRoot/GameHUD/GamePausePopup"));
         Assert.True(Context.Me.IsGameplayActive());
         Assert.False(Host.QuitRequested);
         Assert.Empty(Exceptions);
@@ -102,8 +86,8 @@ public class FlowTests : GameTest
         StartGame("FixedDays");
         Do("click PauseButton", "click Home", "wait 1");
 
-        Assert.True(IsShown("MainMenu/StartMenu"));
-        Assert.False(IsShown("GameHUD/BaseHUD"));
+        Assert.True(IsShown("UIRoot/MainMenu/StartMenu"));
+        Assert.False(IsShown("UIRoot/GameHUD/BaseHUD"));
         Assert.True(Context.Me.GameplayManager.IsGameInMainMenu());
         Assert.Equal(1f, Time.timeScale);
         Assert.Empty(Exceptions);
@@ -116,17 +100,17 @@ public class FlowTests : GameTest
     {
         DebugEngine.Instance.spawnEnemies = false;
         StartGame("FixedDays");
-        WaitUntil(() => IsShown("GameHUD/GameOverPopup"), 200f);
+        WaitUntil(() => IsShown("UIRoot/GameHUD/GameOverPopup"), 200f);
 
         Assert.True(Context.Me.GameplayManager.HasGameEnded());
-        Assert.Equal(LocalizationManager.Instance.GetString("hud_victory") + "!", TextOf("GameHUD/GameOverPopup/TitleText"));
-        Assert.Equal(DebugEngine.Instance.GetDaysLeftToWin().ToString(), TextOf("GameHUD/GameOverPopup/DaysSurvivedText"));
-        Assert.False(IsShown("GameHUD/GameOverPopup/NextLevel"));
+        Assert.Equal(LocalizationManager.Instance.GetString("hud_victory") + "!", TextOf("UIRoot/GameHUD/GameOverPopup/TitleText"));
+        Assert.Equal(DebugEngine.Instance.GetDaysLeftToWin().ToString(), TextOf("UIRoot/GameHUD/GameOverPopup/DaysSurvivedText"));
+        Assert.False(IsShown("UIRoot/GameHUD/GameOverPopup/NextLevel"));
 
         Context.Me.SaveGameManager.Save();
         Do("click Exit", "wait 1");
 
-        Assert.True(IsShown("MainMenu/StartMenu"));
+        Assert.True(IsShown("UIRoot/MainMenu/StartMenu"));
         Assert.False(Context.Me.SaveGameManager.DoesSaveFileExist());
         Assert.Empty(Exceptions);
     }
@@ -139,7 +123,7 @@ public class FlowTests : GameTest
         enemyFire.Get<HealthComponent>(ComponentType.HealthComponent).Die(false, false);
         Do("wait 1");
 
-        Assert.True(IsShown("GameHUD/GameOverPopup/NextLevel"));
+        Assert.True(IsShown("UIRoot/GameHUD/GameOverPopup/NextLevel"));
         Assert.Equal(0, Context.Me.GameplayManager.GetLevelNumber());
 
         Do("click NextLevel", "wait 2");
@@ -148,8 +132,8 @@ public class FlowTests : GameTest
         Assert.Equal(GameMode.Adventure, Context.Me.GameplayManager.GameModeObject.GameMode);
         Assert.Equal(1, Context.Me.GameplayManager.GetLevelNumber());
         Assert.Equal("charPlayer", Context.Me.PlayerContextManager.GetMainPlayer().PlayerManager.PlayerId);
-        Assert.False(IsShown("GameHUD/GameOverPopup"));
-        Assert.True(IsShown("GameHUD/BaseHUD"));
+        Assert.False(IsShown("UIRoot/GameHUD/GameOverPopup"));
+        Assert.True(IsShown("UIRoot/GameHUD/BaseHUD"));
         Assert.Contains(Context.Me.TeamManager.GetTeam(TeamID.Enemy).EntityList, e => e.IsActive && e.TypeId == "bldTownCenter");
         Assert.Empty(Exceptions);
     }
@@ -163,14 +147,14 @@ public class FlowTests : GameTest
         TownCenter.Get<HealthComponent>(ComponentType.HealthComponent).Die(false, false);
         Do("wait 1");
 
-        Assert.True(IsShown("GameHUD/BaseHUD/ReviveGamePopup"));
+        Assert.True(IsShown("UIRoot/GameHUD/BaseHUD/ReviveGamePopup"));
         Assert.False(Context.Me.IsGameplayActive());
 
         Do("click " + button, "wait 1");
 
-        Assert.False(IsShown("GameHUD/BaseHUD/ReviveGamePopup"));
-        Assert.True(IsShown("GameHUD/GameOverPopup"));
-        Assert.Equal(LocalizationManager.Instance.GetString("hud_defeat"), TextOf("GameHUD/GameOverPopup/TitleText"));
+        Assert.False(IsShown("UIRoot/GameHUD/BaseHUD/ReviveGamePopup"));
+        Assert.True(IsShown("UIRoot/GameHUD/GameOverPopup"));
+        Assert.Equal(LocalizationManager.Instance.GetString("hud_defeat"), TextOf("UIRoot/GameHUD/GameOverPopup/TitleText"));
         Assert.True(Context.Me.GameplayManager.HasGameEnded());
         Assert.Equal(1f, Time.timeScale);
         Assert.Empty(Exceptions);
@@ -184,9 +168,9 @@ public class FlowTests : GameTest
         TownCenter.Get<HealthComponent>(ComponentType.HealthComponent).Die(false, false);
         Do("wait 1");
 
-        Assert.False(IsShown("GameHUD/BaseHUD/ReviveGamePopup"));
-        Assert.True(IsShown("GameHUD/GameOverPopup"));
-        Assert.Equal(LocalizationManager.Instance.GetString("hud_defeat"), TextOf("GameHUD/GameOverPopup/TitleText"));
+        Assert.False(IsShown("UIRoot/GameHUD/BaseHUD/ReviveGamePopup"));
+        Assert.True(IsShown("UIRoot/GameHUD/GameOverPopup"));
+        Assert.Equal(LocalizationManager.Instance.GetString("hud_defeat"), TextOf("UIRoot/GameHUD/GameOverPopup/TitleText"));
         Assert.Empty(Exceptions);
     }
 
@@ -197,8 +181,8 @@ public class FlowTests : GameTest
         Context.Me.SaveGameManager.Save();
         Do("click Reset", "wait 1");
 
-        Assert.True(IsShown("MainMenu/StartMenu"));
-        Assert.False(IsShown("MainMenu/StartMenu/ContinueGame"));
+        Assert.True(IsShown("UIRoot/MainMenu/StartMenu"));
+        Assert.False(IsShown("UIRoot/MainMenu/StartMenu/ContinueGame"));
         Assert.False(Context.Me.SaveGameManager.DoesSaveFileExist());
         Assert.Empty(Exceptions);
     }
@@ -209,12 +193,12 @@ public class FlowTests : GameTest
     public void OptionsSwitchAndPersistAcrossARestart()
     {
         Do("click Options", "wait 1");
-        Assert.Equal("Music: 开", TextOf("MainMenu/OptionsPopup/Music/Text"));
+        Assert.Equal("Music: 开", TextOf("UIRoot/MainMenu/OptionsPopup/Music/Text"));
 
         Do("click Music", "click SFX", "click Shadows", "click TutorialTips", "click ThirdPersonControls", "wait 2");
 
-        Assert.Equal("Music: 关", TextOf("MainMenu/OptionsPopup/Music/Text"));
-        Assert.Equal("3rd person camera: 开", TextOf("MainMenu/OptionsPopup/ThirdPersonControls/Text"));
+        Assert.Equal("Music: 关", TextOf("UIRoot/MainMenu/OptionsPopup/Music/Text"));
+        Assert.Equal("3rd person camera: 开", TextOf("UIRoot/MainMenu/OptionsPopup/ThirdPersonControls/Text"));
         Assert.False(SceneObjectContainer.Instance.EverLoopController.activeSelf);
         Assert.DoesNotContain(SFXEngine.Instance.GetComponents<AudioSource>(), s => s.isPlaying && s.clip != null && s.volume > 0f);
 
@@ -228,9 +212,9 @@ public class FlowTests : GameTest
         Assert.True(DebugEngine.Instance.show3rdPersonControls);
         Assert.DoesNotContain(SFXEngine.Instance.GetComponents<AudioSource>(), s => s.isPlaying);
         Do("click Options", "wait 1");
-        Assert.Equal("Sound effects: 关", TextOf("MainMenu/OptionsPopup/SFX/Text"));
-        Assert.Equal("Shadows: 关", TextOf("MainMenu/OptionsPopup/Shadows/Text"));
-        Assert.Equal("Show tips: 关", TextOf("MainMenu/OptionsPopup/TutorialTips/Text"));
+        Assert.Equal("Sound effects: 关", TextOf("UIRoot/MainMenu/OptionsPopup/SFX/Text"));
+        Assert.Equal("Shadows: 关", TextOf("UIRoot/MainMenu/OptionsPopup/Shadows/Text"));
+        Assert.Equal("Show tips: 关", TextOf("UIRoot/MainMenu/OptionsPopup/TutorialTips/Text"));
         Assert.Empty(Exceptions);
     }
 
@@ -238,14 +222,14 @@ public class FlowTests : GameTest
     public void HiddenButtonsStayHiddenAndTheStanceOptionPersistsWhenShown()
     {
         Do("wait 1");
-        Assert.True(IsShown("MainMenu/StartMenu/Options"));
-        Assert.False(IsShown("MainMenu/StartMenu/Language"));
-        Assert.False(IsShown("MainMenu/StartMenu/SupportButton"));
-        Assert.False(IsShown("MainMenu/StartMenu/Achievements"));
+        Assert.True(IsShown("UIRoot/MainMenu/StartMenu/Options"));
+        Assert.False(IsShown("UIRoot/MainMenu/StartMenu/Language"));
+        Assert.False(IsShown("UIRoot/MainMenu/StartMenu/SupportButton"));
+        Assert.False(IsShown("UIRoot/MainMenu/StartMenu/Achievements"));
 
         Do("click Options", "wait 1");
-        Assert.False(IsShown("MainMenu/OptionsPopup/StanceUI"));
-        Assert.False(IsShown("MainMenu/OptionsPopup/AdvancedGraphics"));
+        Assert.False(IsShown("UIRoot/MainMenu/OptionsPopup/StanceUI"));
+        Assert.False(IsShown("UIRoot/MainMenu/OptionsPopup/AdvancedGraphics"));
 
         DebugEngine.Instance.showStanceUIOptionsButton = true;
         Do("click Exit", "wait 1", "click Options", "wait 1", "click StanceUI");
@@ -261,16 +245,16 @@ public class FlowTests : GameTest
     {
         Do("click ShowTipsButton", "wait 1");
 
-        Assert.True(IsShown("MainMenu/TipsPopup"));
-        Assert.False(IsShown("MainMenu/StartMenu/Start"));
-        Assert.Equal("1)", TextOf("MainMenu/TipsPopup/ScrollView/OverwriteLayout/Tip1/NumText"));
-        Assert.Equal("3)", TextOf("MainMenu/TipsPopup/ScrollView/OverwriteLayout/Tip3/NumText"));
+        Assert.True(IsShown("UIRoot/MainMenu/TipsPopup"));
+        Assert.False(IsShown("UIRoot/MainMenu/StartMenu/Start"));
+        Assert.Equal("1)", TextOf("UIRoot/MainMenu/TipsPopup/ScrollView/OverwriteLayout/Tip1/NumText"));
+        Assert.Equal("3)", TextOf("UIRoot/MainMenu/TipsPopup/ScrollView/OverwriteLayout/Tip3/NumText"));
         CostVO reward = BaseVO.GetVO<CostVO>("costRewardPirateCaptainDied");
-        Assert.Equal(reward.Food.ToString(), TextOf("MainMenu/TipsPopup/ScrollView/TipKillCosts/CostGroups/PirateCaptainItem/FoodContainer/FoodValue"));
+        Assert.Equal(reward.Food.ToString(), TextOf("UIRoot/MainMenu/TipsPopup/ScrollView/TipKillCosts/CostGroups/PirateCaptainItem/FoodContainer/FoodValue"));
 
         Do("click Exit", "wait 1");
-        Assert.False(IsShown("MainMenu/TipsPopup"));
-        Assert.True(IsShown("MainMenu/StartMenu/Start"));
+        Assert.False(IsShown("UIRoot/MainMenu/TipsPopup"));
+        Assert.True(IsShown("UIRoot/MainMenu/StartMenu/Start"));
         Assert.Empty(Exceptions);
     }
 
@@ -281,16 +265,16 @@ public class FlowTests : GameTest
     {
         StartGame("FixedDays");
         Do("wait 2");
-        Assert.Equal(LocalizationManager.Instance.GetString("tutorial_building"), TextOf("GameHUD/BaseHUD/TutorialText"));
+        Assert.Equal(LocalizationManager.Instance.GetString("tutorial_building"), TextOf("UIRoot/GameHUD/BaseHUD/TutorialText"));
 
         Do("click Building", "click House", "wait 3");
-        Assert.Equal(LocalizationManager.Instance.GetString("tutorial_villager"), TextOf("GameHUD/BaseHUD/TutorialText"));
+        Assert.Equal(LocalizationManager.Instance.GetString("tutorial_villager"), TextOf("UIRoot/GameHUD/BaseHUD/TutorialText"));
 
         Do("click Unit", "click Villager", "wait 3");
-        Assert.Equal(LocalizationManager.Instance.GetString("tutorial_move"), TextOf("GameHUD/BaseHUD/TutorialText"));
+        Assert.Equal(LocalizationManager.Instance.GetString("tutorial_move"), TextOf("UIRoot/GameHUD/BaseHUD/TutorialText"));
 
         Do("tap 3 3", "wait 3");
-        Assert.Equal(LocalizationManager.Instance.GetString("tutorial_last"), TextOf("GameHUD/BaseHUD/TutorialText"));
+        Assert.Equal(LocalizationManager.Instance.GetString("tutorial_last"), TextOf("UIRoot/GameHUD/BaseHUD/TutorialText"));
         Assert.True(Context.Me.TutorialManager.IsTutorialTipsOn);
 
         Do("wait 13");
@@ -306,13 +290,13 @@ public class FlowTests : GameTest
         DebugEngine.Instance.showToggleViewButtonOnNonMobilePlatform = true;
         StartGame("FixedDays");
         Do("wait 2", "click Building", "click House", "wait 3", "click Unit", "click Villager", "wait 3", "tap 3 3", "wait 3");
-        Assert.StartsWith("Click the camera icon", TextOf("GameHUD/BaseHUD/TutorialText"));
+        Assert.StartsWith("Click the camera icon", TextOf("UIRoot/GameHUD/BaseHUD/TutorialText"));
 
         Do("click PlayerViewToggle", "wait 5");
-        Assert.StartsWith("Use the virtual joystick", TextOf("GameHUD/BaseHUD/TutorialText"));
+        Assert.StartsWith("Use the virtual joystick", TextOf("UIRoot/GameHUD/BaseHUD/TutorialText"));
 
         Do("click PlayerViewToggle", "wait 5");
-        Assert.Equal(LocalizationManager.Instance.GetString("tutorial_last"), TextOf("GameHUD/BaseHUD/TutorialText"));
+        Assert.Equal(LocalizationManager.Instance.GetString("tutorial_last"), TextOf("UIRoot/GameHUD/BaseHUD/TutorialText"));
         Assert.Empty(Exceptions);
     }
 
@@ -323,7 +307,7 @@ public class FlowTests : GameTest
         StartGame("FixedDays");
         Do("wait 5");
 
-        Assert.Equal(string.Empty, TextOf("GameHUD/BaseHUD/TutorialText"));
+        Assert.Equal(string.Empty, TextOf("UIRoot/GameHUD/BaseHUD/TutorialText"));
         Assert.Empty(Exceptions);
     }
 
@@ -399,19 +383,19 @@ public class FlowTests : GameTest
         Assert.True(ship.activeInHierarchy);
 
         Do("click ShipProgressBarButton", "wait 1");
-        Assert.True(IsShown("GameHUD/ShipBuildPopup"));
+        Assert.True(IsShown("UIRoot/GameHUD/ShipBuildPopup"));
 
         int food = Stock.ResourceFood;
         Do("click ShipFood");
         Assert.Equal(food - 5, Stock.ResourceFood);
-        Assert.Equal("5/" + DebugEngine.Instance.shipCost, TextOf("GameHUD/ShipBuildPopup/ShipFoodText"));
-        Assert.Equal("ship: 1%", TextOf("GameHUD/BaseHUD/ShipProgressBarButton/ShipProgressText"));
+        Assert.Equal("5/" + DebugEngine.Instance.shipCost, TextOf("UIRoot/GameHUD/ShipBuildPopup/ShipFoodText"));
+        Assert.Equal("ship: 1%", TextOf("UIRoot/GameHUD/BaseHUD/ShipProgressBarButton/ShipProgressText"));
         Assert.True(ship.transform.Find("Ship1").gameObject.activeSelf);
         Assert.False(ship.transform.Find("Ship2").gameObject.activeSelf);
 
         foreach (string button in new[] { "ShipFood", "ShipWood", "ShipStone" })
         {
-            while (IsShown("GameHUD/ShipBuildPopup") && Context.Me.FinalShipManager.GetCurResource(ResourceTypeOf(button)) < DebugEngine.Instance.shipCost)
+            while (IsShown("UIRoot/GameHUD/ShipBuildPopup") && Context.Me.FinalShipManager.GetCurResource(ResourceTypeOf(button)) < DebugEngine.Instance.shipCost)
             {
                 Context.Me.EventManager.SendEvent(EventId.UIDebugFullResourcesClicked);
                 Do("click " + button);
@@ -420,9 +404,9 @@ public class FlowTests : GameTest
         Do("wait 1");
 
         Assert.True(ship.transform.Find("Ship5").gameObject.activeSelf);
-        Assert.False(IsShown("GameHUD/ShipBuildPopup"));
-        Assert.True(IsShown("GameHUD/GameOverPopup"));
-        Assert.Equal(LocalizationManager.Instance.GetString("hud_victory") + "!", TextOf("GameHUD/GameOverPopup/TitleText"));
+        Assert.False(IsShown("UIRoot/GameHUD/ShipBuildPopup"));
+        Assert.True(IsShown("UIRoot/GameHUD/GameOverPopup"));
+        Assert.Equal(LocalizationManager.Instance.GetString("hud_victory") + "!", TextOf("UIRoot/GameHUD/GameOverPopup/TitleText"));
         Assert.Empty(Exceptions);
     }
 
@@ -437,10 +421,10 @@ public class FlowTests : GameTest
         StartGame("BuildShip");
 
         Do("tap -22 6", "wait 1");
-        Assert.True(IsShown("GameHUD/ShipBuildPopup"));
+        Assert.True(IsShown("UIRoot/GameHUD/ShipBuildPopup"));
 
         Do("tap 3 3", "wait 1");
-        Assert.False(IsShown("GameHUD/ShipBuildPopup"));
+        Assert.False(IsShown("UIRoot/GameHUD/ShipBuildPopup"));
         Assert.Empty(Exceptions);
     }
 
@@ -450,7 +434,7 @@ public class FlowTests : GameTest
         StartGame("FixedDays");
         Assert.False(SceneObjectContainer.Instance.FinalShip.activeInHierarchy);
         Do("click ShipProgressBarButton", "tap -22 6", "wait 1");
-        Assert.False(IsShown("GameHUD/ShipBuildPopup"));
+        Assert.False(IsShown("UIRoot/GameHUD/ShipBuildPopup"));
 
         FinalShipManager ship = Context.Me.FinalShipManager;
         EventManager events = Context.Me.EventManager;
@@ -522,11 +506,11 @@ public class FlowTests : GameTest
     public void TheMenuDebugTextShowsOnlyWhenTestingIAPVerification()
     {
         Context.Me.EventManager.SendEvent(EventId.ShowDebugText, "hidden");
-        Assert.Equal(string.Empty, TextOf("MainMenu/StartMenu/DebugText"));
+        Assert.Equal(string.Empty, TextOf("UIRoot/MainMenu/StartMenu/DebugText"));
 
         DebugEngine.Instance.isTestingIAPVerification = true;
         Context.Me.EventManager.SendEvent(EventId.ShowDebugText, "shown");
-        Assert.Equal("shown", TextOf("MainMenu/StartMenu/DebugText").Trim());
+        Assert.Equal("shown", TextOf("UIRoot/MainMenu/StartMenu/DebugText").Trim());
         Assert.Empty(Exceptions);
     }
 

@@ -32,6 +32,28 @@ public abstract class GameTest : IDisposable
         }
     }
 
+    // Starts a new single-player game of that mode with that hero, as a player clicks through the menu.
+    protected void StartGame(string mode = "FixedDays", string hero = "ChooseChief")
+    {
+        Do("click Start", "click SinglePlayerButton", "click " + mode, "click " + hero, "wait 1");
+    }
+
+    protected static string TextOf(string path)
+    {
+        return GameObject.Find(path).GetComponent<UnityEngine.UI.Text>().text;
+    }
+
+    protected static bool IsShown(string path)
+    {
+        GameObject go = GameObject.Find(path);
+        return go != null && go.activeInHierarchy;
+    }
+
+    protected static HealthComponent Health(Entity entity)
+    {
+        return entity.Get<HealthComponent>(ComponentType.HealthComponent);
+    }
+
     // Restarts the program on the same save folder, as a second run of the example would.
     protected void Restart()
     {

@@ -9,11 +9,6 @@ using Xunit;
 
 public class InterfaceTests : GameTest
 {
-    void StartGame()
-    {
-        Do("click Start", "click SinglePlayerButton", "click FixedDays", "click ChooseChief", "wait 1");
-    }
-
     static Entity Hero
     {
         get { return Context.Me.PlayerContextManager.GetMainPlayer().PlayerManager.Player; }
@@ -56,12 +51,6 @@ public class InterfaceTests : GameTest
         Host.Step();
     }
 
-    static bool IsActive(string path)
-    {
-        GameObject go = GameObject.Find(path);
-        return go != null && go.activeInHierarchy;
-    }
-
     static string[] Texts(string path)
     {
         return Object.FindObjectsOfType<Text>().Where(t => t.isActiveAndEnabled && t.transform.parent != null
@@ -76,7 +65,7 @@ public class InterfaceTests : GameTest
 
         Entity warrior = Unit("charWarrior");
         Assert.Equal(new[] { Hero, warrior }.OrderBy(e => e.EntityNumber), Context.Me.SelectionManager.SecondarySelectedEntities.OrderBy(e => e.EntityNumber));
-        Assert.True(IsActive("UIRoot/GameHUD/BaseHUD/SelectedUnitStanceLayout"));
+        Assert.True(IsShown("UIRoot/GameHUD/BaseHUD/SelectedUnitStanceLayout"));
 
         Do("toggle ToggleStandGround on");
         Assert.Equal(StanceType.StandGround, Stance(warrior));
@@ -125,7 +114,7 @@ public class InterfaceTests : GameTest
         Do(Tap(warrior.Position));
         Assert.Equal(warrior, Context.Me.SelectionManager.SelectedEntity);
         Assert.Equal(StanceType.StandGround, Stance(warrior));
-        Assert.True(IsActive("UIRoot/GameHUD/BaseHUD/SelectedUnitStanceLayout"));
+        Assert.True(IsShown("UIRoot/GameHUD/BaseHUD/SelectedUnitStanceLayout"));
         Assert.True(GameObject.Find("UIRoot/GameHUD/BaseHUD/SelectedUnitStanceLayout/ToggleStandGround").GetComponent<Toggle>().isOn);
 
         Do("toggle ToggleFollow on");
@@ -211,8 +200,8 @@ public class InterfaceTests : GameTest
 
         Assert.True(Context.Me.GameplayManager.IsThirdPersonView());
         Assert.False(camera.orthographic);
-        Assert.True(IsActive("UIRoot/GameHUD/BaseHUD/ThumbstickContainer"));
-        Assert.False(IsActive("UIRoot/GameHUD/MainBuildPopup/MinimapSystem"));
+        Assert.True(IsShown("UIRoot/GameHUD/BaseHUD/ThumbstickContainer"));
+        Assert.False(IsShown("UIRoot/GameHUD/MainBuildPopup/MinimapSystem"));
         Vector3 heroStart = Hero.Position;
 
         // The left half of the screen is the movement thumbstick: dragging up walks the unit forward.
@@ -228,7 +217,7 @@ public class InterfaceTests : GameTest
         Assert.True(camera.orthographic);
         Assert.Equal(12.5f, camera.orthographicSize, 3);
         Assert.Equal(topDownPosition.y, camera.transform.position.y, 2);
-        Assert.True(IsActive("UIRoot/GameHUD/MainBuildPopup/MinimapSystem"));
+        Assert.True(IsShown("UIRoot/GameHUD/MainBuildPopup/MinimapSystem"));
         Assert.Empty(Exceptions);
     }
 
@@ -238,7 +227,7 @@ public class InterfaceTests : GameTest
         Do("click Options", "click ThirdPersonControls", "click Exit");
         StartGame();
         Do("click SelectHero");
-        Assert.False(IsActive("UIRoot/GameHUD/BaseHUD/PlayerViewToggle"));
+        Assert.False(IsShown("UIRoot/GameHUD/BaseHUD/PlayerViewToggle"));
         Context.Me.EventManager.SendEvent(EventId.UIViewToggleButtonClicked);
         Assert.True(Context.Me.GameplayManager.IsTopDownView());
 
@@ -259,7 +248,7 @@ public class InterfaceTests : GameTest
         StartGame();
         Assert.Equal("3/5", GameObject.Find("UIRoot/GameHUD/BaseHUD/PopulationContainer/PopulationValue").GetComponent<Text>().text);
         Assert.Equal("Days: 0/5", GameObject.Find("UIRoot/GameHUD/BaseHUD/ShipProgressBarButton/ShipProgressText").GetComponent<Text>().text);
-        Assert.True(IsActive("UIRoot/GameHUD/MainBuildPopup/MinimapSystem"));
+        Assert.True(IsShown("UIRoot/GameHUD/MainBuildPopup/MinimapSystem"));
         Assert.NotNull(Utils.FindGameObject(Hero.GO, "Minimap_Unit"));
 
         Do("click Unit", "click Warrior", "wait 1");

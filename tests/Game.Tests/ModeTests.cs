@@ -14,24 +14,24 @@ public class ModeTests : GameTest
         // FixedDays: the days count against a goal; the first wave comes at the first night; living through the
         // days wins.
         Play("FixedDays", () => DebugEngine.Instance.daysLeftToWin = DebugEngine.Instance.daysLeftToWinFreeVersion = 2);
-        Assert.Equal("Days: 0/2", Text("BaseHUD/ShipProgressBarButton/ShipProgressText"));
+        Assert.Equal("Days: 0/2", TextOf("UIRoot/GameHUD/BaseHUD/ShipProgressBarButton/ShipProgressText"));
         Do("wait 32");
         Assert.Contains(Units(TeamID.Enemy), id => id == "charEnemy" || id == "charEnemyArcher");
         Do("wait 20");
-        Assert.Equal("Victory!", Text("GameOverPopup/TitleText"));
+        Assert.Equal("Victory!", TextOf("UIRoot/GameHUD/GameOverPopup/TitleText"));
 
         // Infinite: no goal and no win; when the village fire falls, the days lived are the new best.
         Play("Infinite");
         Do("wait 32");
-        Assert.Equal("Days: 1", Text("BaseHUD/ShipProgressBarButton/ShipProgressText"));
+        Assert.Equal("Days: 1", TextOf("UIRoot/GameHUD/BaseHUD/ShipProgressBarButton/ShipProgressText"));
         Kill("bldTownCenter");
         Do("click CancelReviveButton", "wait 1");
-        Assert.Equal("Game over", Text("GameOverPopup/TitleText"));
+        Assert.Equal("Game over", TextOf("UIRoot/GameHUD/GameOverPopup/TitleText"));
         Assert.Equal(1, DebugEngine.Instance.InfiniteModeDaysSurvived);
 
         // NoResource: nothing is counted or paid, and enemy towers stand on the map.
         Play("NoResource");
-        Assert.Equal("无限", Text("ResourceHUD/FoodContainer/FoodValue"));
+        Assert.Equal("无限", TextOf("UIRoot/GameHUD/ResourceHUD/FoodContainer/FoodValue"));
         Do("click Unit", "click Warrior", "wait 1");
         Assert.Contains("charWarrior", Units(TeamID.Friendly));
         Assert.Equal(DebugEngine.Instance.resourceFood, Context.Me.PlayerContextManager.GetMainPlayer().ResourceManager.ResourceFood);
@@ -47,7 +47,7 @@ public class ModeTests : GameTest
         Assert.Equal(new[] { "bldTownCenter" }, Units(TeamID.Friendly).Where(id => id.StartsWith("bld")).ToArray());
         Assert.DoesNotContain(Units(TeamID.Friendly), id => id.StartsWith("charVillager"));
         Assert.Null(GameObject.Find("UIRoot/GameHUD/MainBuildPopup/Container/Building"));
-        Assert.Equal("0", Text("BaseHUD/ScoreContainer/ScoreText"));
+        Assert.Equal("0", TextOf("UIRoot/GameHUD/BaseHUD/ScoreContainer/ScoreText"));
         Do("wait 8");
         Assert.NotEmpty(Units(TeamID.Enemy));
 
@@ -61,7 +61,7 @@ public class ModeTests : GameTest
         Assert.Equal(15, Units(TeamID.Enemy).Count(id => id == "itemChest" || id == "bldCapturableFire"));
         Kill(enemyFire);
         Do("wait 1");
-        Assert.Equal("Victory!", Text("GameOverPopup/TitleText"));
+        Assert.Equal("Victory!", TextOf("UIRoot/GameHUD/GameOverPopup/TitleText"));
         Assert.True(Context.Me.GameplayManager.GameModeObject.ShouldMoveOnToNextLevel());
 
         // RogueLite: only the enemy village, no building, and the hero's death loses.
@@ -71,25 +71,25 @@ public class ModeTests : GameTest
         Assert.Null(GameObject.Find("UIRoot/GameHUD/MainBuildPopup/Container/Building"));
         Kill(Context.Me.PlayerContextManager.GetMainPlayer().PlayerManager.Player);
         Do("click CancelReviveButton", "wait 1");
-        Assert.Equal("Defeat", Text("GameOverPopup/TitleText"));
+        Assert.Equal("Defeat", TextOf("UIRoot/GameHUD/GameOverPopup/TitleText"));
 
         // BuildShip: the ship stands by the village; filling it with resources wins.
         Play("BuildShip", () => DebugEngine.Instance.shipCost = 10);
         Assert.True(SceneObjectContainer.Instance.FinalShip.activeInHierarchy);
         Do("click ShipProgressBarButton", "wait 1", "click ShipFood", "click ShipFood", "click ShipWood", "click ShipWood",
             "click ShipStone", "click ShipStone", "wait 1");
-        Assert.Equal("Victory!", Text("GameOverPopup/TitleText"));
+        Assert.Equal("Victory!", TextOf("UIRoot/GameHUD/GameOverPopup/TitleText"));
 
         // TowerRush: a goal of towers to raze; five stand at the start, more rise; razing them all wins.
         Play("TowerRush");
-        Assert.Equal("0/10", Text("BaseHUD/GoalContainer/GoalText"));
+        Assert.Equal("0/10", TextOf("UIRoot/GameHUD/BaseHUD/GoalContainer/GoalText"));
         Assert.Equal(5, Units(TeamID.Enemy).Count(id => id == "bldArcherTowerKnightSpawner"));
         for (int i = 0; i < 10 && GameObject.Find("UIRoot/GameHUD/GameOverPopup") == null; i++)
         {
             Kill("bldArcherTowerKnightSpawner");
             Do("wait 11");
         }
-        Assert.Equal("Victory!", Text("GameOverPopup/TitleText"));
+        Assert.Equal("Victory!", TextOf("UIRoot/GameHUD/GameOverPopup/TitleText"));
 
         // VillageVsVillage: two villages far apart, the enemy's run by the AI manager; razing its fire wins.
         Play("VillageVsVillage");
@@ -98,7 +98,7 @@ public class ModeTests : GameTest
         Assert.True(Object.FindObjectOfType<AIPlayerManager>().BehaviourTreeOwner.behaviour.isRunning);
         Kill(Find(TeamID.Enemy, "bldTownCenter"));
         Do("wait 1");
-        Assert.Equal("Victory!", Text("GameOverPopup/TitleText"));
+        Assert.Equal("Victory!", TextOf("UIRoot/GameHUD/GameOverPopup/TitleText"));
         Assert.Empty(Exceptions);
     }
 
@@ -184,8 +184,4 @@ public class ModeTests : GameTest
         entity.Get<HealthComponent>(ComponentType.HealthComponent).Die(false, false);
     }
 
-    private static string Text(string path)
-    {
-        return GameObject.Find("UIRoot/GameHUD/" + path).GetComponent<Text>().text;
-    }
 }

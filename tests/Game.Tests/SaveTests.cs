@@ -33,17 +33,6 @@ public class SaveTests : GameTest
             .Where(e => e.IsActive && e.EntityType == EntityType.Character).Select(e => e.TypeId).OrderBy(s => s).ToArray();
     }
 
-    static string TextOf(string path)
-    {
-        return GameObject.Find(path).GetComponent<Text>().text;
-    }
-
-    static bool IsActive(string path)
-    {
-        GameObject go = GameObject.Find(path);
-        return go != null && go.activeInHierarchy;
-    }
-
     static Entity TownCenter()
     {
         return Context.Me.TeamManager.GetTeam(TeamID.Friendly).EntityList.First(e => e.IsActive && e.TypeId == "bldTownCenter");
@@ -99,16 +88,16 @@ public class SaveTests : GameTest
     public void LeavingWithoutSavingOrStartingAnewDropsTheSave()
     {
         Do("click Start", "click SinglePlayerButton", "click FixedDays", "click ChooseChief", "wait 1", "click PauseButton", "click Home", "wait 1");
-        Assert.True(IsActive("UIRoot/MainMenu/StartMenu/ContinueGame"));
+        Assert.True(IsShown("UIRoot/MainMenu/StartMenu/ContinueGame"));
 
         Do("click ContinueGame", "wait 1", "click Reset", "wait 1");
         Assert.True(Context.Me.GameplayManager.IsGameInMainMenu());
         Assert.False(Context.Me.SaveGameManager.DoesSaveFileExist());
-        Assert.False(IsActive("UIRoot/MainMenu/StartMenu/ContinueGame"));
+        Assert.False(IsShown("UIRoot/MainMenu/StartMenu/ContinueGame"));
 
         Do("click Start", "click SinglePlayerButton", "click FixedDays", "click ChooseChief", "wait 1", "click PauseButton", "click Home", "wait 1");
         Do("click Start");
-        Assert.True(IsActive("UIRoot/MainMenu/StartMenu/OverwriteGamePopup/YesNewGame"));
+        Assert.True(IsShown("UIRoot/MainMenu/StartMenu/OverwriteGamePopup/YesNewGame"));
         Do("click YesNewGame", "click SinglePlayerButton", "click Infinite", "click ChooseChief", "wait 1");
         Assert.True(Context.Me.IsGameActive);
         Assert.False(Context.Me.GameplayManager.IsSavedGame);
@@ -135,7 +124,7 @@ public class SaveTests : GameTest
         Assert.False(Context.Me.TutorialManager.IsTutorialTipsOn);
         Assert.True(DebugEngine.Instance.show3rdPersonControls);
         Assert.DoesNotContain(Object.FindObjectsOfType<AudioSource>(), source => source.isPlaying && source.clip.name == "MenuMusic");
-        Assert.True(IsActive("UIRoot/MainMenu/StartMenu/ContinueGame"));
+        Assert.True(IsShown("UIRoot/MainMenu/StartMenu/ContinueGame"));
 
         Do("click ContinueGame");
 
@@ -172,10 +161,10 @@ public class SaveTests : GameTest
         Do("click Start", "click SinglePlayerButton", "click FixedDays", "click ChooseChief", "wait 1");
         for (int i = 0; i < 30 && !Context.Me.GameplayManager.HasGameEnded(); i++)
         {
-            Do(IsActive("UIRoot/GameHUD/BaseHUD/ReviveGamePopup") ? "click CancelReviveButton" : "wait 10");
+            Do(IsShown("UIRoot/GameHUD/BaseHUD/ReviveGamePopup") ? "click CancelReviveButton" : "wait 10");
         }
 
-        Assert.True(IsActive("UIRoot/GameHUD/GameOverPopup"));
+        Assert.True(IsShown("UIRoot/GameHUD/GameOverPopup"));
         StatsManager stats = Context.Me.StatsManager;
         bool won = stats.GetCurrentStat(StatsManager.STAT_GAMES_WON) == 1;
         int days = stats.GetCurrentStat(StatsManager.STAT_DAYS_SURVIVED);
@@ -187,7 +176,7 @@ public class SaveTests : GameTest
         Assert.Equal(stats.GetCurrentStat(StatsManager.STAT_RES_FOOD_COLLECTED).ToString(), TextOf("UIRoot/GameHUD/GameOverPopup/GameOverFoodText"));
 
         Do("click GameOverPopup/Exit", "wait 1");
-        Assert.False(IsActive("UIRoot/MainMenu/StartMenu/ContinueGame"));
+        Assert.False(IsShown("UIRoot/MainMenu/StartMenu/ContinueGame"));
         Restart();
 
         stats = Context.Me.StatsManager;
@@ -205,7 +194,7 @@ public class SaveTests : GameTest
         Do("click Start", "click SinglePlayerButton", "click FixedDays", "click ChooseKing", "click ChooseKing");
 
         Assert.True(Context.Me.GameplayManager.IsGameInMainMenu());
-        Assert.True(IsActive("UIRoot/PopupsRoot/ChooseCharacterPopup"));
+        Assert.True(IsShown("UIRoot/PopupsRoot/ChooseCharacterPopup"));
         Assert.False(DebugEngine.Instance.IsIAPNonConsumableUnlocked(DebugEngine.IAP_TYPE_PLAYER_KING));
         Assert.Equal(0, DebugEngine.Instance.GetNumAdsWatchedForUnlockingIAP(DebugEngine.IAP_TYPE_PLAYER_KING));
         Assert.Equal("Watch ads 0/3", TextOf("UIRoot/PopupsRoot/ChooseCharacterPopup/ScrollView/ChooseKing/Text"));
@@ -220,21 +209,21 @@ public class SaveTests : GameTest
     public void ReviveWithoutAnAdEndsTheGameAndTheBestInfiniteDaysAreKept()
     {
         Do("click Start", "click SinglePlayerButton", "click Infinite", "click ChooseChief", "wait 45", "click PauseButton");
-        Assert.False(IsActive("UIRoot/GameHUD/GamePausePopup/UnlockGame"));
+        Assert.False(IsShown("UIRoot/GameHUD/GamePausePopup/UnlockGame"));
         Do("click Resume");
         int days = Context.Me.GameplayManager.Days;
         Assert.True(days >= 1);
 
         TownCenter().Get<HealthComponent>(ComponentType.HealthComponent).KillEntity(null, false);
         Do("wait 1");
-        Assert.True(IsActive("UIRoot/GameHUD/BaseHUD/ReviveGamePopup"));
+        Assert.True(IsShown("UIRoot/GameHUD/BaseHUD/ReviveGamePopup"));
         Assert.False(Context.Me.GameplayManager.HasGameEnded());
 
         Do("click ReviveGameButton");
 
-        Assert.False(IsActive("UIRoot/GameHUD/BaseHUD/ReviveGamePopup"));
+        Assert.False(IsShown("UIRoot/GameHUD/BaseHUD/ReviveGamePopup"));
         Assert.True(Context.Me.GameplayManager.HasGameEnded());
-        Assert.True(IsActive("UIRoot/GameHUD/GameOverPopup"));
+        Assert.True(IsShown("UIRoot/GameHUD/GameOverPopup"));
         Assert.Equal("Game over", TextOf("UIRoot/GameHUD/GameOverPopup/TitleText"));
         Assert.Equal(1, Context.Me.StatsManager.GetCurrentStat(StatsManager.STAT_GAMES_LOST));
 
