@@ -3,9 +3,8 @@
  * component per camera view, each reading the pointer only while its view is the current one, and
  * answers touch queries from the component of the current view. Input is read only when this side
  * is the local player, so the second human side of a multiplayer match stays quiet. Unity's input
- * buttons become game events here: Cancel (Escape) while a game runs, even paused, and Fire1 (left
- * Ctrl or the left mouse button) and Fire2 (the right mouse button) during play. On desktop the
- * mouse wheel zooms the top-down camera.
+ * buttons become game events here: Cancel while a game runs, even paused, and Fire1 (not on a UI
+ * button) and Fire2 during play. On desktop the mouse wheel zooms the top-down camera.
  */
 using UnityEngine;
 
@@ -84,7 +83,7 @@ public class InputManager : ManagerBase
             return;
         }
 
-        if (Input.GetButtonDown("Cancel") || Input.GetKeyDown(KeyCode.Escape))
+        if (Input.GetButtonDown("Cancel"))
         {
             Context.Me.EventManager.SendEvent(EventId.ButtonUnityInputCancelPressed);
         }
@@ -94,12 +93,12 @@ public class InputManager : ManagerBase
             return;
         }
 
-        if (Input.GetButtonDown("Fire1") || Input.GetKeyDown(KeyCode.LeftControl) || (Input.GetMouseButtonDown(0) && !Utils.IsMouseOverButton()))
+        if (Input.GetButtonDown("Fire1") && !Utils.IsMouseOverButton())
         {
             Context.Me.EventManager.SendEvent(EventId.ButtonUnityInputFire1Pressed);
         }
 
-        if (Input.GetButtonDown("Fire2") || Input.GetMouseButtonDown(1))
+        if (Input.GetButtonDown("Fire2"))
         {
             Context.Me.EventManager.SendEvent(EventId.ButtonUnityInputFire2Pressed);
         }

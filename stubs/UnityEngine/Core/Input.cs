@@ -1,7 +1,8 @@
 // Stand-in for Unity's UnityEngine.Input (with KeyCode, Touch and TouchPhase): there is no device; the host or a test
-// sets the state through the stand-in setters (SetKey, SetMouseButton, SetMousePosition, SetTouches, SetAxis,
-// SetButton). The "Down"/"Up" queries are true only in the frame after the state changed: the flags are cleared at the
-// end of each frame. Touches stay as set until set again.
+// sets the state through the stand-in setters (SetKey, SetMouseButton, SetMousePosition, SetAxis). The "Down"/"Up"
+// queries are true only in the frame after the state changed: the flags are cleared at the end of each frame. The
+// virtual buttons are those of Unity's default input settings, each standing for its keys and mouse buttons. There
+// is no touch screen.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -114,11 +115,14 @@ namespace UnityEngine
         private static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
         private static readonly HashSet<KeyCode> pressed = new HashSet<KeyCode>();
         private static readonly HashSet<KeyCode> released = new HashSet<KeyCode>();
-        private static readonly HashSet<string> buttonsHeld = new HashSet<string>();
-        private static readonly HashSet<string> buttonsPressed = new HashSet<string>();
-        private static readonly HashSet<string> buttonsReleased = new HashSet<string>();
         private static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
-        private static Touch[] currentTouches = new Touch[0];
+        private static readonly Dictionary<string, KeyCode[]> buttons = new Dictionary<string, KeyCode[]>
+        {
+            { "Cancel", new[] { KeyCode.Escape } },
+            { "Fire1", new[] { KeyCode.LeftControl, KeyCode.Mouse0 } },
+            { "Fire2", new[] { KeyCode.LeftAlt, KeyCode.Mouse1 } },
+        };
+        private static readonly Touch[] noTouches = new Touch[0];
         private static Vector3 currentMousePosition;
 
         // ---- stand-in setters (the host's and the tests' side) ----
@@ -146,27 +150,9 @@ namespace UnityEngine
             currentMousePosition = position;
         }
 
-        public static void SetTouches(params Touch[] touches)
-        {
-            currentTouches = touches != null ? (Touch[])touches.Clone() : new Touch[0];
-        }
-
         public static void SetAxis(string axisName, float value)
         {
             axes[axisName] = value;
-        }
-
-        // A virtual button of the input manager ("Fire1", "Jump", ...).
-        public static void SetButton(string buttonName, bool down)
-        {
-            if (down && buttonsHeld.Add(buttonName))
-            {
-                buttonsPressed.Add(buttonName);
-            }
-            else if (!down && buttonsHeld.Remove(buttonName))
-            {
-                buttonsReleased.Add(buttonName);
-            }
         }
 
         // ---- Unity's queries ----
@@ -203,17 +189,23 @@ namespace UnityEngine
 
         public static bool GetButton(string buttonName)
         {
-            return buttonsHeld.Contains(buttonName);
+            return AnyOf(buttonName, held);
         }
 
         public static bool GetButtonDown(string buttonName)
         {
-            return buttonsPressed.Contains(buttonName);
+            return AnyOf(buttonName, pressed);
         }
 
         public static bool GetButtonUp(string buttonName)
         {
-            return buttonsReleased.Contains(buttonName);
+            return AnyOf(buttonName, released);
+        }
+
+        private static bool AnyOf(string buttonName, HashSet<KeyCode> keys)
+        {
+            KeyCode[] bound;
+            return buttons.TryGetValue(buttonName, out bound) && System.Array.Exists(bound, keys.Contains);
         }
 
         public static float GetAxis(string axisName)
@@ -235,44 +227,40 @@ namespace UnityEngine
 
         public static bool anyKey
         {
-            get { return held.Count > 0 || buttonsHeld.Count > 0; }
+            get { return held.Count > 0; }
         }
 
         public static bool anyKeyDown
         {
-            get { return pressed.Count > 0 || buttonsPressed.Count > 0; }
+            get { return pressed.Count > 0; }
         }
 
         public static int touchCount
         {
-            get { return currentTouches.Length; }
+            get { return 0; }
         }
 
         public static Touch[] touches
         {
-            get { return (Touch[])currentTouches.Clone(); }
+            get { return noTouches; }
         }
 
         public static Touch GetTouch(int index)
         {
-            return currentTouches[index];
+            return noTouches[index];
         }
 
         internal static void EndFrame()
         {
             pressed.Clear();
             released.Clear();
-            buttonsPressed.Clear();
-            buttonsReleased.Clear();
         }
 
         internal static void Reset()
         {
             held.Clear();
             EndFrame();
-            buttonsHeld.Clear();
             axes.Clear();
-            currentTouches = new Touch[0];
             currentMousePosition = Vector3.zero;
         }
     }
