@@ -9,11 +9,11 @@ public static class BlackboardExtensions
 {
     public static Entity GetEntity(this IBlackboard blackboard)
     {
-        return blackboard != null ? blackboard.GetValue<Entity>(Constants.VAR_ENTITY) : null;
+        return blackboard.GetValue<Entity>(Constants.VAR_ENTITY);
     }
 
     public static PlayerContext PlayerContext(this IBlackboard blackboard)
     {
-        return blackboard != null ? blackboard.GetValue<PlayerContext>(Constants.VAR_PLAYER_CONTEXT) : null;
+        return blackboard.GetValue<PlayerContext>(Constants.VAR_PLAYER_CONTEXT);
     }
 }

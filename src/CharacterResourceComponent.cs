@@ -5,8 +5,6 @@
  * ResourceReceivedFromEntity. A site or storage that dies is forgotten, so the AI looks for
  * another. The job is cleared when the villager leaves play, so a pooled villager comes back idle.
  */
-using UnityEngine;
-
 public class CharacterResourceComponent : EntityComponentBase
 {
     public ResourceType ResourceType { get; private set; }

@@ -1,11 +1,10 @@
 /*
  * Base of the input components that InputManager adds for each camera view. A component reads the
  * pointer only while CanUpdate: the game is running, its own view is the current one and its
- * InputManager belongs to the local player. The touch queries count real touches, with the left
- * mouse button as one touch on desktop. TapHandler is what a component calls when it detects a
- * tap; by default it is HandleTap, which in the top-down view turns the tap into a command: a
- * ray from the camera through the pointer finds the tapped entity (its collider, or the nearest
- * entity to the ground point), the final ship, or the ground. A tapped unit of the local team is
+ * InputManager belongs to the local player. The touch queries count touches. TapHandler is what a
+ * component calls when it detects a tap: HandleTap, which in the top-down view turns the tap into a
+ * command: a ray from the camera through the pointer finds the tapped entity (its collider, or the
+ * nearest entity to the ground point), the final ship, or the ground. A tapped unit of the local team is
  * selected (EntitySelected), a tapped selectable building of the local team is selected
  * (BuildingEntitySelected), a tapped resource site gets the selected villager as its worker, and a
  * tapped entity that the selected units may target becomes their target. A tap on the ship sends
@@ -23,10 +22,10 @@ public abstract class InputComponentBase : GameComponentBase
     /// <summary>
     /// Called with no arguments when the component detects a tap.
     /// </summary>
-    public System.Action TapHandler { get; set; }
+    protected System.Action TapHandler { get; private set; }
 
-    protected InputManager InputManager { get; private set; }
-    protected GameViewType ViewType { get; private set; }
+    private InputManager inputManager;
+    private GameViewType viewType;
 
     public InputComponentBase()
     {
@@ -42,28 +41,28 @@ public abstract class InputComponentBase : GameComponentBase
 
     public void Setup(InputManager inputManager, GameViewType viewType)
     {
-        InputManager = inputManager;
-        ViewType = viewType;
+        this.inputManager = inputManager;
+        this.viewType = viewType;
     }
 
     public bool CanUpdate()
     {
-        if (InputManager == null || !InputManager.IsLocalInput() || !Context.Me.IsGameplayActive())
+        if (!inputManager.IsLocalInput() || !Context.Me.IsGameplayActive())
         {
             return false;
         }
 
-        return ViewType == GameViewType.TopDownView ? Context.Me.GameplayManager.IsTopDownView() : Context.Me.GameplayManager.IsThirdPersonView();
+        return viewType == GameViewType.TopDownView ? Context.Me.GameplayManager.IsTopDownView() : Context.Me.GameplayManager.IsThirdPersonView();
     }
 
     public virtual bool IsNoTouchPresent()
     {
-        return Input.touchCount == 0 && !IsMouseTouchPresent();
+        return Input.touchCount == 0;
     }
 
     public virtual bool IsOnlyOneTouchPresent()
     {
-        return Input.touchCount == 1 || (Input.touchCount == 0 && IsMouseTouchPresent());
+        return Input.touchCount == 1;
     }
 
     public virtual bool IsMoreThanOneTouchPresent()
@@ -71,12 +70,7 @@ public abstract class InputComponentBase : GameComponentBase
         return Input.touchCount > 1;
     }
 
-    private bool IsMouseTouchPresent()
-    {
-        return Utils.IsEditorOrNonMobilePlatform() && Input.GetMouseButton(0);
-    }
-
-    protected Vector3 GetPointerPosition()
+    private Vector3 GetPointerPosition()
     {
         if (Input.touchCount > 0)
         {
@@ -91,7 +85,7 @@ public abstract class InputComponentBase : GameComponentBase
     /// Only the top-down view turns taps into commands; the third-person view aims at the crosshair
     /// instead.
     /// </summary>
-    protected void HandleTap()
+    private void HandleTap()
     {
         if (!Context.Me.GameplayManager.IsTopDownView())
         {
@@ -104,14 +98,8 @@ public abstract class InputComponentBase : GameComponentBase
             return;
         }
 
-        Camera camera = Camera.main;
-        if (camera == null)
-        {
-            return;
-        }
-
         RaycastHit hit;
-        if (!Physics.Raycast(camera.ScreenPointToRay(pointerPos), out hit, TAP_RAY_DISTANCE))
+        if (!Physics.Raycast(Camera.main.ScreenPointToRay(pointerPos), out hit, TAP_RAY_DISTANCE))
         {
             return;
         }
@@ -282,16 +270,15 @@ public abstract class InputComponentBase : GameComponentBase
 
     private bool IsFinalShip(Collider collider)
     {
-        SceneObjectContainer container = SceneObjectContainer.Instance;
-        if (collider == null || container == null)
+        if (collider == null)
         {
             return false;
         }
 
+        SceneObjectContainer container = SceneObjectContainer.Instance;
         for (Transform t = collider.transform; t != null; t = t.parent)
         {
-            if ((container.FinalShip != null && t.gameObject == container.FinalShip)
-                || (container.DefaultLevelFinalShip != null && t.gameObject == container.DefaultLevelFinalShip))
+            if (t.gameObject == container.FinalShip || t.gameObject == container.DefaultLevelFinalShip)
             {
                 return true;
             }
@@ -305,12 +292,12 @@ public abstract class InputComponentBase : GameComponentBase
     private bool IsInsideInputBounds(Vector3 pointerPos)
     {
         GameModeObject gameMode = Context.Me.GameplayManager.GameModeObject;
-        if (gameMode == null || !gameMode.HasInputViewportBounds() || Screen.width <= 0)
+        if (!gameMode.HasInputViewportBounds())
         {
             return true;
         }
 
-        Vector3 bounds = gameMode.GetInputViewPortXBounds(InputManager.TeamId);
+        Vector3 bounds = gameMode.GetInputViewPortXBounds(inputManager.TeamId);
         float viewportX = pointerPos.x / Screen.width;
         return viewportX >= bounds.x && viewportX <= bounds.y;
     }

@@ -11,7 +11,6 @@ using UnityEngine;
 public class InputManager : ManagerBase
 {
     public TeamID TeamId { get; private set; }
-    public PlayerContext PlayerContext { get; private set; }
 
     private TopDownViewInputComponent topDownViewInputComponent;
     private FirstPersonViewInputComponent firstPersonViewInputComponent;
@@ -27,10 +26,9 @@ public class InputManager : ManagerBase
         firstPersonViewInputComponent.Setup(this, GameViewType.FirstPersonView);
     }
 
-    public void Setup(TeamID teamId, PlayerContext playerContext)
+    public void Setup(TeamID teamId)
     {
         TeamId = teamId;
-        PlayerContext = playerContext;
     }
 
     public bool IsLocalInput()

@@ -3,7 +3,7 @@
  * the kind of level: the default square level of the scene, a level generated from the mode's own
  * LevelInfo (a new one for a new game, the loaded one for a saved game), or a level generated ahead
  * of time, which is the same map every game. For a generated level the mode then carves its rooms
- * through the MapGenerator, which also fixes its spawn positions, its key rooms (spawn and exit)
+ * through the MapGenerator, which also fixes its spawn positions; its key rooms (spawn and exit)
  * are joined by a passage, and the open regions become the rooms random spawns are picked from. A
  * single-player level is built on GameStarted, once it is known whether the game was loaded; a
  * saved game and a multiplayer match build it earlier through PreLoadLevel, and the GameStarted
@@ -92,7 +92,7 @@ public class LevelManager : ManagerBase
     public bool TryGetRandomSpawnPos(out Vector3 pos)
     {
         pos = Vector3.zero;
-        if (RandomMapRooms == null || MapGenerator == null)
+        if (RandomMapRooms == null)
         {
             return false;
         }
@@ -178,18 +178,13 @@ public class LevelManager : ManagerBase
     private void ShowGameLevel(bool isDefaultSquare)
     {
         SceneObjectContainer container = SceneObjectContainer.Instance;
-        if (container == null)
-        {
-            return;
-        }
-
-        SetActive(container.MainMenuLevelRoot, false);
-        SetActive(container.LevelRoot, true);
-        SetActive(container.DefaultLevelGround, isDefaultSquare);
-        SetActive(container.DefaultLevelEnvironment, isDefaultSquare);
-        SetActive(container.DefaultLevelColliders, isDefaultSquare);
-        SetActive(container.DefaultLevelFinalShip, isDefaultSquare);
-        SetActive(container.DefaultLevelCreepRoot, true);
+        container.MainMenuLevelRoot.SetActive(false);
+        container.LevelRoot.SetActive(true);
+        container.DefaultLevelGround.SetActive(isDefaultSquare);
+        container.DefaultLevelEnvironment.SetActive(isDefaultSquare);
+        container.DefaultLevelColliders.SetActive(isDefaultSquare);
+        container.DefaultLevelFinalShip.SetActive(isDefaultSquare);
+        container.DefaultLevelCreepRoot.SetActive(true);
 
         CreepSpawnRoot = container.DefaultLevelCreepRoot;
     }
@@ -197,20 +192,7 @@ public class LevelManager : ManagerBase
     private void ShowMainMenuLevel()
     {
         SceneObjectContainer container = SceneObjectContainer.Instance;
-        if (container == null)
-        {
-            return;
-        }
-
-        SetActive(container.LevelRoot, false);
-        SetActive(container.MainMenuLevelRoot, true);
-    }
-
-    private static void SetActive(GameObject go, bool active)
-    {
-        if (go != null && go.activeSelf != active)
-        {
-            go.SetActive(active);
-        }
+        container.LevelRoot.SetActive(false);
+        container.MainMenuLevelRoot.SetActive(true);
     }
 }

@@ -22,7 +22,6 @@ public class MapRoom
     public MapRoom(List<Coord> roomTiles)
     {
         tiles = roomTiles;
-        isMainRoom = false;
 
         long sumX = 0;
         long sumY = 0;

@@ -32,8 +32,7 @@ public class MetadataManager
 
         foreach (string sheetName in sheetNames.Values)
         {
-            TextAsset text = Resources.Load<TextAsset>(DATA_FOLDER + sheetName);
-            catalog.AddSheet(sheetName, text != null ? new JSONObject(text.text) : new JSONObject("[]"));
+            catalog.AddSheet(sheetName, new JSONObject(Resources.Load<TextAsset>(DATA_FOLDER + sheetName).text));
         }
     }
 

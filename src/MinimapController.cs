@@ -3,7 +3,8 @@
  * image: while the left mouse button or a finger that went down on the image stays down, each
  * frame sends UIHUDMinimapDragged with the pointer's place on the image as a fraction of its
  * width (x) and height (z), 0 to 1, which CameraManager turns into a camera position. The image's
- * screen rect comes from its RectTransform on a screen-space canvas.
+ * screen rect comes from its RectTransform on a screen-space canvas; a hidden image gets no frame
+ * update.
  */
 using UnityEngine;
 
@@ -14,24 +15,13 @@ public class MinimapController
 
     public void Setup(GameObject minimapImage)
     {
-        if (minimapImage == null)
-        {
-            return;
-        }
-
         minimapRect = minimapImage.transform as RectTransform;
-
-        DragReceiver receiver = minimapImage.GetComponent<DragReceiver>();
-        if (receiver == null)
-        {
-            receiver = minimapImage.AddComponent<DragReceiver>();
-        }
-        receiver.Controller = this;
+        minimapImage.AddComponent<DragReceiver>().Controller = this;
     }
 
     private void Update()
     {
-        if (minimapRect == null || !minimapRect.gameObject.activeInHierarchy || Context.Me == null || !Context.Me.IsGameplayActive())
+        if (!Context.Me.IsGameplayActive())
         {
             isDragging = false;
             return;
@@ -72,10 +62,6 @@ public class MinimapController
         Vector3 pivotPos = minimapRect.position;
         float width = rect.width * scale.x;
         float height = rect.height * scale.y;
-        if (width <= 0f || height <= 0f)
-        {
-            return false;
-        }
 
         fraction.x = (pointer.x - (pivotPos.x + rect.x * scale.x)) / width;
         fraction.z = (pointer.y - (pivotPos.y + rect.y * scale.y)) / height;
@@ -91,10 +77,7 @@ public class MinimapController
 
         private void Update()
         {
-            if (Controller != null)
-            {
-                Controller.Update();
-            }
+            Controller.Update();
         }
     }
 }

@@ -32,14 +32,7 @@ namespace Assets.Game.Scripts.Helpers
 
         public override int GetHashCode()
         {
-            int firstHash = First == null ? 0 : EqualityComparer<T1>.Default.GetHashCode(First);
-            int secondHash = Second == null ? 0 : EqualityComparer<T2>.Default.GetHashCode(Second);
-            return (firstHash * 397) ^ secondHash;
-        }
-
-        public override string ToString()
-        {
-            return "(" + First + ", " + Second + ")";
+            return EqualityComparer<T1>.Default.GetHashCode(First) * 397 ^ EqualityComparer<T2>.Default.GetHashCode(Second);
         }
     }
 }

@@ -10,7 +10,6 @@ using UnityEngine;
 public class PlayerContext : GameComponentBase
 {
     public TeamID TeamId { get; private set; }
-    public bool IsAIPlayer { get; private set; }
 
     public InputManager InputManager { get; private set; }
     public PlayerManager PlayerManager { get; private set; }
@@ -22,17 +21,16 @@ public class PlayerContext : GameComponentBase
     public void Create(TeamID teamId, GameObject go, PlayerContextManager owner, bool isAIPlayer)
     {
         TeamId = teamId;
-        IsAIPlayer = isAIPlayer;
         SetGO(go);
 
         if (!isAIPlayer)
         {
             InputManager = Add<InputManager>(ComponentType.InputManager);
-            InputManager.Setup(teamId, this);
+            InputManager.Setup(teamId);
         }
 
         PlayerManager = Add<PlayerManager>(ComponentType.PlayerManager);
-        PlayerManager.Setup(teamId, this);
+        PlayerManager.Setup(teamId);
 
         BuildingManager = Add<BuildingManager>(ComponentType.BuildingManager);
         BuildingManager.Setup(teamId);
@@ -44,7 +42,7 @@ public class PlayerContext : GameComponentBase
         ItemCollectibleManager.Setup(teamId, this);
 
         PopulationManager = Add<PopulationManager>(ComponentType.PopulationManager);
-        PopulationManager.Setup(teamId, this);
+        PopulationManager.Setup(teamId);
 
         if (isAIPlayer)
         {

@@ -22,7 +22,6 @@ public class PlayerManager : ManagerBase
     private const float AIM_FACING_DISTANCE = 0.05f;
 
     public TeamID TeamId { get; private set; }
-    public PlayerContext PlayerContext { get; private set; }
 
     /// <summary>
     /// The hero's entity type id, or null until one is chosen.
@@ -56,10 +55,9 @@ public class PlayerManager : ManagerBase
     private bool isThumbstickMoving;
     private Entity thumbstickEntity;
 
-    public void Setup(TeamID teamId, PlayerContext playerContext)
+    public void Setup(TeamID teamId)
     {
         TeamId = teamId;
-        PlayerContext = playerContext;
     }
 
     public override void RegisterEvents()

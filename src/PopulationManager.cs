@@ -12,17 +12,15 @@ using System.Collections.Generic;
 public class PopulationManager : ManagerBase
 {
     public TeamID TeamId { get; private set; }
-    public PlayerContext PlayerContext { get; private set; }
 
-    private int Population { get; set; }
     public int PopulationMax { get; private set; }
 
+    private int population;
     private bool isCountDirty;
 
-    public void Setup(TeamID teamId, PlayerContext playerContext)
+    public void Setup(TeamID teamId)
     {
         TeamId = teamId;
-        PlayerContext = playerContext;
     }
 
     public override void RegisterEvents()
@@ -39,7 +37,7 @@ public class PopulationManager : ManagerBase
 
     public override void Initialize()
     {
-        Population = 0;
+        population = 0;
         PopulationMax = 0;
         isCountDirty = false;
 
@@ -74,10 +72,10 @@ public class PopulationManager : ManagerBase
         if (isCountDirty)
         {
             isCountDirty = false;
-            int oldPopulation = Population;
+            int oldPopulation = population;
             int oldPopulationMax = PopulationMax;
             Count();
-            if (Population != oldPopulation || PopulationMax != oldPopulationMax)
+            if (population != oldPopulation || PopulationMax != oldPopulationMax)
             {
                 SendPopulationValueChanged();
             }
@@ -92,7 +90,7 @@ public class PopulationManager : ManagerBase
         }
 
         Count();
-        bool hasSpace = Population < PopulationMax;
+        bool hasSpace = population < PopulationMax;
         if (!hasSpace && sendEvent && IsLocalTeam())
         {
             Context.Me.EventManager.SendEvent(EventId.PopulationLimitReached);
@@ -103,8 +101,8 @@ public class PopulationManager : ManagerBase
 
     private void Count()
     {
-        int population = 0;
-        int populationMax = 0;
+        int space = 0;
+        int capacity = 0;
 
         List<Entity> entityList = Context.Me.TeamManager.GetTeam(TeamId).EntityList;
         for (int i = 0; i < entityList.Count; ++i)
@@ -115,31 +113,32 @@ public class PopulationManager : ManagerBase
                 continue;
             }
 
+            // VFX entities have no data row and take no part.
             EntityComponent entityComponent = entity.Get<EntityComponent>(ComponentType.EntityComponent);
-            if (entityComponent == null || entityComponent.VO == null)
+            if (entityComponent == null)
             {
                 continue;
             }
 
             if (EntityUtils.IsBuilding(entity))
             {
-                populationMax += entityComponent.VO.PopulationCapacity;
+                capacity += entityComponent.VO.PopulationCapacity;
             }
             else
             {
-                population += entityComponent.VO.PopulationSpace;
+                space += entityComponent.VO.PopulationSpace;
             }
         }
 
-        Population = population;
-        PopulationMax = populationMax;
+        population = space;
+        PopulationMax = capacity;
     }
 
     private void SendPopulationValueChanged()
     {
         if (IsLocalTeam())
         {
-            Context.Me.EventManager.SendEvent(EventId.PopulationValueChanged, Population);
+            Context.Me.EventManager.SendEvent(EventId.PopulationValueChanged, population);
         }
     }
 

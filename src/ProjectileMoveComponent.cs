@@ -22,12 +22,6 @@ public class ProjectileMoveComponent : EntityComponentBase
     private bool isMoving;
     private float flightTimeLeft;
 
-    public override void Initialize()
-    {
-        base.Initialize();
-        isMoving = false;
-    }
-
     public override void Destroy()
     {
         isMoving = false;
@@ -47,7 +41,7 @@ public class ProjectileMoveComponent : EntityComponentBase
         }
         // A homing shot that has not arrived after three times the straight flight lands anyway,
         // so one that circles its target cannot fly for ever.
-        flightTimeLeft = Speed > 0f ? 3f * Vector3.Distance(fromPos, toPos) / Speed + 1f : 0f;
+        flightTimeLeft = 3f * Vector3.Distance(fromPos, toPos) / Speed + 1f;
         isMoving = true;
     }
 
@@ -70,7 +64,7 @@ public class ProjectileMoveComponent : EntityComponentBase
         float step = Speed * dt;
         flightTimeLeft -= dt;
 
-        if (Speed <= 0f || toDestination.magnitude <= step || flightTimeLeft <= 0f)
+        if (toDestination.magnitude <= step || flightTimeLeft <= 0f)
         {
             Entity.GO.transform.position = destination;
             Arrive();
@@ -79,9 +73,8 @@ public class ProjectileMoveComponent : EntityComponentBase
 
         if (MovementType == ProjectileMovementType.Homing)
         {
-            // A turn speed of 0 or less turns straight onto the target.
             Quaternion wanted = Quaternion.LookRotation(toDestination, Vector3.up);
-            Quaternion rotation = TurnSpeed > 0f ? Quaternion.RotateTowards(Quaternion.LookRotation(heading, Vector3.up), wanted, TurnSpeed * dt) : wanted;
+            Quaternion rotation = Quaternion.RotateTowards(Quaternion.LookRotation(heading, Vector3.up), wanted, TurnSpeed * dt);
             Entity.GO.transform.rotation = rotation;
             heading = rotation * Vector3.forward;
         }

@@ -20,19 +20,16 @@ public class TagComponent : EntityComponentBase
     /// </summary>
     public bool AddTag(string tag)
     {
-        return !string.IsNullOrEmpty(tag) && tags.Add(tag);
+        return tags.Add(tag);
     }
 
     public bool HasTag(string tag)
     {
-        return !string.IsNullOrEmpty(tag) && tags.Contains(tag);
+        return tags.Contains(tag);
     }
 
     public void RemoveTag(string tag)
     {
-        if (!string.IsNullOrEmpty(tag))
-        {
-            tags.Remove(tag);
-        }
+        tags.Remove(tag);
     }
 }

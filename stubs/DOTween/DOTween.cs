@@ -18,11 +18,10 @@ namespace DG.Tweening
             return new Sequence();
         }
 
-        // Kills every running tween (not nested in a sequence) whose target is targetOrId, completing it first when
-        // asked; gives how many were killed.
-        public static int Kill(object targetOrId, bool complete = false)
+        // Kills every running tween (not nested in a sequence) whose target is targetOrId.
+        public static void Kill(object targetOrId)
         {
-            return TweenManager.Kill(targetOrId, complete);
+            TweenManager.Kill(targetOrId, false);
         }
     }
 }

@@ -21,8 +21,6 @@ namespace DG.Tweening.Core
             }
             switch (ease)
             {
-                case Ease.Linear:
-                    return f;
                 case Ease.InBack:
                     return f * f * ((BackOvershoot + 1f) * f - BackOvershoot);
                 case Ease.OutBack:

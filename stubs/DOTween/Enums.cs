@@ -1,12 +1,11 @@
-// Stand-in for DOTween's DG.Tweening.Ease, LoopType and TweenCallback: the ease curves, loop kinds and
+// Stand-in for DOTween's DG.Tweening.Ease, LoopType and TweenCallback: the ease curves, loop kind and
 // callback type the game names.
 namespace DG.Tweening
 {
     // The curve a tween follows from its start value to its end value. OutQuad is the default of a
-    // tween, Linear the curve of a sequence's own timeline.
+    // tween.
     public enum Ease
     {
-        Linear,
         OutQuad,
         InBack,
         OutBack,
@@ -17,10 +16,9 @@ namespace DG.Tweening
         OutElastic
     }
 
-    // Restart jumps back to the start value at each loop; Yoyo plays every other loop backwards.
+    // Yoyo plays every other loop backwards.
     public enum LoopType
     {
-        Restart,
         Yoyo
     }
 

@@ -9,17 +9,17 @@ namespace DG.Tweening
 {
     public static class TweenSettingsExtensions
     {
-        public static T SetEase<T>(this T t, Ease ease) where T : Tween
+        public static T SetEase<T>(this T t, Ease ease) where T : Tweener
         {
             t.ease = ease;
             return t;
         }
 
-        // loops -1 (any negative) repeats forever; inside a sequence an endless tween plays once.
-        public static T SetLoops<T>(this T t, int loops, LoopType loopType) where T : Tween
+        // loops -1 repeats forever.
+        public static T SetLoops<T>(this T t, int loops, LoopType loopType) where T : Tweener
         {
-            t.loops = loops < 0 ? -1 : (loops == 0 ? 1 : loops);
-            t.loopType = loopType;
+            t.loops = loops;
+            t.yoyo = loopType == LoopType.Yoyo;
             return t;
         }
 
@@ -77,7 +77,7 @@ namespace DG.Tweening
         }
 
         // complete: jumps to the end first, firing the callbacks on the way.
-        public static void Kill(this Tween t, bool complete = false)
+        public static void Kill(this Tween t, bool complete)
         {
             t.Kill(complete);
         }
@@ -129,10 +129,10 @@ namespace DG.Tweening
                 Interpolate.Float, endValue);
         }
 
-        // Kills the running tweens of this target (completing them first when asked); gives how many.
-        public static int DOKill(this Component target, bool complete = false)
+        // Kills the running tweens of this target, completing them first when asked.
+        public static void DOKill(this Component target, bool complete = false)
         {
-            return TweenManager.Kill(target, complete);
+            TweenManager.Kill(target, complete);
         }
     }
 

@@ -16,8 +16,6 @@ namespace DG.Tweening
         internal float delay;
         internal float duration;
         internal int loops = 1;
-        internal LoopType loopType = LoopType.Restart;
-        internal Ease ease = Ease.OutQuad;
         internal bool isIndependentUpdate;
         internal TweenCallback onComplete;
         internal Sequence owner;
@@ -39,17 +37,12 @@ namespace DG.Tweening
             get { return loops < 0 ? float.PositiveInfinity : delay + duration * loops; }
         }
 
-        // Puts the tween at time t since it began, its delay included: captures the start values when it is first
-        // reached, fires OnComplete when it first reaches its end.
+        // Puts the tween at time t since it began, its delay included (time only moves forward): captures the start
+        // values when it is first reached, fires OnComplete when it reaches its end.
         internal void Goto(float t)
         {
-            if (!active)
+            if (!active || t < delay)
             {
-                return;
-            }
-            if (t < delay)
-            {
-                Rewind();
                 return;
             }
             if (!started)
@@ -80,15 +73,7 @@ namespace DG.Tweening
                 active = false;
                 return;
             }
-            if (!active)
-            {
-                return;
-            }
-            if (!done)
-            {
-                completed = false;
-            }
-            else if (!completed)
+            if (active && done && !completed)
             {
                 completed = true;
                 Fire(onComplete);
@@ -96,40 +81,18 @@ namespace DG.Tweening
         }
 
         // Jumps to the end, firing what lies on the way; endless loops are left as they are.
-        internal void Complete()
-        {
-            if (!active || loops < 0)
-            {
-                return;
-            }
-            elapsed = FullDuration;
-            Goto(elapsed);
-        }
-
         internal void Kill(bool complete)
         {
             if (!active)
             {
                 return;
             }
-            if (complete)
+            if (complete && loops >= 0)
             {
-                Complete();
+                elapsed = FullDuration;
+                Goto(elapsed);
             }
             active = false;
-        }
-
-        // Back to the start values, if they were captured.
-        internal virtual void Rewind()
-        {
-            if (active && started)
-            {
-                completed = false;
-                if (!Render(0, 0f))
-                {
-                    active = false;
-                }
-            }
         }
 
         // Captures the start values; false when the target is gone.
@@ -158,6 +121,9 @@ namespace DG.Tweening
     // A tween of one value of one target.
     public abstract class Tweener : Tween
     {
+        internal Ease ease = Ease.OutQuad;
+        internal bool yoyo;
+
         internal Tweener(object target, float duration)
         {
             this.target = target;
@@ -187,7 +153,7 @@ namespace DG.Tweening
                 return false;
             }
             float f = duration > 0f ? position / duration : 1f;
-            if (loopType == LoopType.Yoyo && loop % 2 == 1)
+            if (yoyo && loop % 2 == 1)
             {
                 f = 1f - f;
             }
@@ -203,15 +169,15 @@ namespace DG.Tweening
 
     internal sealed class ValueTweener<T> : Tweener
     {
-        readonly DOGetter<T> getter;
-        readonly DOSetter<T> setter;
+        readonly Func<T> getter;
+        readonly Action<T> setter;
         readonly Func<T, T, float, T> lerp;
         readonly Func<T, T> endFromStart;
         T from;
         T to;
 
         // endFromStart gives the end value once the start value is known (a rotation picks its nearest way).
-        internal ValueTweener(object target, float duration, DOGetter<T> getter, DOSetter<T> setter, Func<T, T, float, T> lerp,
+        internal ValueTweener(object target, float duration, Func<T> getter, Action<T> setter, Func<T, T, float, T> lerp,
             Func<T, T> endFromStart) : base(target, duration)
         {
             this.getter = getter;
@@ -220,7 +186,7 @@ namespace DG.Tweening
             this.endFromStart = endFromStart;
         }
 
-        internal ValueTweener(object target, float duration, DOGetter<T> getter, DOSetter<T> setter, Func<T, T, float, T> lerp,
+        internal ValueTweener(object target, float duration, Func<T> getter, Action<T> setter, Func<T, T, float, T> lerp,
             T endValue) : this(target, duration, getter, setter, lerp, start => endValue)
         {
         }
@@ -237,7 +203,8 @@ namespace DG.Tweening
         }
     }
 
-    // Tweens and callbacks placed on a timeline; nested tweens start when the timeline reaches them.
+    // Tweens and callbacks placed on a timeline, played once, linearly; nested tweens start when the timeline reaches
+    // them.
     public sealed class Sequence : Tween
     {
         struct Item
@@ -248,23 +215,13 @@ namespace DG.Tweening
         }
 
         readonly List<Item> items = new List<Item>();
-        int lastLoop = -1;
-        float head;
-
-        internal Sequence()
-        {
-            ease = Ease.Linear;
-        }
+        float head = float.NegativeInfinity;
 
         internal void Add(float at, Tween tween, TweenCallback callback)
         {
             if (tween != null)
             {
                 tween.owner = this;
-                if (tween.loops < 0)
-                {
-                    tween.loops = 1;
-                }
                 duration = Math.Max(duration, at + tween.FullDuration);
             }
             else
@@ -284,113 +241,27 @@ namespace DG.Tweening
             return true;
         }
 
+        // Moves the playhead forward to position, rendering the tweens it covers and firing the callbacks it passes.
         internal override bool Render(int loop, float position)
         {
-            if (loop < lastLoop)
+            for (int i = 0; i < items.Count && active; i++)
             {
-                Rewind();
+                Item item = items[i];
+                if (item.callback != null)
+                {
+                    float mark = item.at - Epsilon;
+                    if (head < mark && mark <= position)
+                    {
+                        Fire(item.callback);
+                    }
+                }
+                else if (position >= item.at - Epsilon && head < item.at + item.tween.FullDuration)
+                {
+                    item.tween.Goto(Math.Max(position - item.at, 0f));
+                }
             }
-            if (lastLoop < 0)
-            {
-                lastLoop = 0;
-                BeginLoop(0);
-            }
-            while (lastLoop < loop && active)
-            {
-                Move(Backward(lastLoop) ? 0f : duration);
-                lastLoop++;
-                BeginLoop(lastLoop);
-            }
-            float timeline = duration > 0f ? duration * EaseManager.Evaluate(ease, position / duration) : 0f;
-            Move(Backward(loop) ? duration - timeline : timeline);
+            head = position;
             return true;
-        }
-
-        internal override void Rewind()
-        {
-            if (!active || !started)
-            {
-                return;
-            }
-            for (int i = items.Count - 1; i >= 0; i--)
-            {
-                if (items[i].tween != null)
-                {
-                    items[i].tween.Rewind();
-                }
-            }
-            completed = false;
-            lastLoop = -1;
-        }
-
-        bool Backward(int loop)
-        {
-            return loopType == LoopType.Yoyo && loop % 2 == 1;
-        }
-
-        void BeginLoop(int loop)
-        {
-            if (Backward(loop))
-            {
-                head = duration;
-                return;
-            }
-            if (loop > 0 && loopType == LoopType.Yoyo)
-            {
-                // Turning at the start: the callbacks there fired on the way back.
-                head = 0f;
-                return;
-            }
-            if (loop > 0 && loopType == LoopType.Restart)
-            {
-                Rewind();
-                lastLoop = loop;
-            }
-            head = float.NegativeInfinity;
-        }
-
-        // Moves the playhead to 'to', rendering the tweens it covers and firing the callbacks it passes.
-        void Move(float to)
-        {
-            if (to >= head)
-            {
-                for (int i = 0; i < items.Count && active; i++)
-                {
-                    Item item = items[i];
-                    if (item.callback != null)
-                    {
-                        float mark = item.at - Epsilon;
-                        if (head < mark && mark <= to)
-                        {
-                            Fire(item.callback);
-                        }
-                    }
-                    else if (item.tween != null && to >= item.at - Epsilon && head < item.at + item.tween.FullDuration)
-                    {
-                        item.tween.Goto(Math.Max(to - item.at, 0f));
-                    }
-                }
-            }
-            else
-            {
-                for (int i = items.Count - 1; i >= 0 && active; i--)
-                {
-                    Item item = items[i];
-                    if (item.callback != null)
-                    {
-                        float mark = item.at + Epsilon;
-                        if (to <= mark && mark < head)
-                        {
-                            Fire(item.callback);
-                        }
-                    }
-                    else if (item.tween != null && head > item.at && to < item.at + item.tween.FullDuration)
-                    {
-                        item.tween.Goto(Math.Max(to - item.at, 0f));
-                    }
-                }
-            }
-            head = to;
         }
     }
 }

@@ -6,10 +6,6 @@ using UnityEngine;
 
 namespace DG.Tweening.Core
 {
-    public delegate T DOGetter<out T>();
-
-    public delegate void DOSetter<in T>(T value);
-
     internal static class TweenManager
     {
         static readonly List<Tween> tweens = new List<Tween>();
@@ -73,22 +69,20 @@ namespace DG.Tweening.Core
             tweens.RemoveAll(t => !t.active || t.owner != null);
         }
 
-        internal static int Kill(object target, bool complete)
+        // Sequences have no target: a null target kills nothing.
+        internal static void Kill(object target, bool complete)
         {
             if (target == null)
             {
-                return 0;
+                return;
             }
-            int count = 0;
             foreach (Tween tween in tweens.ToArray())
             {
                 if (tween.active && tween.owner == null && ReferenceEquals(tween.target, target))
                 {
                     tween.Kill(complete);
-                    count++;
                 }
             }
-            return count;
         }
     }
 

@@ -1,7 +1,6 @@
 // Stand-in for Easy Save 2's ES2 class: saves and loads single values under "file?tag=name" paths, in files under
-// Application.persistentDataPath (an absolute file path is used as it is). A file holds several tags; a path
-// without a tag names the whole file. Save and Load go through ES2Writer and ES2Reader, so the on-disk format is
-// theirs (see ES2Storage.cs).
+// Application.persistentDataPath. A file holds several tags; a path without a tag names the whole file. Save and
+// Load go through ES2Writer and ES2Reader, so the on-disk format is theirs (see ES2Storage.cs).
 public static class ES2
 {
     public static void Save<T>(T param, string identifier)
@@ -9,7 +8,7 @@ public static class ES2
         using (ES2Writer writer = ES2Writer.Create(identifier))
         {
             writer.Write(param);
-            writer.Save();
+            writer.Save(false);
         }
     }
 
@@ -27,9 +26,9 @@ public static class ES2
         return ES2Storage.Exists(ES2Path.Parse(identifier));
     }
 
-    // A path with a tag removes that tag from its file; a path without one deletes the whole file.
+    // Deletes the whole file (the game deletes only whole files).
     public static void Delete(string identifier)
     {
-        ES2Storage.Delete(ES2Path.Parse(identifier));
+        System.IO.File.Delete(ES2Path.Parse(identifier).File);
     }
 }

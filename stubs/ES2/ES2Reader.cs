@@ -1,7 +1,6 @@
 // Stand-in for Easy Save 2's ES2Reader: reads back, in the order they were written, the values an ES2Writer saved
 // under a path. Create throws if the file or the tag is missing; a read past the end or of another type than the
-// one written throws with the position and both type names. `reader` is the raw BinaryReader that ES2Type
-// subclasses read from.
+// one written throws with the position. `reader` is the raw BinaryReader that ES2Type subclasses read from.
 using System;
 using System.IO;
 using System.Text;
@@ -35,29 +34,15 @@ public class ES2Reader : IDisposable
     {
         ES2Type type = ES2Type.For(typeof(T));
         ReadHeader(ES2Writer.SingleValue, type);
-        object value = type.Read(this);
-
-        if (typeof(T).IsEnum)
-        {
-            value = Enum.ToObject(typeof(T), value);
-        }
-
-        return (T)value;
+        return (T)type.Read(this);
     }
 
     public T[] ReadArray<T>(ES2Type type)
     {
         ReadHeader(ES2Writer.ArrayValue, type);
-        int count = reader.ReadInt32();
+        T[] items = new T[reader.ReadInt32()];
 
-        if (count < 0)
-        {
-            return null;
-        }
-
-        T[] items = new T[count];
-
-        for (int i = 0; i < count; i++)
+        for (int i = 0; i < items.Length; i++)
         {
             items[i] = (T)type.Read(this);
         }
@@ -80,16 +65,10 @@ public class ES2Reader : IDisposable
             throw new EndOfStreamException("ES2Reader: reading " + wanted + " past the end of '" + path + "'");
         }
 
-        byte foundKind = reader.ReadByte();
-        int foundKey = reader.ReadInt32();
-
-        if (foundKind != kind || foundKey != type.key)
+        if (reader.ReadByte() != kind || reader.ReadInt32() != type.key)
         {
-            ES2Type found = ES2Type.ForKey(foundKey);
-            string foundName = (foundKind == ES2Writer.ArrayValue ? "an array of " : "")
-                + (found != null ? found.type.Name : "type key " + foundKey);
             throw new InvalidDataException("ES2Reader: reading " + wanted + " at byte " + position + " of '" + path
-                + "', but " + foundName + " was written there");
+                + "', but another type was written there");
         }
     }
 }

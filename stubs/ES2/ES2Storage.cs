@@ -1,11 +1,9 @@
 // Stand-in for Easy Save 2's file layer (no public API of its own): path parsing and the files on disk.
-// Path: "file" or "file?tag=name" (other "&key=value" settings are ignored); a relative file is taken under
-// Application.persistentDataPath.
+// Path: "file" or "file?tag=name"; the file is taken under Application.persistentDataPath.
 // File (binary, written with BinaryWriter): the header string "ES2 stand-in 1", then entries until the end,
 // each entry = tag (string), payload length (int), payload bytes. The payload is the sequence of values an
 // ES2Writer wrote (see ES2Writer.cs). A path without a tag uses the single entry with the empty tag, and saving
 // to it replaces the whole file.
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
@@ -24,39 +22,10 @@ internal sealed class ES2Path
 
     public static ES2Path Parse(string identifier)
     {
-        if (string.IsNullOrEmpty(identifier))
-        {
-            throw new ArgumentException("ES2: empty path");
-        }
-
-        string file = identifier;
-        string tag = null;
-        int question = identifier.IndexOf('?');
-
-        if (question >= 0)
-        {
-            file = identifier.Substring(0, question);
-
-            foreach (string setting in identifier.Substring(question + 1).Split('&'))
-            {
-                if (setting.StartsWith("tag="))
-                {
-                    tag = setting.Substring(4);
-                }
-            }
-        }
-
-        if (file.Length == 0)
-        {
-            throw new ArgumentException("ES2: no file name in path '" + identifier + "'");
-        }
-
-        if (!Path.IsPathRooted(file))
-        {
-            file = Path.Combine(Application.persistentDataPath, file);
-        }
-
-        return new ES2Path(file, tag);
+        int at = identifier.IndexOf("?tag=");
+        string file = at >= 0 ? identifier.Substring(0, at) : identifier;
+        string tag = at >= 0 ? identifier.Substring(at + 5) : null;
+        return new ES2Path(Path.Combine(Application.persistentDataPath, file), tag);
     }
 
     public string EntryTag
@@ -81,7 +50,7 @@ internal static class ES2Storage
             return false;
         }
 
-        return path.Tag == null || IndexOf(ReadEntries(path.File), path.Tag) >= 0;
+        return path.Tag == null || ReadEntries(path.File).ContainsKey(path.Tag);
     }
 
     // The payload saved under the path, or null if the file or the tag is missing.
@@ -92,118 +61,24 @@ internal static class ES2Storage
             return null;
         }
 
-        List<KeyValuePair<string, byte[]>> entries = ReadEntries(path.File);
-        int index = IndexOf(entries, path.EntryTag);
-
-        return index >= 0 ? entries[index].Value : null;
+        byte[] payload;
+        ReadEntries(path.File).TryGetValue(path.EntryTag, out payload);
+        return payload;
     }
 
     public static void Store(ES2Path path, byte[] payload)
     {
-        List<KeyValuePair<string, byte[]>> entries = new List<KeyValuePair<string, byte[]>>();
+        Dictionary<string, byte[]> entries = new Dictionary<string, byte[]>();
 
         if (path.Tag != null && System.IO.File.Exists(path.File))
         {
             entries = ReadEntries(path.File);
         }
 
-        KeyValuePair<string, byte[]> entry = new KeyValuePair<string, byte[]>(path.EntryTag, payload);
-        int index = IndexOf(entries, path.EntryTag);
+        entries[path.EntryTag] = payload;
+        Directory.CreateDirectory(Path.GetDirectoryName(path.File));
 
-        if (index >= 0)
-        {
-            entries[index] = entry;
-        }
-        else
-        {
-            entries.Add(entry);
-        }
-
-        WriteEntries(path.File, entries);
-    }
-
-    public static void Delete(ES2Path path)
-    {
-        if (!System.IO.File.Exists(path.File))
-        {
-            return;
-        }
-
-        if (path.Tag == null)
-        {
-            System.IO.File.Delete(path.File);
-            return;
-        }
-
-        List<KeyValuePair<string, byte[]>> entries = ReadEntries(path.File);
-        int index = IndexOf(entries, path.Tag);
-
-        if (index >= 0)
-        {
-            entries.RemoveAt(index);
-            WriteEntries(path.File, entries);
-        }
-    }
-
-    private static int IndexOf(List<KeyValuePair<string, byte[]>> entries, string tag)
-    {
-        for (int i = 0; i < entries.Count; i++)
-        {
-            if (entries[i].Key == tag)
-            {
-                return i;
-            }
-        }
-
-        return -1;
-    }
-
-    private static List<KeyValuePair<string, byte[]>> ReadEntries(string file)
-    {
-        List<KeyValuePair<string, byte[]>> entries = new List<KeyValuePair<string, byte[]>>();
-
-        using (BinaryReader reader = new BinaryReader(System.IO.File.OpenRead(file), Encoding.UTF8))
-        {
-            try
-            {
-                if (reader.ReadString() != Header)
-                {
-                    throw new InvalidDataException("ES2: '" + file + "' is not an ES2 file");
-                }
-
-                while (reader.BaseStream.Position < reader.BaseStream.Length)
-                {
-                    string tag = reader.ReadString();
-                    int length = reader.ReadInt32();
-                    byte[] payload = reader.ReadBytes(length);
-
-                    if (payload.Length != length)
-                    {
-                        throw new EndOfStreamException();
-                    }
-
-                    entries.Add(new KeyValuePair<string, byte[]>(tag, payload));
-                }
-            }
-            catch (EndOfStreamException)
-            {
-                throw new InvalidDataException("ES2: '" + file + "' is cut short");
-            }
-        }
-
-        return entries;
-    }
-
-    private static void WriteEntries(string file, List<KeyValuePair<string, byte[]>> entries)
-    {
-        string folder = Path.GetDirectoryName(file);
-
-        if (!string.IsNullOrEmpty(folder))
-        {
-            Directory.CreateDirectory(folder);
-        }
-
-        using (BinaryWriter writer = new BinaryWriter(System.IO.File.Create(file), Encoding.UTF8))
+        using (BinaryWriter writer = new BinaryWriter(System.IO.File.Create(path.File), Encoding.UTF8))
         {
             writer.Write(Header);
 
@@ -214,5 +89,26 @@ internal static class ES2Storage
                 writer.Write(entry.Value);
             }
         }
+    }
+
+    private static Dictionary<string, byte[]> ReadEntries(string file)
+    {
+        Dictionary<string, byte[]> entries = new Dictionary<string, byte[]>();
+
+        using (BinaryReader reader = new BinaryReader(System.IO.File.OpenRead(file), Encoding.UTF8))
+        {
+            if (reader.ReadString() != Header)
+            {
+                throw new InvalidDataException("ES2: '" + file + "' is not an ES2 file");
+            }
+
+            while (reader.BaseStream.Position < reader.BaseStream.Length)
+            {
+                string tag = reader.ReadString();
+                entries[tag] = reader.ReadBytes(reader.ReadInt32());
+            }
+        }
+
+        return entries;
     }
 }

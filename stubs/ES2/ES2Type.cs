@@ -1,10 +1,9 @@
 // Stand-in for Easy Save 2's ES2Type: the base class of a codec that writes and reads one value type, with an int
-// key stored in front of each value. Every non-abstract ES2Type subclass with a public parameterless constructor in
-// this assembly (the built-in ones in ES2BuiltInTypes.cs and the game's, such as ES2_AudioClip) is registered on
-// first use. Enums are saved through the int codec.
+// key stored in front of each value. Every non-abstract ES2Type subclass in this assembly (the built-in ones in
+// ES2BuiltInTypes.cs and the game's, such as ES2_AudioClip) is registered on first use. Enums are saved through the
+// int codec.
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 
 public abstract class ES2Type
 {
@@ -13,7 +12,6 @@ public abstract class ES2Type
     internal readonly Type type;
 
     private static Dictionary<Type, ES2Type> typesByType;
-    private static Dictionary<int, ES2Type> typesByKey;
 
     public ES2Type(Type type)
     {
@@ -43,15 +41,6 @@ public abstract class ES2Type
         return es2Type;
     }
 
-    // The codec with that key, or null.
-    internal static ES2Type ForKey(int key)
-    {
-        Register();
-        ES2Type es2Type;
-        typesByKey.TryGetValue(key, out es2Type);
-        return es2Type;
-    }
-
     private static void Register()
     {
         if (typesByType != null)
@@ -60,29 +49,18 @@ public abstract class ES2Type
         }
 
         Dictionary<Type, ES2Type> byType = new Dictionary<Type, ES2Type>();
-        Dictionary<int, ES2Type> byKey = new Dictionary<int, ES2Type>();
 
         foreach (Type codecType in typeof(ES2Type).Assembly.GetTypes())
         {
-            if (codecType.IsAbstract || !codecType.IsSubclassOf(typeof(ES2Type))
-                || codecType.GetConstructor(Type.EmptyTypes) == null)
+            if (codecType.IsAbstract || !codecType.IsSubclassOf(typeof(ES2Type)))
             {
                 continue;
             }
 
             ES2Type es2Type = (ES2Type)Activator.CreateInstance(codecType);
-
-            if (byType.ContainsKey(es2Type.type) || byKey.ContainsKey(es2Type.key))
-            {
-                throw new InvalidOperationException("ES2: " + codecType.Name + " repeats the type or the key "
-                    + es2Type.key + " of another ES2Type");
-            }
-
             byType.Add(es2Type.type, es2Type);
-            byKey.Add(es2Type.key, es2Type);
         }
 
-        typesByKey = byKey;
         typesByType = byType;
     }
 }

@@ -1,7 +1,7 @@
-// Stand-in for Easy Save 2's ES2Writer: writes values in order into a buffer that Save() stores under the writer's
+// Stand-in for Easy Save 2's ES2Writer: writes values in order into a buffer that Save stores under the writer's
 // path ("file?tag=name" for one tag of a file; a path without a tag replaces the whole file). Each value is
-// written as a kind byte (0 one value, 1 an array), the int key of its ES2Type, for an array its length (-1 for
-// null), then the data the ES2Type writes. `writer` is the raw BinaryWriter that ES2Type subclasses write to.
+// written as a kind byte (0 one value, 1 an array), the int key of its ES2Type, for an array its length, then the
+// data the ES2Type writes. `writer` is the raw BinaryWriter that ES2Type subclasses write to.
 using System;
 using System.IO;
 using System.Text;
@@ -41,13 +41,6 @@ public class ES2Writer : IDisposable
         ES2Type type = ES2Type.For(typeof(T));
         writer.Write(ArrayValue);
         writer.Write(type.key);
-
-        if (param == null)
-        {
-            writer.Write(-1);
-            return;
-        }
-
         writer.Write(param.Length);
 
         foreach (T item in param)
@@ -56,17 +49,12 @@ public class ES2Writer : IDisposable
         }
     }
 
-    // Stores what was written so far; saving again stores the longer sequence.
-    public void Save()
+    // Stores what was written so far. The stand-in always keeps one entry per tag, so checking tags or not saves
+    // the same way.
+    public void Save(bool checkTags)
     {
         writer.Flush();
         ES2Storage.Store(path, stream.ToArray());
-    }
-
-    // The stand-in always keeps one entry per tag, so checking tags or not saves the same way.
-    public void Save(bool checkTags)
-    {
-        Save();
     }
 
     public void Dispose()

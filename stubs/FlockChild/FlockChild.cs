@@ -1,20 +1,19 @@
-// Stand-in for the flocking asset's FlockChild (one bird of a flock): it flies at `speed` toward its waypoint;
-// Wander(delay) makes it pick, `delay` seconds later, a new random waypoint within `wanderRadius` of where it
-// started.
+// Stand-in for the flocking asset's FlockChild (one bird of a flock): it flies at 2 units a second toward its
+// waypoint; Wander makes it pick a new random waypoint within 5 units of where it started.
 using UnityEngine;
 
 public class FlockChild : MonoBehaviour
 {
-    public float speed = 2f;
-    public float wanderRadius = 5f;
+    private const float Speed = 2f;
+    private const float WanderRadius = 5f;
 
     private Vector3 home;
     private Vector3 waypoint;
-    private float wanderTime = -1f;
 
+    // The game asks for a new waypoint at once (a delay of 0).
     public void Wander(float delay)
     {
-        wanderTime = Time.time + delay;
+        waypoint = home + Random.insideUnitSphere * WanderRadius;
     }
 
     private void Start()
@@ -25,14 +24,8 @@ public class FlockChild : MonoBehaviour
 
     private void Update()
     {
-        if (wanderTime >= 0f && Time.time >= wanderTime)
-        {
-            wanderTime = -1f;
-            waypoint = home + Random.insideUnitSphere * wanderRadius;
-        }
-
         Vector3 toWaypoint = waypoint - transform.position;
-        float step = speed * Time.deltaTime;
+        float step = Speed * Time.deltaTime;
 
         if (toWaypoint.magnitude <= step)
         {

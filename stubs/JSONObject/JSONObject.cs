@@ -1,8 +1,7 @@
 // Stand-in for the JSONObject library (a JSON tree class used in Unity projects): parses JSON text with
 // System.Text.Json into a tree of JSONObjects. An object keeps its field names in `keys` and the values, in the
 // same order, in `list`; an array keeps its items in `list`; a string is in `str`, a number in `n`, a boolean in
-// `b`. Bad JSON throws a FormatException (comments and trailing commas are allowed).
-using System;
+// `b`. Bad JSON throws a JsonException.
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
@@ -27,39 +26,16 @@ public class JSONObject
     public float n;
     public bool b;
 
-    public JSONObject()
+    private JSONObject()
     {
     }
 
     public JSONObject(string json)
     {
-        JsonDocumentOptions options = new JsonDocumentOptions
+        using (JsonDocument document = JsonDocument.Parse(json))
         {
-            CommentHandling = JsonCommentHandling.Skip,
-            AllowTrailingCommas = true
-        };
-
-        try
-        {
-            using (JsonDocument document = JsonDocument.Parse(json, options))
-            {
-                Fill(document.RootElement);
-            }
+            Fill(document.RootElement);
         }
-        catch (JsonException e)
-        {
-            throw new FormatException("JSONObject: bad JSON: " + e.Message, e);
-        }
-    }
-
-    public static JSONObject Create(string json)
-    {
-        return new JSONObject(json);
-    }
-
-    public int Count
-    {
-        get { return list.Count; }
     }
 
     // The value of an object's field, or null if it has no such field.
@@ -70,16 +46,6 @@ public class JSONObject
             int index = keys.IndexOf(key);
             return index >= 0 ? list[index] : null;
         }
-    }
-
-    public JSONObject this[int index]
-    {
-        get { return list[index]; }
-    }
-
-    public bool HasField(string key)
-    {
-        return keys.Contains(key);
     }
 
     public override string ToString()

@@ -1,32 +1,27 @@
 // Stand-in for NodeCanvas's behaviour trees (NodeCanvas.BehaviourTrees): BehaviourTree ticks its
-// root node once per update; when the root ends the tree starts over next update if it repeats,
-// else it stops. Nodes: Sequencer, Selector, Inverter, and the condition and action nodes that run
-// a ConditionTask or an ActionTask. BehaviourTreeOwner is the component that runs one.
+// root node once per update; when the root ends the tree starts over next update if its owner
+// repeats it, else it stops. Nodes: Sequencer, Selector, Inverter, and the condition and action
+// nodes that run a ConditionTask or an ActionTask. BehaviourTreeOwner is the component that runs
+// one.
 using System.Collections.Generic;
 using NodeCanvas.Framework;
-using UnityEngine;
 
 namespace NodeCanvas.BehaviourTrees
 {
     public class BehaviourTree : Graph
     {
         public BTNode primeNode;
-        public bool repeat = true;
 
         protected override void OnGraphUpdate()
         {
-            if (primeNode == null)
-            {
-                Stop(false);
-                return;
-            }
-            Status result = primeNode.Execute(agent, blackboard);
+            Status result = primeNode.Execute(blackboard);
             if (result == Status.Running)
             {
                 return;
             }
             primeNode.Reset();
-            if (!repeat)
+            BehaviourTreeOwner owner = agent as BehaviourTreeOwner;
+            if (owner != null && !owner.repeat)
             {
                 Stop(result == Status.Success);
             }
@@ -34,62 +29,23 @@ namespace NodeCanvas.BehaviourTrees
 
         protected override void OnGraphStopped()
         {
-            if (primeNode != null)
-            {
-                primeNode.Reset();
-            }
-        }
-
-        protected override UnityEngine.Object CloneObject()
-        {
-            UnityEngine.Object copy = base.CloneObject();
-            BehaviourTree tree = copy as BehaviourTree;
-            if (tree != null)
-            {
-                tree.repeat = repeat;
-            }
-            return copy;
+            primeNode.Reset();
         }
     }
 
     public class BehaviourTreeOwner : GraphOwner<BehaviourTree>
     {
-        private bool _repeat = true;
-
-        // Whether the tree starts over each time its root ends; applies to the tree it runs.
-        public bool repeat
-        {
-            get { return _repeat; }
-            set
-            {
-                _repeat = value;
-                if (behaviour != null)
-                {
-                    behaviour.repeat = value;
-                }
-            }
-        }
-
-        protected override void OnBeforeStart(Graph graphInstance)
-        {
-            ((BehaviourTree)graphInstance).repeat = _repeat;
-        }
+        // Whether the tree starts over each time its root ends.
+        public bool repeat = true;
     }
 
     public abstract class BTNode : Node
     {
-        public Status Execute(Component agent, IBlackboard blackboard)
-        {
-            status = OnExecute(agent, blackboard);
-            return status;
-        }
-
-        protected abstract Status OnExecute(Component agent, IBlackboard blackboard);
+        public abstract Status Execute(IBlackboard blackboard);
 
         // Readies the node for a fresh run, interrupting what still runs under it.
         public virtual void Reset()
         {
-            status = Status.Resting;
         }
     }
 
@@ -102,7 +58,6 @@ namespace NodeCanvas.BehaviourTrees
 
         public override void Reset()
         {
-            base.Reset();
             current = 0;
             foreach (BTNode child in children)
             {
@@ -114,11 +69,11 @@ namespace NodeCanvas.BehaviourTrees
     // Runs its children in order; fails at the first that fails, succeeds when all succeed.
     public class Sequencer : BTComposite
     {
-        protected override Status OnExecute(Component agent, IBlackboard blackboard)
+        public override Status Execute(IBlackboard blackboard)
         {
             for (; current < children.Count; current++)
             {
-                Status result = children[current].Execute(agent, blackboard);
+                Status result = children[current].Execute(blackboard);
                 if (result == Status.Running)
                 {
                     return Status.Running;
@@ -137,11 +92,11 @@ namespace NodeCanvas.BehaviourTrees
     // Runs its children in order; succeeds at the first that succeeds, fails when all fail.
     public class Selector : BTComposite
     {
-        protected override Status OnExecute(Component agent, IBlackboard blackboard)
+        public override Status Execute(IBlackboard blackboard)
         {
             for (; current < children.Count; current++)
             {
-                Status result = children[current].Execute(agent, blackboard);
+                Status result = children[current].Execute(blackboard);
                 if (result == Status.Running)
                 {
                     return Status.Running;
@@ -162,13 +117,9 @@ namespace NodeCanvas.BehaviourTrees
     {
         public BTNode child;
 
-        protected override Status OnExecute(Component agent, IBlackboard blackboard)
+        public override Status Execute(IBlackboard blackboard)
         {
-            if (child == null)
-            {
-                return Status.Failure;
-            }
-            Status result = child.Execute(agent, blackboard);
+            Status result = child.Execute(blackboard);
             if (result == Status.Success)
             {
                 return Status.Failure;
@@ -182,11 +133,7 @@ namespace NodeCanvas.BehaviourTrees
 
         public override void Reset()
         {
-            base.Reset();
-            if (child != null)
-            {
-                child.Reset();
-            }
+            child.Reset();
         }
     }
 
@@ -195,13 +142,9 @@ namespace NodeCanvas.BehaviourTrees
     {
         public ConditionTask condition;
 
-        protected override Status OnExecute(Component agent, IBlackboard blackboard)
+        public override Status Execute(IBlackboard blackboard)
         {
-            if (condition == null)
-            {
-                return Status.Failure;
-            }
-            return condition.CheckCondition(agent, blackboard) ? Status.Success : Status.Failure;
+            return condition.CheckCondition(blackboard) ? Status.Success : Status.Failure;
         }
     }
 
@@ -210,22 +153,14 @@ namespace NodeCanvas.BehaviourTrees
     {
         public ActionTask action;
 
-        protected override Status OnExecute(Component agent, IBlackboard blackboard)
+        public override Status Execute(IBlackboard blackboard)
         {
-            if (action == null)
-            {
-                return Status.Failure;
-            }
-            return action.ExecuteAction(agent, blackboard);
+            return action.ExecuteAction(blackboard);
         }
 
         public override void Reset()
         {
-            base.Reset();
-            if (action != null)
-            {
-                action.Interrupt();
-            }
+            action.Interrupt();
         }
     }
 }

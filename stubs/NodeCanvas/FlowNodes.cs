@@ -1,13 +1,11 @@
 // Stand-in for FlowCanvas's node bases and basic event nodes (FlowCanvas.Nodes). A function node's
 // value inputs are named after the parameters of its Invoke override; its result is the value
 // output "Value". Pure function nodes compute when their output is read; callable nodes run on
-// their flow input "In" and then call "Out". The event nodes are the framework basics a graph file
-// may use: On Enable (fires when the graph starts), On Update (every frame) and Custom Event (an
-// event sent by name to the graph or to all graphs).
+// their flow input "In" and then call "Out". The framework's event nodes: On Enable (fires when
+// the graph starts) and Custom Event (an event sent by name to the graph or to all graphs).
 using System;
 using System.Reflection;
 using NodeCanvas.Framework;
-using ParadoxNotion.Design;
 
 namespace FlowCanvas.Nodes
 {
@@ -24,12 +22,7 @@ namespace FlowCanvas.Nodes
                     return Array.ConvertAll(parameters, p => p.Name);
                 }
             }
-            string[] names = new string[count];
-            for (int i = 0; i < count; i++)
-            {
-                names[i] = ((char)('a' + i)).ToString();
-            }
-            return names;
+            throw new MissingMethodException(node.GetType().Name + " has no Invoke with " + count + " parameters");
         }
     }
 
@@ -182,9 +175,7 @@ namespace FlowCanvas.Nodes
         }
     }
 
-    [Name("On Enable")]
-    [Category("Events/Graph")]
-    [Description("Called every time the graph starts, before it returns from starting")]
+    // Fires every time the graph starts, before it returns from starting.
     public class EnableEvent : EventNode
     {
         private FlowOutput o;
@@ -200,27 +191,8 @@ namespace FlowCanvas.Nodes
         }
     }
 
-    [Name("On Update")]
-    [Category("Events/Graph")]
-    [Description("Called every frame while the graph runs")]
-    public class UpdateEvent : EventNode, IUpdatable
-    {
-        private FlowOutput o;
-
-        protected override void RegisterPorts()
-        {
-            o = AddFlowOutput("Out");
-        }
-
-        public void Update()
-        {
-            o.Call(new Flow(1));
-        }
-    }
-
-    [Name("Custom Event")]
-    [Category("Events/Custom")]
-    [Description("Called when an event of this name is sent to the graph or to all graphs; Value is what the event carried")]
+    // Fires when an event of this name is sent to the graph or to all graphs; Value is what the
+    // event carried.
     public class CustomEvent : EventNode
     {
         public string eventName;

@@ -1,12 +1,11 @@
 // Stand-in for FlowCanvas's flow graphs (FlowCanvas): FlowScript, whose event nodes call flow
 // outputs and whose IUpdatable nodes are updated every frame; FlowScriptController, the component
-// that runs one; FlowNode with its ports (flow inputs and outputs, typed value inputs and outputs);
-// and BinderConnection, the link between two ports. FlowCanvas.Flow and BinderConnection<T> are
-// the game's own files in src/FlowCanvas.
+// that runs one; FlowNode with its named ports (flow inputs and outputs, typed value inputs and
+// outputs); and BinderConnection, the link between two ports. FlowCanvas.Flow and
+// BinderConnection<T> are the game's own files in src/FlowCanvas.
 using System;
 using System.Collections.Generic;
 using NodeCanvas.Framework;
-using UnityEngine;
 
 namespace FlowCanvas
 {
@@ -26,8 +25,6 @@ namespace FlowCanvas
 
     public class FlowScript : Graph
     {
-        internal readonly List<BinderConnection> connections = new List<BinderConnection>();
-
         protected override void OnGraphUpdate()
         {
             foreach (Node node in allNodes.ToArray())
@@ -47,25 +44,17 @@ namespace FlowCanvas
 
     public abstract class Port
     {
-        protected Port()
+        protected Port(string name)
         {
-        }
-
-        protected Port(FlowNode parent, string name, string ID)
-        {
-            this.parent = parent;
             this.name = name;
-            this.ID = string.IsNullOrEmpty(ID) ? name : ID;
         }
 
-        public FlowNode parent { get; private set; }
         public string name { get; private set; }
-        public string ID { get; private set; }
     }
 
     public class FlowInput : Port
     {
-        public FlowInput(FlowNode parent, string name, string ID, FlowHandler pointer) : base(parent, name, ID)
+        public FlowInput(string name, FlowHandler pointer) : base(name)
         {
             this.pointer = pointer;
         }
@@ -77,7 +66,7 @@ namespace FlowCanvas
     {
         private FlowHandler pointer;
 
-        public FlowOutput(FlowNode parent, string name, string ID) : base(parent, name, ID)
+        public FlowOutput(string name) : base(name)
         {
         }
 
@@ -86,7 +75,6 @@ namespace FlowCanvas
         {
             if (pointer != null)
             {
-                f.ticks++;
                 pointer(f);
             }
         }
@@ -104,16 +92,9 @@ namespace FlowCanvas
 
     public abstract class ValueInput : Port
     {
-        protected ValueInput()
+        protected ValueInput(string name) : base(name)
         {
         }
-
-        protected ValueInput(FlowNode parent, string name, string ID) : base(parent, name, ID)
-        {
-        }
-
-        // The blackboard variable read while the input is not linked; null for the constant.
-        internal string varName;
 
         public abstract Type type { get; }
 
@@ -124,35 +105,24 @@ namespace FlowCanvas
         internal abstract void SetDefaultValue(object value);
     }
 
-    // Its value comes from the linked value output; unlinked, from its blackboard variable or its
-    // constant.
+    // Its value comes from the linked value output (of the same type); unlinked, from the value its
+    // graph file gives.
     public class ValueInput<T> : ValueInput
     {
         private ValueHandler<T> getter;
         private T defaultValue;
 
-        public ValueInput()
+        public ValueInput() : this(null)
         {
         }
 
-        public ValueInput(FlowNode parent, string name, string ID) : base(parent, name, ID)
+        public ValueInput(string name) : base(name)
         {
         }
 
         public T value
         {
-            get
-            {
-                if (getter != null)
-                {
-                    return getter();
-                }
-                if (varName != null && parent != null && parent.graphBlackboard != null)
-                {
-                    return parent.graphBlackboard.GetValue<T>(varName);
-                }
-                return defaultValue;
-            }
+            get { return getter != null ? getter() : defaultValue; }
         }
 
         public override Type type
@@ -160,16 +130,9 @@ namespace FlowCanvas
             get { return typeof(T); }
         }
 
-        // An output of another type is converted on each read.
         public override void BindTo(ValueOutput source)
         {
-            ValueOutput<T> typed = source as ValueOutput<T>;
-            if (typed != null)
-            {
-                getter = typed.getter;
-                return;
-            }
-            getter = () => (T)Variable.ConvertTo(source.GetValue(), typeof(T));
+            getter = ((ValueOutput<T>)source).getter;
         }
 
         public override void UnBind()
@@ -179,46 +142,28 @@ namespace FlowCanvas
 
         internal override void SetDefaultValue(object value)
         {
-            defaultValue = (T)Variable.ConvertTo(value, typeof(T));
+            defaultValue = (T)value;
         }
     }
 
     public abstract class ValueOutput : Port
     {
-        protected ValueOutput()
+        protected ValueOutput(string name) : base(name)
         {
         }
-
-        protected ValueOutput(FlowNode parent, string name, string ID) : base(parent, name, ID)
-        {
-        }
-
-        public abstract Type type { get; }
-
-        public abstract object GetValue();
     }
 
     public class ValueOutput<T> : ValueOutput
     {
-        internal ValueHandler<T> getter;
+        internal readonly ValueHandler<T> getter;
 
-        public ValueOutput()
+        public ValueOutput() : this(null, null)
         {
         }
 
-        public ValueOutput(FlowNode parent, string name, string ID, ValueHandler<T> getter) : base(parent, name, ID)
+        public ValueOutput(string name, ValueHandler<T> getter) : base(name)
         {
             this.getter = getter;
-        }
-
-        public override Type type
-        {
-            get { return typeof(T); }
-        }
-
-        public override object GetValue()
-        {
-            return getter != null ? (object)getter() : default(T);
         }
     }
 
@@ -234,58 +179,42 @@ namespace FlowCanvas
 
         internal void GatherPorts()
         {
-            inputPorts.Clear();
-            outputPorts.Clear();
             RegisterPorts();
         }
 
-        public FlowInput AddFlowInput(string name, FlowHandler pointer, string ID = "")
+        public FlowInput AddFlowInput(string name, FlowHandler pointer)
         {
-            FlowInput port = new FlowInput(this, name, ID, pointer);
+            FlowInput port = new FlowInput(name, pointer);
             inputPorts.Add(port);
             return port;
         }
 
-        public FlowOutput AddFlowOutput(string name, string ID = "")
+        public FlowOutput AddFlowOutput(string name)
         {
-            FlowOutput port = new FlowOutput(this, name, ID);
+            FlowOutput port = new FlowOutput(name);
             outputPorts.Add(port);
             return port;
         }
 
+        // The graph files link ports by name, so a port keeps no ID.
         public ValueInput<T> AddValueInput<T>(string name, string ID = "")
         {
-            ValueInput<T> port = new ValueInput<T>(this, name, ID);
+            ValueInput<T> port = new ValueInput<T>(name);
             inputPorts.Add(port);
             return port;
         }
 
         public ValueOutput<T> AddValueOutput<T>(string name, ValueHandler<T> getter, string ID = "")
         {
-            ValueOutput<T> port = new ValueOutput<T>(this, name, ID, getter);
+            ValueOutput<T> port = new ValueOutput<T>(name, getter);
             outputPorts.Add(port);
             return port;
         }
 
-        // By ID, else by name; names are matched ignoring case.
-        public Port GetInputPort(string nameOrID)
+        // The port of that name, or null.
+        internal Port GetPort(string name, bool output)
         {
-            return FindPort(inputPorts, nameOrID);
-        }
-
-        public Port GetOutputPort(string nameOrID)
-        {
-            return FindPort(outputPorts, nameOrID);
-        }
-
-        private static Port FindPort(List<Port> ports, string nameOrID)
-        {
-            Port port = ports.Find(p => p.ID == nameOrID);
-            if (port == null)
-            {
-                port = ports.Find(p => string.Equals(p.name, nameOrID, StringComparison.OrdinalIgnoreCase));
-            }
-            return port;
+            return (output ? outputPorts : inputPorts).Find(p => p.name == name);
         }
     }
 
@@ -306,24 +235,19 @@ namespace FlowCanvas
 
         public virtual void Bind()
         {
-            FlowOutput output = sourcePort as FlowOutput;
-            FlowInput input = targetPort as FlowInput;
-            if (isActive && output != null && input != null)
+            if (isActive)
             {
-                output.BindTo(input);
+                ((FlowOutput)sourcePort).BindTo((FlowInput)targetPort);
             }
         }
 
         public virtual void UnBind()
         {
-            FlowOutput output = sourcePort as FlowOutput;
-            if (output != null)
-            {
-                output.UnBind();
-            }
+            ((FlowOutput)sourcePort).UnBind();
         }
 
-        internal static BinderConnection Create(Port source, Port target)
+        // Links the ports: a value input through a BinderConnection<T> of its type.
+        internal static void Link(Port source, Port target)
         {
             BinderConnection connection;
             ValueInput input = target as ValueInput;
@@ -338,7 +262,6 @@ namespace FlowCanvas
             connection.sourcePort = source;
             connection.targetPort = target;
             connection.Bind();
-            return connection;
         }
     }
 }

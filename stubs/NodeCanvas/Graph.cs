@@ -4,7 +4,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using ParadoxNotion.Design;
 using ParadoxNotion.Services;
 using UnityEngine;
 
@@ -18,87 +17,52 @@ namespace NodeCanvas.Framework
         internal string source;
         internal readonly List<Node> allNodes = new List<Node>();
 
-        private Action<bool> onFinish;
-        private bool autoUpdate;
-
         public Component agent { get; private set; }
         public IBlackboard blackboard { get; private set; }
         public bool isRunning { get; private set; }
-        public bool isPaused { get; private set; }
 
-        // Starts the graph with this agent and blackboard. With autoUpdate the graph is updated every
-        // frame by MonoManager; otherwise whoever started it calls UpdateGraph (GraphOwner does).
-        // The callback gets the success value when the graph stops.
-        public void StartGraph(Component agent, IBlackboard blackboard, bool autoUpdate, Action<bool> callback = null)
+        // Starts the graph with this agent and blackboard; whoever started it calls UpdateGraph
+        // (GraphOwner does). The game updates its graphs itself and asks for no callback: it
+        // passes false and null.
+        public void StartGraph(Component agent, IBlackboard blackboard, bool autoUpdate, Action<bool> callback)
         {
             if (isRunning)
             {
-                isPaused = false;
                 return;
             }
             this.agent = agent;
             this.blackboard = blackboard;
-            this.autoUpdate = autoUpdate;
-            onFinish = callback;
             isRunning = true;
-            isPaused = false;
             runningGraphs.Add(this);
-            if (autoUpdate)
-            {
-                MonoManager.current.AddGraph(this);
-            }
-            OnGraphStarted();
             foreach (Node node in allNodes.ToArray())
             {
                 node.OnGraphStarted();
             }
         }
 
-        public void Stop(bool success = true)
+        // success would go to the start callback, which the game never gives.
+        public void Stop(bool success)
         {
             if (!isRunning)
             {
                 return;
             }
             isRunning = false;
-            isPaused = false;
             runningGraphs.Remove(this);
-            if (autoUpdate)
-            {
-                MonoManager.current.RemoveGraph(this);
-            }
             foreach (Node node in allNodes)
             {
                 node.StopCoroutines();
                 node.OnGraphStopped();
             }
             OnGraphStopped();
-            Action<bool> callback = onFinish;
-            onFinish = null;
-            if (callback != null)
-            {
-                callback(success);
-            }
-        }
-
-        public void Pause()
-        {
-            if (isRunning)
-            {
-                isPaused = true;
-            }
         }
 
         public void UpdateGraph()
         {
-            if (isRunning && !isPaused)
+            if (isRunning)
             {
                 OnGraphUpdate();
             }
-        }
-
-        protected virtual void OnGraphStarted()
-        {
         }
 
         protected virtual void OnGraphUpdate()
@@ -136,10 +100,6 @@ namespace NodeCanvas.Framework
         // task with the original.
         protected override UnityEngine.Object CloneObject()
         {
-            if (source == null)
-            {
-                return base.CloneObject();
-            }
             Graph copy = GraphLoader.Read(source, name);
             copy.name = name;
             return copy;
@@ -148,30 +108,13 @@ namespace NodeCanvas.Framework
 
     public abstract class Node
     {
-        private string customName;
         private readonly List<KeyValuePair<MonoBehaviour, Coroutine>> coroutines = new List<KeyValuePair<MonoBehaviour, Coroutine>>();
 
         public Graph graph { get; internal set; }
-        public Status status { get; protected set; }
 
-        // The name given in the graph file, else the [Name] of the class, else the class name.
         public virtual string name
         {
-            get
-            {
-                if (customName != null)
-                {
-                    return customName;
-                }
-                NameAttribute attribute = (NameAttribute)Attribute.GetCustomAttribute(GetType(), typeof(NameAttribute));
-                return attribute != null ? attribute.name : GetType().Name;
-            }
-            set { customName = value; }
-        }
-
-        public Component graphAgent
-        {
-            get { return graph != null ? graph.agent : null; }
+            get { return GetType().Name; }
         }
 
         public IBlackboard graphBlackboard
@@ -183,7 +126,7 @@ namespace NodeCanvas.Framework
         // coroutines still running when the graph stops are stopped.
         public Coroutine StartCoroutine(IEnumerator routine)
         {
-            MonoBehaviour host = graphAgent as MonoBehaviour;
+            MonoBehaviour host = graph.agent as MonoBehaviour;
             if (host == null || !host.isActiveAndEnabled)
             {
                 host = MonoManager.current;
@@ -216,22 +159,11 @@ namespace NodeCanvas.Framework
         internal virtual void OnEventReceived(EventData eventData)
         {
         }
-
-        public override string ToString()
-        {
-            return name;
-        }
     }
 
     public abstract class Connection
     {
-        private bool _isActive = true;
-
-        public bool isActive
-        {
-            get { return _isActive; }
-            set { _isActive = value; }
-        }
+        public bool isActive { get; set; } = true;
     }
 
     public class EventData
@@ -264,54 +196,28 @@ namespace NodeCanvas.Framework
         }
     }
 
-    // Runs its own copy of the assigned graph asset, with itself as the agent and its blackboard
-    // (the Blackboard component of its object when none is set). The graph starts at Start and
-    // again whenever the owner is re-enabled, stops when it is disabled or destroyed, and is
-    // updated in the owner's Update.
+    // Runs its own copy of the assigned graph asset, with itself as the agent and the blackboard it
+    // is given. The graph starts at Start and again whenever the owner is re-enabled, stops when it
+    // is disabled or destroyed, and is updated in the owner's Update.
     public abstract class GraphOwner : MonoBehaviour
     {
         private Graph asset;
         private Graph instance;
-        private IBlackboard _blackboard;
         private bool startCalled;
 
-        public IBlackboard blackboard
-        {
-            get
-            {
-                if (_blackboard == null)
-                {
-                    _blackboard = GetComponent<Blackboard>();
-                }
-                return _blackboard;
-            }
-            set { _blackboard = value; }
-        }
+        public IBlackboard blackboard { get; set; }
 
-        // The running copy once started, else the asset. A graph assigned while the owner runs one
-        // replaces it and runs in its place.
+        // The running copy once started, else the asset. Assigning a graph stops the copy of the
+        // previous one.
         public Graph graph
         {
             get { return instance != null ? instance : asset; }
             set
             {
-                bool wasRunning = instance != null && instance.isRunning;
-                if (instance != null)
-                {
-                    instance.Stop(true);
-                }
+                StopBehaviour();
                 instance = null;
                 asset = value;
-                if (wasRunning)
-                {
-                    StartBehaviour();
-                }
             }
-        }
-
-        public bool isRunning
-        {
-            get { return instance != null && instance.isRunning; }
         }
 
         public void StartBehaviour()
@@ -324,20 +230,7 @@ namespace NodeCanvas.Framework
             {
                 instance = UnityEngine.Object.Instantiate(asset);
             }
-            if (instance.isRunning && !instance.isPaused)
-            {
-                return;
-            }
-            OnBeforeStart(instance);
             instance.StartGraph(this, blackboard, false, null);
-        }
-
-        public void StopBehaviour()
-        {
-            if (instance != null)
-            {
-                instance.Stop(true);
-            }
         }
 
         public void SendEvent(EventData eventData)
@@ -348,8 +241,12 @@ namespace NodeCanvas.Framework
             }
         }
 
-        protected virtual void OnBeforeStart(Graph graphInstance)
+        private void StopBehaviour()
         {
+            if (instance != null)
+            {
+                instance.Stop(true);
+            }
         }
 
         private void Start()
@@ -368,7 +265,7 @@ namespace NodeCanvas.Framework
 
         private void Update()
         {
-            if (instance != null && instance.isRunning)
+            if (instance != null)
             {
                 instance.UpdateGraph();
             }

@@ -1,10 +1,8 @@
 // Stand-in for the ParadoxNotion support library shared by NodeCanvas and FlowCanvas: the design
-// attributes the game's tasks and nodes carry (read by nothing but kept for their names), the
-// operation helpers SetOtherVariable<T> uses, and MonoManager, the hidden object that runs graph
-// coroutines and updates graphs started with autoUpdate when no owner does it.
+// and serialization attributes the game's tasks and nodes carry (read by nothing, so they keep
+// nothing), the operation helpers SetOtherVariable<T> uses, and MonoManager, the hidden object
+// that runs graph coroutines.
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
 
 namespace ParadoxNotion
@@ -68,55 +66,40 @@ namespace ParadoxNotion.Design
     [AttributeUsage(AttributeTargets.Class)]
     public class NameAttribute : Attribute
     {
-        public readonly string name;
-
         public NameAttribute(string name)
         {
-            this.name = name;
         }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public class CategoryAttribute : Attribute
     {
-        public readonly string category;
-
         public CategoryAttribute(string category)
         {
-            this.category = category;
         }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public class DescriptionAttribute : Attribute
     {
-        public readonly string description;
-
         public DescriptionAttribute(string description)
         {
-            this.description = description;
         }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public class ContextDefinedInputsAttribute : Attribute
     {
-        public readonly Type[] types;
-
         public ContextDefinedInputsAttribute(params Type[] types)
         {
-            this.types = types;
         }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public class ContextDefinedOutputsAttribute : Attribute
     {
-        public readonly Type[] types;
-
         public ContextDefinedOutputsAttribute(params Type[] types)
         {
-            this.types = types;
         }
     }
 
@@ -133,15 +116,11 @@ namespace ParadoxNotion.Design
 
 namespace ParadoxNotion.Serialization
 {
-    // The old type name a node was saved under; the graph loader also accepts that name.
     [AttributeUsage(AttributeTargets.Class)]
     public class DeserializeFromAttribute : Attribute
     {
-        public readonly string previousTypeFullName;
-
         public DeserializeFromAttribute(string previousTypeFullName)
         {
-            this.previousTypeFullName = previousTypeFullName;
         }
     }
 }
@@ -149,11 +128,10 @@ namespace ParadoxNotion.Serialization
 namespace ParadoxNotion.Services
 {
     // One hidden object, made on first use and kept across scene loads: it hosts the coroutines of
-    // nodes whose graph agent is not a MonoBehaviour, and updates graphs started with autoUpdate.
+    // nodes whose graph agent is not an enabled MonoBehaviour.
     public class MonoManager : MonoBehaviour
     {
         private static MonoManager _current;
-        private readonly List<NodeCanvas.Framework.Graph> graphs = new List<NodeCanvas.Framework.Graph>();
 
         public static MonoManager current
         {
@@ -166,27 +144,6 @@ namespace ParadoxNotion.Services
                     _current = go.AddComponent<MonoManager>();
                 }
                 return _current;
-            }
-        }
-
-        public void AddGraph(NodeCanvas.Framework.Graph graph)
-        {
-            if (!graphs.Contains(graph))
-            {
-                graphs.Add(graph);
-            }
-        }
-
-        public void RemoveGraph(NodeCanvas.Framework.Graph graph)
-        {
-            graphs.Remove(graph);
-        }
-
-        private void Update()
-        {
-            foreach (NodeCanvas.Framework.Graph graph in graphs.ToArray())
-            {
-                graph.UpdateGraph();
             }
         }
     }

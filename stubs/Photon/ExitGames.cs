@@ -9,14 +9,6 @@ namespace ExitGames.Client.Photon
     /// <summary>Photon's property table: a dictionary of object keys and values (custom properties, room options).</summary>
     public class Hashtable : Dictionary<object, object>
     {
-        public Hashtable()
-        {
-        }
-
-        public override string ToString()
-        {
-            return SupportClass.DictionaryToString(this);
-        }
     }
 
     /// <summary>A server's answer to an operation: its parameters by byte key.</summary>

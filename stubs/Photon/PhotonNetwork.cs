@@ -1,8 +1,8 @@
 // Stand-in for Photon PUN classic's PhotonNetwork (and its ClientState): no game server is rebuilt. The client
 // answers its own requests as an empty server would, one frame after each request, through the engine's frame loop:
 // connecting joins the default lobby, no room is ever found by a random join, a created room holds only the local
-// player (its master client), and nobody else ever joins. Events raised in a room reach OnEventCall in this process
-// when the local player is among their receivers. Callbacks (OnJoinedLobby, OnJoinedRoom...) are called by name on
+// player (its master client), and nobody else ever joins, so the events the game raises for the others reach nobody.
+// Callbacks (OnJoinedLobby, OnJoinedRoom...) are called by name on
 // every MonoBehaviour in the scene, as PUN does.
 using System;
 using System.Collections.Generic;
@@ -25,11 +25,10 @@ public static class PhotonNetwork
 {
     public delegate void EventCallback(byte eventCode, object content, int senderId);
 
-    /// <summary>Called with every event this client receives (see RaiseEvent).</summary>
+    /// <summary>Called with every event this client receives: none here (see RaiseEvent).</summary>
     public static EventCallback OnEventCall;
 
     private const short NoRandomMatchFoundCode = 32760;
-    private const int MaxViewIds = 1000;
 
     private class Answer
     {
@@ -64,13 +63,9 @@ public static class PhotonNetwork
                 return;
             }
 
+            // The game goes offline only once disconnected (MultiplayerManager.Disconnect).
             if (value)
             {
-                if (state != ClientState.Disconnected)
-                {
-                    Debug.LogError("Can't start OFFLINE mode while connected! Current state: " + state);
-                    return;
-                }
                 isOffline = true;
                 state = ClientState.ConnectedToMaster;
                 connection++;
@@ -78,14 +73,9 @@ public static class PhotonNetwork
             }
             else
             {
-                bool wasInRoom = LeaveRoom();
                 isOffline = false;
                 state = ClientState.Disconnected;
                 connection++;
-                if (wasInRoom)
-                {
-                    Enqueue(false, () => SendToScene("OnLeftRoom"));
-                }
             }
         }
     }
@@ -118,13 +108,13 @@ public static class PhotonNetwork
         }
     }
 
-    /// <summary>True offline, and in a room whose master client is the local player.</summary>
+    /// <summary>True offline, and in a room (the local player created it, and nobody else ever joins).</summary>
     public static bool isMasterClient
     {
         get
         {
             CheckHandler();
-            return isOffline || (currentRoom != null && currentRoom.MasterClientId == localPlayer.ID);
+            return isOffline || currentRoom != null;
         }
     }
 
@@ -205,14 +195,11 @@ public static class PhotonNetwork
             return false;
         }
 
-        string name = string.IsNullOrEmpty(roomName) ? Guid.NewGuid().ToString() : roomName;
-        Room created = new Room(name, roomOptions ?? new RoomOptions());
         state = ClientState.Joining;
         Enqueue(true, () =>
         {
-            currentRoom = created;
             localPlayer.ID = 1;
-            created.AddPlayer(localPlayer, true);
+            currentRoom = new Room(roomOptions);
             state = ClientState.Joined;
             SendToScene("OnCreatedRoom");
             SendToScene("OnJoinedRoom");
@@ -221,9 +208,8 @@ public static class PhotonNetwork
     }
 
     /// <summary>
-    /// Sends an event to the receivers of the options (by default the other players) of the current room. Nobody
-    /// else is ever in the room, so only receivers that include the local player (All, or MasterClient on the master)
-    /// get it, through OnEventCall a frame later, as the server's echo would arrive.
+    /// Sends an event to the other players of the current room (the game's receivers are always the others): nobody
+    /// else is ever in the room, so it reaches nobody.
     /// </summary>
     public static bool RaiseEvent(byte eventCode, object eventContent, bool sendReliable, RaiseEventOptions options)
     {
@@ -233,21 +219,6 @@ public static class PhotonNetwork
             Debug.LogWarning("RaiseEvent() failed. Your event is not being sent! Check if your are in a Room: PhotonNetwork.inRoom");
             return false;
         }
-
-        ReceiverGroup receivers = options != null ? options.Receivers : ReceiverGroup.Others;
-        bool toLocalPlayer = receivers == ReceiverGroup.All || (receivers == ReceiverGroup.MasterClient && isMasterClient);
-        if (toLocalPlayer)
-        {
-            int senderId = localPlayer.ID;
-            Enqueue(true, () =>
-            {
-                EventCallback callback = OnEventCall;
-                if (callback != null)
-                {
-                    callback(eventCode, eventContent, senderId);
-                }
-            });
-        }
         return true;
     }
 
@@ -255,22 +226,9 @@ public static class PhotonNetwork
     public static int AllocateViewID()
     {
         Touch();
-        if (lastViewId + 1 >= MaxViewIds)
-        {
-            throw new Exception("AllocateViewID() failed. All " + (MaxViewIds - 1) + " view ids of this player are in use.");
-        }
         lastViewId++;
         int owner = localPlayer.ID > 0 ? localPlayer.ID : 0;
-        return owner * MaxViewIds + lastViewId;
-    }
-
-    internal static PhotonPlayer LocalPlayer
-    {
-        get
-        {
-            CheckHandler();
-            return localPlayer;
-        }
+        return owner * 1000 + lastViewId;
     }
 
     /// <summary>Runs the answers requested in earlier frames (called by the PhotonMono object's Update).</summary>

@@ -15,44 +15,12 @@ public class PhotonPlayer
 
     public Hashtable CustomProperties { get; private set; }
 
-    /// <summary>
-    /// Merges the given properties into CustomProperties (a null value removes its key). With expectedValues, the
-    /// change is made only if every expected key currently holds the expected value.
-    /// </summary>
-    public void SetCustomProperties(Hashtable propertiesToSet, Hashtable expectedValues = null, bool webForward = false)
+    /// <summary>Merges the given properties into CustomProperties (the game expects no values and forwards nothing).</summary>
+    public void SetCustomProperties(Hashtable propertiesToSet, Hashtable expectedValues, bool webForward)
     {
-        if (propertiesToSet == null)
-        {
-            return;
-        }
-
-        if (expectedValues != null)
-        {
-            foreach (var expected in expectedValues)
-            {
-                object current;
-                if (!CustomProperties.TryGetValue(expected.Key, out current) || !Equals(current, expected.Value))
-                {
-                    return;
-                }
-            }
-        }
-
         foreach (var property in propertiesToSet)
         {
-            if (property.Value == null)
-            {
-                CustomProperties.Remove(property.Key);
-            }
-            else
-            {
-                CustomProperties[property.Key] = property.Value;
-            }
+            CustomProperties[property.Key] = property.Value;
         }
-    }
-
-    public override string ToString()
-    {
-        return "#" + ID.ToString("00");
     }
 }

@@ -1,19 +1,13 @@
 // Stand-in for Photon PUN classic's PhotonView, PhotonTargets, the PunRPC attribute and the GetPhotonView extension:
-// a view id holder whose RPCs run here, on the methods marked [PunRPC] of the view's object, for the targets that
-// include the local player (nobody else is ever in the room).
+// a view id holder whose RPCs run here, on the methods marked [PunRPC] of the view's object (nobody else is ever in
+// the room).
 using System;
 using System.Reflection;
 using UnityEngine;
 
 public enum PhotonTargets
 {
-    All,
-    Others,
-    MasterClient,
-    AllBuffered,
-    OthersBuffered,
-    AllViaServer,
-    AllBufferedViaServer
+    AllBuffered
 }
 
 [AttributeUsage(AttributeTargets.Method)]
@@ -26,11 +20,10 @@ public class PhotonView : Photon.MonoBehaviour
     public int viewID { get; set; }
 
     /// <summary>
-    /// Calls the [PunRPC] method of that name on this object's scripts for the targets that include the local player:
-    /// All, AllBuffered and MasterClient (on the master) at once, the ...ViaServer targets a frame later, as the
-    /// server's echo would arrive; Others reaches nobody. Buffering keeps nothing, since nobody joins later.
+    /// Calls the [PunRPC] method of that name, taking as many arguments, on this object's scripts at once (AllBuffered
+    /// includes the local player). Buffering keeps nothing, since nobody joins later.
     /// </summary>
-    public void RPC(string methodName, PhotonTargets target, params object[] parameters)
+    public void RPC(string methodName, PhotonTargets target, params object[] args)
     {
         if (!PhotonNetwork.inRoom && !PhotonNetwork.offlineMode)
         {
@@ -38,34 +31,6 @@ public class PhotonView : Photon.MonoBehaviour
             return;
         }
 
-        object[] args = parameters ?? new object[0];
-        switch (target)
-        {
-            case PhotonTargets.All:
-            case PhotonTargets.AllBuffered:
-                ExecuteRpc(methodName, args);
-                break;
-            case PhotonTargets.MasterClient:
-                if (PhotonNetwork.isMasterClient)
-                {
-                    ExecuteRpc(methodName, args);
-                }
-                break;
-            case PhotonTargets.AllViaServer:
-            case PhotonTargets.AllBufferedViaServer:
-                StartCoroutine(ExecuteNextFrame(methodName, args));
-                break;
-        }
-    }
-
-    private System.Collections.IEnumerator ExecuteNextFrame(string methodName, object[] args)
-    {
-        yield return null;
-        ExecuteRpc(methodName, args);
-    }
-
-    private void ExecuteRpc(string methodName, object[] args)
-    {
         bool found = false;
         foreach (UnityEngine.MonoBehaviour behaviour in GetComponents<UnityEngine.MonoBehaviour>())
         {
@@ -88,30 +53,13 @@ public class PhotonView : Photon.MonoBehaviour
         {
             foreach (MethodInfo method in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
             {
-                if (method.Name == methodName && method.IsDefined(typeof(PunRPC), false) && Fits(method.GetParameters(), args))
+                if (method.Name == methodName && method.IsDefined(typeof(PunRPC), false) && method.GetParameters().Length == args.Length)
                 {
                     return method;
                 }
             }
         }
         return null;
-    }
-
-    private static bool Fits(ParameterInfo[] parameters, object[] args)
-    {
-        if (parameters.Length != args.Length)
-        {
-            return false;
-        }
-        for (int i = 0; i < args.Length; i++)
-        {
-            Type type = parameters[i].ParameterType;
-            if (args[i] == null ? (type.IsValueType && Nullable.GetUnderlyingType(type) == null) : !type.IsInstanceOfType(args[i]))
-            {
-                return false;
-            }
-        }
-        return true;
     }
 }
 

@@ -7,9 +7,7 @@ public class PunTeams : MonoBehaviour
     /// <summary>Team of a player, kept as a byte in its custom properties under "team".</summary>
     public enum Team : byte
     {
-        none,
-        red,
-        blue
+        none
     }
 }
 

@@ -1,9 +1,7 @@
 // Stand-in for Photon PUN classic's RaiseEventOptions and ReceiverGroup: who an event raised in a room goes to.
 public enum ReceiverGroup : byte
 {
-    Others = 0,
-    All = 1,
-    MasterClient = 2
+    Others = 0
 }
 
 public class RaiseEventOptions
@@ -11,6 +9,6 @@ public class RaiseEventOptions
     /// <summary>Who receives the event; the other players by default.</summary>
     public ReceiverGroup Receivers;
 
-    /// <summary>The ordering channel; events reach this process in the order they were raised on every channel.</summary>
+    /// <summary>The ordering channel.</summary>
     public byte SequenceChannel;
 }

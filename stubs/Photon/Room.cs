@@ -1,28 +1,20 @@
 // Stand-in for Photon PUN classic's Room and RoomOptions: the room the local client created (it is its only
 // player and its master client) and the options it was created with.
-using System.Collections.Generic;
-
 public class RoomOptions
 {
-    public bool IsOpen { get; set; } = true;
-    public bool IsVisible { get; set; } = true;
+    public bool IsOpen = true;
+    public bool IsVisible = true;
     public byte MaxPlayers;
 }
 
 public class Room
 {
-    private readonly List<PhotonPlayer> players = new List<PhotonPlayer>();
-
-    internal Room(string name, RoomOptions options)
+    internal Room(RoomOptions options)
     {
-        Name = name;
         IsOpen = options.IsOpen;
         IsVisible = options.IsVisible;
         MaxPlayers = options.MaxPlayers;
     }
-
-    internal string Name { get; private set; }
-    internal int MasterClientId { get; private set; }
 
     /// <summary>Whether others may still join (a closed room takes nobody).</summary>
     public bool IsOpen { get; set; }
@@ -33,22 +25,9 @@ public class Room
     /// <summary>The most players the room takes; 0 for no limit.</summary>
     public int MaxPlayers { get; private set; }
 
+    /// <summary>Nobody else ever joins: the creator is the only player.</summary>
     public int PlayerCount
     {
-        get { return players.Count; }
-    }
-
-    internal void AddPlayer(PhotonPlayer player, bool asMaster)
-    {
-        players.Add(player);
-        if (asMaster)
-        {
-            MasterClientId = player.ID;
-        }
-    }
-
-    public override string ToString()
-    {
-        return string.Format("Room: '{0}' {1},{2} {3}/{4} players.", Name, IsVisible ? "visible" : "hidden", IsOpen ? "open" : "closed", PlayerCount, MaxPlayers);
+        get { return 1; }
     }
 }

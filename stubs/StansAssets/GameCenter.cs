@@ -65,7 +65,7 @@ public static class GameCenterManager
         return new GK_Leaderboard();
     }
 
-    public static void ReportScore(long score, string leaderboardId, long context = 0)
+    public static void ReportScore(long score, string leaderboardId, long context)
     {
         Debug.Log("GameCenterManager: score " + score + " for " + leaderboardId + " not reported: not signed in");
     }

@@ -15,10 +15,6 @@ namespace SA.Common.Models
     // Succeeded unless it carries an Error.
     public class Result
     {
-        public Result()
-        {
-        }
-
         public Result(Error error)
         {
             Error = error;

@@ -25,9 +25,7 @@ namespace FlowCanvas.Nodes
             Entity entity = graphBlackboard.GetEntity();
             PlayerContextManager players = Context.Me.PlayerContextManager;
             PlayerContext player = entity != null && players.HasTeam(entity.TeamId) ? players.GetPlayer(entity.TeamId) : players.GetMainPlayer();
-            if (player != null) {
-                player.ResourceManager.RewardResources(costId.value, entity);
-            }
+            player.ResourceManager.RewardResources(costId.value, entity);
             fOut.Call(f);
         }
     }

@@ -10,10 +10,7 @@ namespace UnityEngine
     public enum CameraClearFlags
     {
         Skybox = 1,
-        Color = 2,
-        SolidColor = 2,
-        Depth = 3,
-        Nothing = 4
+        SolidColor = 2
     }
 
     public class Camera : Behaviour
@@ -34,7 +31,7 @@ namespace UnityEngine
 
         public Camera()
         {
-            Register();
+            all.Add(this);
         }
 
         public static Camera main
@@ -63,35 +60,18 @@ namespace UnityEngine
             get { return Screen.height; }
         }
 
-        public float aspect
-        {
-            get { return pixelHeight > 0 ? (float)pixelWidth / pixelHeight : 1f; }
-        }
-
         public Vector3 WorldToViewportPoint(Vector3 position)
         {
             Vector3 local = Quaternion.Inverse(transform.rotation) * (position - transform.position);
             float halfHeight = HalfHeightAt(local.z);
-            float halfWidth = halfHeight * aspect;
+            float halfWidth = halfHeight * Aspect();
             return new Vector3(0.5f + local.x / (2f * halfWidth), 0.5f + local.y / (2f * halfHeight), local.z);
-        }
-
-        public Vector3 ViewportToWorldPoint(Vector3 position)
-        {
-            float halfHeight = HalfHeightAt(position.z);
-            float halfWidth = halfHeight * aspect;
-            Vector3 local = new Vector3((position.x - 0.5f) * 2f * halfWidth, (position.y - 0.5f) * 2f * halfHeight, position.z);
-            return transform.position + transform.rotation * local;
         }
 
         public Vector3 WorldToScreenPoint(Vector3 position)
         {
-            return ViewportToScreen(WorldToViewportPoint(position));
-        }
-
-        public Vector3 ScreenToWorldPoint(Vector3 position)
-        {
-            return ViewportToWorldPoint(ScreenToViewportPoint(position));
+            Vector3 viewport = WorldToViewportPoint(position);
+            return new Vector3(viewport.x * pixelWidth, viewport.y * pixelHeight, viewport.z);
         }
 
         public Vector3 ScreenToViewportPoint(Vector3 position)
@@ -104,15 +84,17 @@ namespace UnityEngine
         public Ray ScreenPointToRay(Vector3 position)
         {
             Vector3 viewport = ScreenToViewportPoint(position);
-            viewport.z = nearClipPlane;
-            Vector3 origin = ViewportToWorldPoint(viewport);
+            float halfHeight = HalfHeightAt(nearClipPlane);
+            float halfWidth = halfHeight * Aspect();
+            Vector3 local = new Vector3((viewport.x - 0.5f) * 2f * halfWidth, (viewport.y - 0.5f) * 2f * halfHeight, nearClipPlane);
+            Vector3 origin = transform.position + transform.rotation * local;
             Vector3 direction = orthographic ? transform.forward : origin - transform.position;
             return new Ray(origin, direction.normalized);
         }
 
-        private Vector3 ViewportToScreen(Vector3 viewport)
+        private float Aspect()
         {
-            return new Vector3(viewport.x * pixelWidth, viewport.y * pixelHeight, viewport.z);
+            return pixelHeight > 0 ? (float)pixelWidth / pixelHeight : 1f;
         }
 
         // Half the height of the view at that distance in front of the camera.
@@ -123,19 +105,6 @@ namespace UnityEngine
                 return orthographicSize;
             }
             return depth * (float)System.Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
-        }
-
-        private void Register()
-        {
-            if (!all.Contains(this))
-            {
-                all.Add(this);
-            }
-        }
-
-        private void Awake()
-        {
-            Register();
         }
     }
 }

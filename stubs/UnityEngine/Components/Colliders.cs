@@ -17,7 +17,7 @@ namespace UnityEngine
 
         public Collider()
         {
-            Register();
+            all.Add(this);
         }
 
         public Rigidbody attachedRigidbody
@@ -70,19 +70,6 @@ namespace UnityEngine
             get { return this != null && enabled && m_Live; }
         }
 
-        internal void Register()
-        {
-            if (!all.Contains(this))
-            {
-                all.Add(this);
-            }
-        }
-
-        private void Awake()
-        {
-            Register();
-        }
-
         // Once per fixed step, one collider's FixedUpdate runs the trigger pass for all.
         private void FixedUpdate()
         {
@@ -105,19 +92,12 @@ namespace UnityEngine
 
     public class SphereCollider : Collider
     {
-        public Vector3 center { get; set; } = Vector3.zero;
-
         public float radius { get; set; } = 0.5f;
 
         internal override void GetLocalBox(out Vector3 c, out Vector3 extents)
         {
-            c = center;
+            c = Vector3.zero;
             extents = new Vector3(radius, radius, radius);
-        }
-
-        internal Vector3 WorldCenter
-        {
-            get { return transform.TransformPoint(center); }
         }
 
         internal float WorldRadius
@@ -130,31 +110,20 @@ namespace UnityEngine
         }
     }
 
+    // Unity's default capsule: upright, radius 0.5, height 2.
     public class CapsuleCollider : Collider
     {
-        public Vector3 center { get; set; } = Vector3.zero;
-
-        public float radius { get; set; } = 0.5f;
-
-        public float height { get; set; } = 2f;
-
-        // 0 = X, 1 = Y, 2 = Z axis.
-        public int direction { get; set; } = 1;
-
         internal override void GetLocalBox(out Vector3 c, out Vector3 extents)
         {
-            c = center;
-            float half = Mathf.Max(height * 0.5f, radius);
-            extents = new Vector3(direction == 0 ? half : radius, direction == 1 ? half : radius, direction == 2 ? half : radius);
+            c = Vector3.zero;
+            extents = new Vector3(0.5f, 1f, 0.5f);
         }
     }
 
-    // A character controller is an upright capsule; Unity counts it as a body for trigger contacts.
+    // A character controller is an upright capsule of radius 0.5; Unity counts it as a body for trigger contacts.
     public class CharacterController : Collider
     {
         public Vector3 center { get; set; } = Vector3.zero;
-
-        public float radius { get; set; } = 0.5f;
 
         public float height { get; set; } = 2f;
 
@@ -165,7 +134,7 @@ namespace UnityEngine
         internal override void GetLocalBox(out Vector3 c, out Vector3 extents)
         {
             c = center;
-            extents = new Vector3(radius, Mathf.Max(height * 0.5f, radius), radius);
+            extents = new Vector3(0.5f, Mathf.Max(height * 0.5f, 0.5f), 0.5f);
         }
     }
 

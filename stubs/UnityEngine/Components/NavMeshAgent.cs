@@ -1,25 +1,19 @@
 // Stand-in for Unity's UnityEngine.AI.NavMeshAgent and ObstacleAvoidanceType. There is no navigation mesh: the
 // whole ground counts as walkable, so an agent is always on it, a path is found at once (pathPending is never
 // true) and it is the straight line to the destination. Each frame an enabled agent with a path that is not
-// stopped walks toward its destination at its speed, turning its transform toward the way it walks at its angular
-// speed, and drops the path once it is within stoppingDistance. updatePosition / updateRotation off leave the
-// transform alone (the agent then walks its own nextPosition).
+// stopped walks its transform toward its destination at its speed, turning it toward the way it walks at its
+// angular speed, and drops the path once it is within stoppingDistance. updatePosition / updateRotation off leave
+// the transform's position / rotation alone.
 namespace UnityEngine.AI
 {
     public enum ObstacleAvoidanceType
     {
-        NoObstacleAvoidance = 0,
-        LowQualityObstacleAvoidance = 1,
-        MedQualityObstacleAvoidance = 2,
-        GoodQualityObstacleAvoidance = 3,
-        HighQualityObstacleAvoidance = 4
+        NoObstacleAvoidance = 0
     }
 
     public class NavMeshAgent : Behaviour
     {
         private Vector3 target;
-        private Vector3 simulatedPosition;
-        private bool positionKnown;
 
         public float speed { get; set; } = 3.5f;
 
@@ -29,7 +23,7 @@ namespace UnityEngine.AI
 
         public float baseOffset { get; set; }
 
-        public ObstacleAvoidanceType obstacleAvoidanceType { get; set; } = ObstacleAvoidanceType.HighQualityObstacleAvoidance;
+        public ObstacleAvoidanceType obstacleAvoidanceType { get; set; }
 
         public bool updatePosition { get; set; } = true;
 
@@ -49,18 +43,7 @@ namespace UnityEngine.AI
             get { return true; }
         }
 
-        public Vector3 velocity { get; private set; } = Vector3.zero;
-
-        // Where the agent is: its transform, or its own position while updatePosition is off.
-        private Vector3 nextPosition
-        {
-            get { return updatePosition || !positionKnown ? transform.position : simulatedPosition; }
-        }
-
-        public float remainingDistance
-        {
-            get { return hasPath ? (target - nextPosition).magnitude : 0f; }
-        }
+        public Vector3 velocity { get; private set; }
 
         public bool SetDestination(Vector3 target)
         {
@@ -79,18 +62,11 @@ namespace UnityEngine.AI
         public bool Warp(Vector3 newPosition)
         {
             transform.position = newPosition;
-            simulatedPosition = newPosition;
-            positionKnown = true;
             ResetPath();
             return true;
         }
 
         // Obsolete Unity calls, still used by the game: the same as isStopped = true / false.
-        public void Stop()
-        {
-            isStopped = true;
-        }
-
         public void Stop(bool stopUpdates)
         {
             isStopped = true;
@@ -108,12 +84,12 @@ namespace UnityEngine.AI
 
         private void Update()
         {
-            if (!enabled || !hasPath || isStopped)
+            if (!hasPath || isStopped)
             {
                 velocity = Vector3.zero;
                 return;
             }
-            Vector3 position = nextPosition;
+            Vector3 position = transform.position;
             Vector3 toTarget = target - position;
             float distance = toTarget.magnitude;
             float dt = Time.deltaTime;
@@ -127,8 +103,6 @@ namespace UnityEngine.AI
             }
             velocity = dt > 0f ? step * (1f / dt) : Vector3.zero;
             position = position + step;
-            simulatedPosition = position;
-            positionKnown = true;
             if (updatePosition)
             {
                 transform.position = position;

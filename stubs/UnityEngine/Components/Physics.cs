@@ -1,5 +1,5 @@
-// Stand-in for Unity's UnityEngine.Physics (Raycast, RaycastNonAlloc, OverlapSphere, gravity), RaycastHit, and the
-// contact types Collision, Collision2D, ContactPoint, ContactPoint2D, RaycastHit2D. Rays hit the colliders the
+// Stand-in for Unity's UnityEngine.Physics (Raycast, RaycastNonAlloc, OverlapSphere), RaycastHit, and the contact
+// types Collision, Collision2D, ContactPoint, ContactPoint2D, RaycastHit2D. Rays hit the colliders the
 // code adds (enabled, on active objects, in the layer mask) and the ground plane y = 0, which counts as being on
 // the Default layer and has no collider. Each fixed step, overlapping pairs where one collider is a trigger and
 // one side has a Rigidbody or a CharacterController get OnTriggerEnter / OnTriggerStay / OnTriggerExit, as in Unity
@@ -10,26 +10,18 @@ namespace UnityEngine
 {
     public static class Physics
     {
-        public const int IgnoreRaycastLayer = 1 << 2;
-        public const int DefaultRaycastLayers = ~IgnoreRaycastLayer;
-        public const int AllLayers = ~0;
+        // Every layer but Ignore Raycast (2).
+        private const int DefaultRaycastLayers = ~(1 << 2);
 
-        public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
-
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
         {
-            List<RaycastHit> hits = CastAll(ray, maxDistance, layerMask);
+            List<RaycastHit> hits = CastAll(ray, maxDistance, DefaultRaycastLayers);
             hitInfo = hits.Count > 0 ? hits[0] : new RaycastHit();
             return hits.Count > 0;
         }
 
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
-        {
-            return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask);
-        }
-
         // Fills results nearest first and returns how many were stored.
-        public static int RaycastNonAlloc(Ray ray, RaycastHit[] results, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        public static int RaycastNonAlloc(Ray ray, RaycastHit[] results, float maxDistance, int layerMask)
         {
             List<RaycastHit> hits = CastAll(ray, maxDistance, layerMask);
             int count = Mathf.Min(hits.Count, results.Length);
@@ -40,12 +32,12 @@ namespace UnityEngine
             return count;
         }
 
-        public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask = AllLayers)
+        public static Collider[] OverlapSphere(Vector3 position, float radius)
         {
             List<Collider> found = new List<Collider>();
             foreach (Collider c in LiveColliders())
             {
-                if (InMask(c, layerMask) && Shape.Of(c).TouchesSphere(position, radius))
+                if (Shape.Of(c).TouchesSphere(position, radius))
                 {
                     found.Add(c);
                 }
@@ -84,12 +76,10 @@ namespace UnityEngine
             foreach (Collider c in LiveColliders())
             {
                 float t;
-                Vector3 normal;
-                if (InMask(c, layerMask) && Shape.Of(c).Cast(origin, dir, out t, out normal) && t <= maxDistance)
+                if (InMask(c, layerMask) && Shape.Of(c).Cast(origin, dir, out t) && t <= maxDistance)
                 {
                     RaycastHit hit = new RaycastHit();
                     hit.point = origin + dir * t;
-                    hit.normal = normal;
                     hit.distance = t;
                     hit.collider = c;
                     hits.Add(hit);
@@ -103,7 +93,6 @@ namespace UnityEngine
                 {
                     RaycastHit ground = new RaycastHit();
                     ground.point = new Vector3(origin.x + dir.x * t, 0f, origin.z + dir.z * t);
-                    ground.normal = origin.y >= 0f ? Vector3.up : -Vector3.up;
                     ground.distance = t;
                     hits.Add(ground);
                 }
@@ -128,7 +117,7 @@ namespace UnityEngine
                 if (sphere != null)
                 {
                     s.isSphere = true;
-                    s.center = sphere.WorldCenter;
+                    s.center = sphere.transform.position;
                     s.radius = sphere.WorldRadius;
                 }
                 else
@@ -164,19 +153,18 @@ namespace UnityEngine
             }
 
             // Distance along the (normalised) ray to where it enters the shape; 0 when it starts inside.
-            public bool Cast(Vector3 origin, Vector3 dir, out float t, out Vector3 normal)
+            public bool Cast(Vector3 origin, Vector3 dir, out float t)
             {
-                return isSphere ? CastSphere(origin, dir, out t, out normal) : CastBox(origin, dir, out t, out normal);
+                return isSphere ? CastSphere(origin, dir, out t) : CastBox(origin, dir, out t);
             }
 
-            private bool CastSphere(Vector3 origin, Vector3 dir, out float t, out Vector3 normal)
+            private bool CastSphere(Vector3 origin, Vector3 dir, out float t)
             {
                 Vector3 oc = origin - center;
                 float b = Vector3.Dot(oc, dir);
                 float c = Vector3.Dot(oc, oc) - radius * radius;
                 float disc = b * b - c;
                 t = 0f;
-                normal = -dir;
                 if (c <= 0f)
                 {
                     return true;
@@ -186,19 +174,14 @@ namespace UnityEngine
                     return false;
                 }
                 t = -b - Mathf.Sqrt(disc);
-                normal = (origin + dir * t - center).normalized;
                 return true;
             }
 
             // Slab test against the box.
-            private bool CastBox(Vector3 origin, Vector3 dir, out float t, out Vector3 normal)
+            private bool CastBox(Vector3 origin, Vector3 dir, out float t)
             {
-                float tMin = 0f;
                 float tMax = float.MaxValue;
-                int axisHit = -1;
-                float side = 0f;
                 t = 0f;
-                normal = -dir;
                 for (int axis = 0; axis < 3; axis++)
                 {
                     float o = origin[axis];
@@ -213,31 +196,12 @@ namespace UnityEngine
                     }
                     float t1 = (min[axis] - o) / d;
                     float t2 = (max[axis] - o) / d;
-                    float s = -1f;
-                    if (t1 > t2)
-                    {
-                        float swap = t1;
-                        t1 = t2;
-                        t2 = swap;
-                        s = 1f;
-                    }
-                    if (t1 > tMin)
-                    {
-                        tMin = t1;
-                        axisHit = axis;
-                        side = s;
-                    }
-                    tMax = Mathf.Min(tMax, t2);
-                    if (tMin > tMax)
+                    t = Mathf.Max(t, Mathf.Min(t1, t2));
+                    tMax = Mathf.Min(tMax, Mathf.Max(t1, t2));
+                    if (t > tMax)
                     {
                         return false;
                     }
-                }
-                t = tMin;
-                if (axisHit >= 0)
-                {
-                    normal = Vector3.zero;
-                    normal[axisHit] = side;
                 }
                 return true;
             }
@@ -351,25 +315,14 @@ namespace UnityEngine
         }
     }
 
+    // A hit on the ground plane has no collider.
     public struct RaycastHit
     {
-        public Vector3 point { get; set; }
-
-        public Vector3 normal { get; set; }
-
-        public float distance { get; set; }
+        public Vector3 point { get; internal set; }
 
         public Collider collider { get; internal set; }
 
-        public Transform transform
-        {
-            get { return collider != null ? collider.transform : null; }
-        }
-
-        public Rigidbody rigidbody
-        {
-            get { return collider != null ? collider.attachedRigidbody : null; }
-        }
+        internal float distance;
     }
 
     // The types below are named by the game only as framework generic arguments: collision messages are not

@@ -12,62 +12,30 @@ namespace UnityEngine
 {
     public enum RuntimePlatform
     {
-        OSXEditor = 0,
         OSXPlayer = 1,
         WindowsPlayer = 2,
-        WindowsEditor = 7,
-        IPhonePlayer = 8,
         Android = 11,
-        LinuxPlayer = 13,
-        LinuxEditor = 16,
-        WebGLPlayer = 17
+        LinuxPlayer = 13
     }
 
     public enum SystemLanguage
     {
-        Afrikaans = 0,
         Arabic = 1,
-        Basque = 2,
-        Belarusian = 3,
-        Bulgarian = 4,
-        Catalan = 5,
-        Chinese = 6,
-        Czech = 7,
-        Danish = 8,
-        Dutch = 9,
         English = 10,
-        Estonian = 11,
-        Faroese = 12,
-        Finnish = 13,
         French = 14,
         German = 15,
-        Greek = 16,
-        Hebrew = 17,
-        Hungarian = 18,
-        Icelandic = 19,
         Indonesian = 20,
         Italian = 21,
-        Japanese = 22,
         Korean = 23,
-        Latvian = 24,
-        Lithuanian = 25,
-        Norwegian = 26,
         Polish = 27,
         Portuguese = 28,
-        Romanian = 29,
         Russian = 30,
-        SerboCroatian = 31,
-        Slovak = 32,
-        Slovenian = 33,
         Spanish = 34,
-        Swedish = 35,
         Thai = 36,
         Turkish = 37,
-        Ukrainian = 38,
         Vietnamese = 39,
         ChineseSimplified = 40,
-        ChineseTraditional = 41,
-        Unknown = 42
+        ChineseTraditional = 41
     }
 
     public static class Application
@@ -76,8 +44,6 @@ namespace UnityEngine
 
         // Every message the game logs (the stand-in's Debug raises it).
         public static event LogCallback logMessageReceived;
-
-        private static int frameRate = -1;
 
         public static string identifier
         {
@@ -94,11 +60,6 @@ namespace UnityEngine
             get { return false; }
         }
 
-        public static bool isPlaying
-        {
-            get { return true; }
-        }
-
         public static RuntimePlatform platform
         {
             get
@@ -111,16 +72,7 @@ namespace UnityEngine
             }
         }
 
-        public static SystemLanguage systemLanguage
-        {
-            get { return SystemLanguage.English; }
-        }
-
-        public static int targetFrameRate
-        {
-            get { return frameRate; }
-            set { frameRate = value; }
-        }
+        public static int targetFrameRate { get; set; }
 
         public static string persistentDataPath
         {
@@ -129,12 +81,7 @@ namespace UnityEngine
                 string path = Host.PersistentDataPath;
                 if (string.IsNullOrEmpty(path))
                 {
-                    string root = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-                    if (string.IsNullOrEmpty(root))
-                    {
-                        root = Path.GetTempPath();
-                    }
-                    path = Path.Combine(root, identifier);
+                    path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), identifier);
                 }
                 Directory.CreateDirectory(path);
                 return path;
@@ -144,11 +91,7 @@ namespace UnityEngine
         // The StreamingAssets folder beside the Resources folder.
         public static string streamingAssetsPath
         {
-            get
-            {
-                string resources = Host.ResourcesPath.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
-                return Path.Combine(Path.GetDirectoryName(resources) ?? resources, "StreamingAssets");
-            }
+            get { return Path.Combine(AppContext.BaseDirectory, "StreamingAssets"); }
         }
 
         public static string loadedLevelName
@@ -173,16 +116,7 @@ namespace UnityEngine
 
         internal static void RaiseLog(string condition, string stackTrace, LogType type)
         {
-            LogCallback handler = logMessageReceived;
-            if (handler != null)
-            {
-                handler(condition, stackTrace, type);
-            }
-        }
-
-        internal static void Reset()
-        {
-            frameRate = -1;
+            logMessageReceived?.Invoke(condition, stackTrace, type);
         }
     }
 }

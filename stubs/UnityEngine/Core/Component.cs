@@ -1,7 +1,7 @@
 // Stand-in for Unity's UnityEngine.Component, Behaviour and MonoBehaviour. A component belongs to one GameObject and
-// forwards the lookups (GetComponent..., tag, name) to it. Behaviour adds the enabled flag (switching it calls
+// forwards the lookups (GetComponent..., CompareTag, name) to it. Behaviour adds the enabled flag (switching it calls
 // OnEnable/OnDisable); MonoBehaviour adds coroutines and Invoke. The lifecycle methods (Awake, OnEnable, Start, Update,
-// LateUpdate, FixedUpdate, OnDisable, OnDestroy, OnApplicationFocus/Pause/Quit) are found by name, as Unity does, by
+// LateUpdate, FixedUpdate, OnDisable, OnDestroy, OnApplicationPause/Quit) are found by name, as Unity does, by
 // UnityEngine.StandIn.World, which calls them.
 using System;
 using System.Collections;
@@ -51,12 +51,6 @@ namespace UnityEngine
             get { return m_GameObject != null ? m_GameObject.m_Transform : null; }
         }
 
-        public string tag
-        {
-            get { return m_GameObject.tag; }
-            set { m_GameObject.tag = value; }
-        }
-
         public bool CompareTag(string tag)
         {
             return m_GameObject.CompareTag(tag);
@@ -67,64 +61,19 @@ namespace UnityEngine
             return m_GameObject.GetComponent<T>();
         }
 
-        public Component GetComponent(Type type)
-        {
-            return m_GameObject.GetComponent(type);
-        }
-
         public T[] GetComponents<T>()
         {
             return m_GameObject.GetComponents<T>();
         }
 
-        public void GetComponents<T>(List<T> results)
+        public T[] GetComponentsInChildren<T>()
         {
-            m_GameObject.GetComponents(results);
+            return m_GameObject.GetComponentsInChildren<T>();
         }
 
-        public Component[] GetComponents(Type type)
+        public T GetComponentInParent<T>()
         {
-            return m_GameObject.GetComponents(type);
-        }
-
-        public T GetComponentInChildren<T>(bool includeInactive = false)
-        {
-            return m_GameObject.GetComponentInChildren<T>(includeInactive);
-        }
-
-        public Component GetComponentInChildren(Type type, bool includeInactive = false)
-        {
-            return m_GameObject.GetComponentInChildren(type, includeInactive);
-        }
-
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
-        {
-            return m_GameObject.GetComponentsInChildren<T>(includeInactive);
-        }
-
-        public void GetComponentsInChildren<T>(bool includeInactive, List<T> results)
-        {
-            m_GameObject.GetComponentsInChildren(includeInactive, results);
-        }
-
-        public T GetComponentInParent<T>(bool includeInactive = false)
-        {
-            return m_GameObject.GetComponentInParent<T>(includeInactive);
-        }
-
-        public T[] GetComponentsInParent<T>(bool includeInactive = false)
-        {
-            return m_GameObject.GetComponentsInParent<T>(includeInactive);
-        }
-
-        public void SendMessage(string methodName)
-        {
-            m_GameObject.SendMessage(methodName);
-        }
-
-        public void SendMessage(string methodName, object value)
-        {
-            m_GameObject.SendMessage(methodName, value);
+            return m_GameObject.GetComponentInParent<T>();
         }
     }
 
@@ -170,25 +119,6 @@ namespace UnityEngine
             }
         }
 
-        public void StopCoroutine(IEnumerator routine)
-        {
-            foreach (Coroutine c in m_Coroutines.ToArray())
-            {
-                if (c.m_Routine == routine)
-                {
-                    c.Stop();
-                }
-            }
-        }
-
-        public void StopAllCoroutines()
-        {
-            foreach (Coroutine c in m_Coroutines.ToArray())
-            {
-                c.Stop();
-            }
-        }
-
         // Calls the parameterless method methodName after time seconds of game time.
         public void Invoke(string methodName, float time)
         {
@@ -199,31 +129,6 @@ namespace UnityEngine
         public void InvokeRepeating(string methodName, float time, float repeatRate)
         {
             World.AddInvoke(this, methodName, time, repeatRate);
-        }
-
-        public void CancelInvoke()
-        {
-            World.CancelInvoke(this, null);
-        }
-
-        public void CancelInvoke(string methodName)
-        {
-            World.CancelInvoke(this, methodName);
-        }
-
-        public bool IsInvoking()
-        {
-            return World.IsInvoking(this, null);
-        }
-
-        public bool IsInvoking(string methodName)
-        {
-            return World.IsInvoking(this, methodName);
-        }
-
-        public static void print(object message)
-        {
-            Debug.Log(message);
         }
     }
 }

@@ -1,6 +1,5 @@
 // Stand-in for Unity's UnityEngine.Debug, ILogger and LogType: the game's log goes to standard output (warnings and
-// errors marked as such) and to Application.logMessageReceived; Debug.unityLogger.logEnabled = false silences it. A
-// *Format call whose format string does not fit its arguments logs the format string as it is.
+// errors marked as such) and to Application.logMessageReceived; Debug.unityLogger.logEnabled = false silences it.
 using System;
 using System.Globalization;
 
@@ -9,7 +8,6 @@ namespace UnityEngine
     public enum LogType
     {
         Error = 0,
-        Assert = 1,
         Warning = 2,
         Log = 3,
         Exception = 4
@@ -18,89 +16,11 @@ namespace UnityEngine
     public interface ILogger
     {
         bool logEnabled { get; set; }
-
-        LogType filterLogType { get; set; }
-
-        void Log(LogType logType, object message);
-
-        void LogFormat(LogType logType, string format, params object[] args);
-
-        void LogException(Exception exception);
     }
 
     internal sealed class StandInLogger : ILogger
     {
-        public StandInLogger()
-        {
-            logEnabled = true;
-            filterLogType = LogType.Log;
-        }
-
-        public bool logEnabled { get; set; }
-
-        // Messages less severe than this are dropped (Log lets everything through).
-        public LogType filterLogType { get; set; }
-
-        public void Log(LogType logType, object message)
-        {
-            Write(logType, message == null ? "Null" : message.ToString(), string.Empty);
-        }
-
-        public void LogFormat(LogType logType, string format, params object[] args)
-        {
-            Write(logType, Format(format, args), string.Empty);
-        }
-
-        public void LogException(Exception exception)
-        {
-            if (exception == null)
-            {
-                return;
-            }
-            Write(LogType.Exception, exception.GetType().Name + ": " + exception.Message, exception.StackTrace ?? string.Empty);
-        }
-
-        private static string Format(string format, object[] args)
-        {
-            if (format == null)
-            {
-                return "Null";
-            }
-            if (args == null || args.Length == 0)
-            {
-                return format;
-            }
-            try
-            {
-                return string.Format(CultureInfo.InvariantCulture, format, args);
-            }
-            catch (FormatException)
-            {
-                return format;
-            }
-        }
-
-        private static int Severity(LogType type)
-        {
-            switch (type)
-            {
-                case LogType.Log: return 0;
-                case LogType.Warning: return 1;
-                case LogType.Assert: return 2;
-                default: return 3;
-            }
-        }
-
-        private void Write(LogType type, string message, string stackTrace)
-        {
-            if (!logEnabled || Severity(type) < Severity(filterLogType))
-            {
-                return;
-            }
-            string prefix = type == LogType.Log ? string.Empty : type == LogType.Warning ? "Warning: " : type == LogType.Exception ? "Exception: " : "Error: ";
-            Console.Out.WriteLine(prefix + message + (stackTrace.Length > 0 ? Environment.NewLine + stackTrace : string.Empty));
-            Application.RaiseLog(message, stackTrace, type);
-        }
+        public bool logEnabled { get; set; } = true;
     }
 
     public static class Debug
@@ -120,63 +40,59 @@ namespace UnityEngine
 
         public static void Log(object message)
         {
-            logger.Log(LogType.Log, message);
-        }
-
-        public static void Log(object message, Object context)
-        {
-            logger.Log(LogType.Log, message);
+            Write(LogType.Log, message);
         }
 
         public static void LogFormat(string format, params object[] args)
         {
-            logger.LogFormat(LogType.Log, format, args);
+            Write(LogType.Log, Format(format, args));
         }
 
         public static void LogWarning(object message)
         {
-            logger.Log(LogType.Warning, message);
-        }
-
-        public static void LogWarning(object message, Object context)
-        {
-            logger.Log(LogType.Warning, message);
+            Write(LogType.Warning, message);
         }
 
         public static void LogWarningFormat(string format, params object[] args)
         {
-            logger.LogFormat(LogType.Warning, format, args);
+            Write(LogType.Warning, Format(format, args));
         }
 
         public static void LogError(object message)
         {
-            logger.Log(LogType.Error, message);
-        }
-
-        public static void LogError(object message, Object context)
-        {
-            logger.Log(LogType.Error, message);
+            Write(LogType.Error, message);
         }
 
         public static void LogErrorFormat(string format, params object[] args)
         {
-            logger.LogFormat(LogType.Error, format, args);
+            Write(LogType.Error, Format(format, args));
         }
 
         public static void LogException(Exception exception)
         {
-            logger.LogException(exception);
+            Write(LogType.Exception, exception.GetType().Name + ": " + exception.Message, exception.StackTrace ?? string.Empty);
         }
 
-        public static void LogException(Exception exception, Object context)
+        private static string Format(string format, object[] args)
         {
-            logger.LogException(exception);
+            return args == null || args.Length == 0 ? format : string.Format(CultureInfo.InvariantCulture, format, args);
+        }
+
+        private static void Write(LogType type, object message, string stackTrace = "")
+        {
+            if (!logger.logEnabled)
+            {
+                return;
+            }
+            string text = message == null ? "Null" : message.ToString();
+            string prefix = type == LogType.Log ? string.Empty : type == LogType.Warning ? "Warning: " : type == LogType.Exception ? "Exception: " : "Error: ";
+            Console.Out.WriteLine(prefix + text + (stackTrace.Length > 0 ? Environment.NewLine + stackTrace : string.Empty));
+            Application.RaiseLog(text, stackTrace, type);
         }
 
         internal static void Reset()
         {
             logger.logEnabled = true;
-            logger.filterLogType = LogType.Log;
         }
     }
 }

@@ -1,24 +1,10 @@
-// Stand-in for Unity's UnityEngine.LayerMask: a 32-bit mask of layers, convertible to and from int. Layer names are the
-// built-in ones plus the project layer the game asks for by name ("Clickable", layer 8); names the table does not know
-// give -1, as an unknown layer does.
-using System.Collections.Generic;
-
+// Stand-in for Unity's UnityEngine.LayerMask: a 32-bit mask of layers, convertible to and from int. The one layer name
+// the game asks for is the project layer "Clickable" (layer 8); other names give -1, as an unknown layer does.
 namespace UnityEngine
 {
     public struct LayerMask
     {
-        private static readonly Dictionary<string, int> layers = new Dictionary<string, int>
-        {
-            { "Default", 0 }, { "TransparentFX", 1 }, { "Ignore Raycast", 2 }, { "Water", 4 }, { "UI", 5 }, { "Clickable", 8 }
-        };
-
         private int m_Mask;
-
-        public int value
-        {
-            get { return m_Mask; }
-            set { m_Mask = value; }
-        }
 
         public static implicit operator int(LayerMask mask)
         {
@@ -34,20 +20,7 @@ namespace UnityEngine
 
         public static int NameToLayer(string layerName)
         {
-            int layer;
-            return layerName != null && layers.TryGetValue(layerName, out layer) ? layer : -1;
-        }
-
-        public static string LayerToName(int layer)
-        {
-            foreach (KeyValuePair<string, int> pair in layers)
-            {
-                if (pair.Value == layer)
-                {
-                    return pair.Key;
-                }
-            }
-            return string.Empty;
+            return layerName == "Clickable" ? 8 : -1;
         }
 
         public static int GetMask(params string[] layerNames)

@@ -2,7 +2,6 @@
 // Unity's null semantics: once destroyed an object compares equal to null and converts to false, though the C#
 // reference remains. The static Destroy/DestroyImmediate/DontDestroyOnLoad/Instantiate/FindObjectOfType(s) work on the
 // stand-in's scene (UnityEngine.StandIn.World): Destroy takes effect at the end of the frame, Instantiate clones.
-using System;
 using System.Collections.Generic;
 using UnityEngine.StandIn;
 
@@ -119,77 +118,32 @@ namespace UnityEngine
             World.DestroyNow(obj);
         }
 
-        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets)
-        {
-            World.DestroyNow(obj);
-        }
-
         // Keeps the object's root GameObject when another scene is loaded.
         public static void DontDestroyOnLoad(Object target)
         {
-            World.DontDestroyOnLoad(target);
-        }
-
-        public static Object Instantiate(Object original)
-        {
-            return Cloner.Instantiate(original, null, false, false, Vector3.zero, Quaternion.identity);
-        }
-
-        public static Object Instantiate(Object original, Transform parent)
-        {
-            return Cloner.Instantiate(original, parent, false, false, Vector3.zero, Quaternion.identity);
-        }
-
-        public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace)
-        {
-            return Cloner.Instantiate(original, parent, instantiateInWorldSpace, false, Vector3.zero, Quaternion.identity);
-        }
-
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            return Cloner.Instantiate(original, null, true, true, position, rotation);
-        }
-
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent)
-        {
-            return Cloner.Instantiate(original, parent, true, true, position, rotation);
+            World.DontDestroyOnLoad((GameObject)target);
         }
 
         public static T Instantiate<T>(T original) where T : Object
         {
-            return (T)Cloner.Instantiate(original, null, false, false, Vector3.zero, Quaternion.identity);
-        }
-
-        public static T Instantiate<T>(T original, Transform parent) where T : Object
-        {
-            return (T)Cloner.Instantiate(original, parent, false, false, Vector3.zero, Quaternion.identity);
-        }
-
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
-        {
-            return (T)Cloner.Instantiate(original, parent, worldPositionStays, false, Vector3.zero, Quaternion.identity);
+            return (T)Cloner.Instantiate(original, null, false, Vector3.zero, Quaternion.identity);
         }
 
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            return (T)Cloner.Instantiate(original, null, true, true, position, rotation);
+            return (T)Cloner.Instantiate(original, null, true, position, rotation);
         }
 
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
         {
-            return (T)Cloner.Instantiate(original, parent, true, true, position, rotation);
+            return (T)Cloner.Instantiate(original, parent, true, position, rotation);
         }
 
-        // The first component (or GameObject) of that type on an active object of the scene, or null.
+        // The first component of that type on an active object of the scene, or null.
         public static T FindObjectOfType<T>() where T : Object
         {
-            return (T)FindObjectOfType(typeof(T));
-        }
-
-        public static Object FindObjectOfType(Type type)
-        {
-            List<Object> found = World.FindObjects(type, true);
-            return found.Count > 0 ? found[0] : null;
+            List<Object> found = World.FindObjects(typeof(T), true);
+            return found.Count > 0 ? (T)found[0] : null;
         }
 
         public static T[] FindObjectsOfType<T>() where T : Object
@@ -201,11 +155,6 @@ namespace UnityEngine
                 result[i] = (T)found[i];
             }
             return result;
-        }
-
-        public static Object[] FindObjectsOfType(Type type)
-        {
-            return World.FindObjects(type, false).ToArray();
         }
     }
 }

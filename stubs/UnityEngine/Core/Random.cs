@@ -1,5 +1,5 @@
 // Stand-in for Unity's UnityEngine.Random: one static, seeded pseudo-random sequence (xorshift128). It starts from a
-// fixed seed, so a run is repeatable; InitState (or setting seed) restarts the sequence, and Host.Reset restores the
+// fixed seed, so a run is repeatable; InitState restarts the sequence, and Host.Reset restores the
 // starting seed.
 using System;
 
@@ -13,7 +13,6 @@ namespace UnityEngine
         private static uint s1;
         private static uint s2;
         private static uint s3;
-        private static int currentSeed;
 
         static Random()
         {
@@ -22,7 +21,6 @@ namespace UnityEngine
 
         public static void InitState(int seed)
         {
-            currentSeed = seed;
             unchecked
             {
                 uint x = (uint)seed;
@@ -31,12 +29,6 @@ namespace UnityEngine
                 s2 = x = 1812433253u * (x ^ (x >> 30)) + 3u;
                 s3 = 1812433253u * (x ^ (x >> 30)) + 4u;
             }
-        }
-
-        public static int seed
-        {
-            get { return currentSeed; }
-            set { InitState(value); }
         }
 
         // A float in [0, 1], both ends included.
@@ -72,36 +64,6 @@ namespace UnityEngine
                 while (true)
                 {
                     Vector3 p = new Vector3(Range(-1f, 1f), Range(-1f, 1f), Range(-1f, 1f));
-                    if (p.sqrMagnitude <= 1f)
-                    {
-                        return p;
-                    }
-                }
-            }
-        }
-
-        public static Vector3 onUnitSphere
-        {
-            get
-            {
-                while (true)
-                {
-                    Vector3 p = insideUnitSphere;
-                    if (p.sqrMagnitude > 1e-6f)
-                    {
-                        return p.normalized;
-                    }
-                }
-            }
-        }
-
-        public static Vector2 insideUnitCircle
-        {
-            get
-            {
-                while (true)
-                {
-                    Vector2 p = new Vector2(Range(-1f, 1f), Range(-1f, 1f));
                     if (p.sqrMagnitude <= 1f)
                     {
                         return p;

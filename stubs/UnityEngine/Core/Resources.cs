@@ -1,8 +1,8 @@
 // Stand-in for Unity's UnityEngine.Resources: Load reads from the folder Host.ResourcesPath. A GameObject comes from
 // <path>.prefab.json (one placeholder object, see UnityEngine.StandIn.SceneLoader) or, without that file, is a blank
 // object named after the path's last segment; either is a template kept out of the scene until instantiated. A
-// TextAsset is <path>.json, .txt or .bytes (null when none exists). Sprite, Texture2D, AudioClip (a minute of silence),
-// Material and Mesh are blank placeholders named after the path. Other asset types are loaded by the loaders other stand-ins register with
+// TextAsset is <path>.json (null when none exists). Sprite, AudioClip (a minute of silence) and Material are blank
+// placeholders named after the path. Other asset types are loaded by the loaders other stand-ins register with
 // Host.RegisterAssetLoader. The same path and type give the same object each time.
 using System;
 using System.Collections.Generic;
@@ -21,17 +21,8 @@ namespace UnityEngine
             return Load(path, typeof(T)) as T;
         }
 
-        public static Object Load(string path)
-        {
-            return Load(path, typeof(Object));
-        }
-
         public static Object Load(string path, Type systemTypeInstance)
         {
-            if (path == null || systemTypeInstance == null)
-            {
-                return null;
-            }
             string key = systemTypeInstance.FullName + "|" + path;
             Object cached;
             if (cache.TryGetValue(key, out cached) && cached)
@@ -46,41 +37,24 @@ namespace UnityEngine
             return loaded;
         }
 
-        internal static string FilePath(string path, string extension)
-        {
-            return Path.Combine(Host.ResourcesPath, path.Replace('/', Path.DirectorySeparatorChar) + extension);
-        }
-
-        private static string LastSegment(string path)
-        {
-            int slash = path.LastIndexOf('/');
-            return slash < 0 ? path : path.Substring(slash + 1);
-        }
-
         private static Object LoadUncached(string path, Type type)
         {
-            string name = LastSegment(path);
-            if (type == typeof(GameObject) || type == typeof(Object))
+            int slash = path.LastIndexOf('/');
+            string name = slash < 0 ? path : path.Substring(slash + 1);
+            string file = Path.Combine(Host.ResourcesPath, path.Replace('/', Path.DirectorySeparatorChar));
+            if (type == typeof(GameObject))
             {
-                string prefab = FilePath(path, ".prefab.json");
-                if (File.Exists(prefab))
-                {
-                    return SceneLoader.LoadPrefab(prefab, name);
-                }
-                if (type == typeof(GameObject))
-                {
-                    return SceneLoader.BlankTemplate(name);
-                }
-                return LoadText(path);
-            }
-            if (typeof(Component).IsAssignableFrom(type))
-            {
-                GameObject go = Load<GameObject>(path);
-                return go != null ? go.GetComponent(type) : null;
+                return File.Exists(file + ".prefab.json") ? SceneLoader.LoadPrefab(file + ".prefab.json") : SceneLoader.BlankTemplate(name);
             }
             if (type == typeof(TextAsset))
             {
-                return LoadText(path);
+                if (!File.Exists(file + ".json"))
+                {
+                    return null;
+                }
+                TextAsset asset = new TextAsset(File.ReadAllText(file + ".json"));
+                asset.name = name;
+                return asset;
             }
             foreach (KeyValuePair<Type, Func<string, Object>> loader in loaders)
             {
@@ -90,7 +64,19 @@ namespace UnityEngine
                     return type.IsInstanceOfType(asset) ? asset : null;
                 }
             }
-            Object placeholder = Placeholder(path, type);
+            Object placeholder = null;
+            if (type == typeof(Sprite))
+            {
+                placeholder = new Sprite();
+            }
+            else if (type == typeof(AudioClip))
+            {
+                placeholder = AudioClip.Create(name, 60 * 1000, 1, 1000, false);
+            }
+            else if (type == typeof(Material))
+            {
+                placeholder = new Material();
+            }
             if (placeholder != null)
             {
                 placeholder.name = name;
@@ -98,70 +84,8 @@ namespace UnityEngine
             return placeholder;
         }
 
-        private static Object Placeholder(string path, Type type)
-        {
-            if (type == typeof(Sprite))
-            {
-                Texture2D texture = LoadTexture(path);
-                return Sprite.Create(texture, new Rect(0f, 0f, texture.width, texture.height), new Vector2(0.5f, 0.5f));
-            }
-            if (type == typeof(Texture2D) || type == typeof(Texture))
-            {
-                return LoadTexture(path);
-            }
-            if (type == typeof(AudioClip))
-            {
-                return AudioClip.Create(LastSegment(path), 60 * 1000, 1, 1000, false);
-            }
-            if (type == typeof(Material))
-            {
-                return new Material();
-            }
-            if (type == typeof(Mesh))
-            {
-                return new Mesh();
-            }
-            return null;
-        }
-
-        // A texture of the size of <path>.png when that file exists, else 1x1.
-        private static Texture2D LoadTexture(string path)
-        {
-            Texture2D texture = new Texture2D(1, 1);
-            string file = FilePath(path, ".png");
-            if (File.Exists(file))
-            {
-                texture.LoadImage(File.ReadAllBytes(file));
-            }
-            texture.name = LastSegment(path);
-            return texture;
-        }
-
-        private static TextAsset LoadText(string path)
-        {
-            foreach (string extension in new[] { ".json", ".txt", ".bytes" })
-            {
-                string file = FilePath(path, extension);
-                if (File.Exists(file))
-                {
-                    TextAsset asset = new TextAsset(File.ReadAllBytes(file));
-                    asset.name = LastSegment(path);
-                    return asset;
-                }
-            }
-            return null;
-        }
-
         internal static void RegisterLoader(Type baseType, Func<string, Object> loader)
         {
-            for (int i = 0; i < loaders.Count; i++)
-            {
-                if (loaders[i].Key == baseType)
-                {
-                    loaders[i] = new KeyValuePair<Type, Func<string, Object>>(baseType, loader);
-                    return;
-                }
-            }
             loaders.Add(new KeyValuePair<Type, Func<string, Object>>(baseType, loader));
         }
 

@@ -1,22 +1,18 @@
 // Stand-in for Unity's UnityEngine.Time: the clock of the stand-in frame loop. Each Host.Step advances it by one frame:
 // deltaTime is the step times timeScale, unscaledDeltaTime the step itself; inside FixedUpdate, deltaTime and time give
 // the fixed step and the fixed clock, as in Unity. Nothing reads the wall clock.
-using System;
-
 namespace UnityEngine
 {
     public static class Time
     {
         internal static double m_Time;
-        internal static double m_UnscaledTime;
         internal static double m_FixedTime;
-        internal static double m_Realtime;
+        internal static double m_Realtime; // the sum of the unscaled steps
         internal static double m_LevelLoadTime;
         internal static float m_DeltaTime;
         internal static float m_UnscaledDeltaTime;
         internal static int m_FrameCount;
         internal static bool m_InFixedStep;
-        private static float m_FixedDeltaTime = 0.02f;
         private static float m_TimeScale = 1f;
 
         public static float time
@@ -26,12 +22,7 @@ namespace UnityEngine
 
         public static float deltaTime
         {
-            get { return m_InFixedStep ? m_FixedDeltaTime : m_DeltaTime; }
-        }
-
-        public static float unscaledTime
-        {
-            get { return (float)m_UnscaledTime; }
+            get { return m_InFixedStep ? fixedDeltaTime : m_DeltaTime; }
         }
 
         public static float unscaledDeltaTime
@@ -39,32 +30,20 @@ namespace UnityEngine
             get { return m_UnscaledDeltaTime; }
         }
 
-        public static float fixedTime
-        {
-            get { return (float)m_FixedTime; }
-        }
-
         public static float fixedDeltaTime
         {
-            get { return m_FixedDeltaTime; }
-            set { m_FixedDeltaTime = Math.Max(0.0001f, value); }
+            get { return 0.02f; }
         }
 
         public static float timeScale
         {
             get { return m_TimeScale; }
-            set { m_TimeScale = Math.Max(0f, value); }
+            set { m_TimeScale = value; }
         }
 
         public static int frameCount
         {
             get { return m_FrameCount; }
-        }
-
-        // Stand-in time since the start: the sum of the unscaled steps.
-        public static float realtimeSinceStartup
-        {
-            get { return (float)m_Realtime; }
         }
 
         public static float timeSinceLevelLoad
@@ -81,7 +60,6 @@ namespace UnityEngine
         {
             m_UnscaledDeltaTime = seconds;
             m_DeltaTime = seconds * m_TimeScale;
-            m_UnscaledTime += seconds;
             m_Realtime += seconds;
             m_Time += m_DeltaTime;
             m_FrameCount++;
@@ -90,7 +68,6 @@ namespace UnityEngine
         internal static void Reset()
         {
             m_Time = 0;
-            m_UnscaledTime = 0;
             m_FixedTime = 0;
             m_Realtime = 0;
             m_LevelLoadTime = 0;
@@ -98,7 +75,6 @@ namespace UnityEngine
             m_UnscaledDeltaTime = 0f;
             m_FrameCount = 0;
             m_InFixedStep = false;
-            m_FixedDeltaTime = 0.02f;
             m_TimeScale = 1f;
         }
     }

@@ -1,13 +1,12 @@
-// Stand-in for Unity's UnityEngine.Analytics.Analytics: nothing is sent anywhere; CustomEvent keeps every event it is
-// given, in order.
+// Stand-in for Unity's UnityEngine.Analytics.Analytics: there is no analytics server, so CustomEvent sends nothing and
+// only keeps the events it is given.
 using System.Collections.Generic;
 
 namespace UnityEngine.Analytics
 {
     public static class Analytics
     {
-        private static readonly List<KeyValuePair<string, Dictionary<string, object>>> sentEvents =
-            new List<KeyValuePair<string, Dictionary<string, object>>>();
+        private static readonly List<KeyValuePair<string, IDictionary<string, object>>> events = new List<KeyValuePair<string, IDictionary<string, object>>>();
 
         public static void CustomEvent(string customEventName)
         {
@@ -16,8 +15,7 @@ namespace UnityEngine.Analytics
 
         public static void CustomEvent(string customEventName, IDictionary<string, object> eventData)
         {
-            Dictionary<string, object> data = eventData != null ? new Dictionary<string, object>(eventData) : new Dictionary<string, object>();
-            sentEvents.Add(new KeyValuePair<string, Dictionary<string, object>>(customEventName, data));
+            events.Add(new KeyValuePair<string, IDictionary<string, object>>(customEventName, eventData));
         }
     }
 }

@@ -1,21 +1,12 @@
-// Stand-in for Unity's UnityEngine.Canvas, CanvasGroup and CanvasRenderer: nothing is drawn. A root screen-space
-// canvas spans the screen (its RectTransform sized to Screen.width x Screen.height, centred on the screen, so that a
-// child's world position is its screen position in pixels); a CanvasGroup keeps its alpha and flags; a
-// CanvasRenderer keeps the alpha that Graphic.CrossFadeAlpha fades.
+// Stand-in for Unity's UnityEngine.Canvas, CanvasGroup and CanvasRenderer: nothing is drawn. A root canvas (screen
+// space) spans the screen (its RectTransform sized to Screen.width x Screen.height, centred on the screen, so that a
+// child's world position is its screen position in pixels); a CanvasGroup keeps its alpha; a CanvasRenderer keeps
+// the alpha that Graphic.CrossFadeAlpha fades.
 namespace UnityEngine
 {
-    public enum RenderMode
-    {
-        ScreenSpaceOverlay = 0,
-        ScreenSpaceCamera = 1,
-        WorldSpace = 2
-    }
-
     [RequireComponent(typeof(RectTransform))]
     public class Canvas : Behaviour
     {
-        public RenderMode renderMode { get; set; } = RenderMode.ScreenSpaceOverlay;
-
         public bool isRootCanvas
         {
             get
@@ -38,7 +29,7 @@ namespace UnityEngine
         private void FitScreen()
         {
             RectTransform rt = transform as RectTransform;
-            if (rt == null || renderMode == RenderMode.WorldSpace || !isRootCanvas)
+            if (rt == null || !isRootCanvas)
             {
                 return;
             }
@@ -53,10 +44,6 @@ namespace UnityEngine
     public class CanvasGroup : Behaviour
     {
         private float alphaValue = 1f;
-
-        public bool interactable { get; set; } = true;
-
-        public bool blocksRaycasts { get; set; } = true;
 
         public float alpha
         {

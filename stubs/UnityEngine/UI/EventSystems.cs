@@ -1,7 +1,7 @@
 // Stand-in for Unity's UnityEngine.EventSystems: UIBehaviour (the base of the UI widgets) and EventSystem. The
 // enabled EventSystem is EventSystem.current; IsPointerOverGameObject tells whether the mouse (or the touch with that
-// finger id) lies inside the screen rect of an active, raycast-target Graphic on a screen-space canvas, as the
-// placeholders lay it out (a placeholder has no size, so only what the code sizes can be hit).
+// finger id) lies inside the screen rect of an active Graphic under an enabled canvas, as the placeholders lay it
+// out (a placeholder has no size, so only what the code sizes can be hit).
 using UnityEngine.UI;
 
 namespace UnityEngine.EventSystems
@@ -12,7 +12,7 @@ namespace UnityEngine.EventSystems
 
     public class EventSystem : UIBehaviour
     {
-        public static EventSystem current { get; set; }
+        public static EventSystem current { get; private set; }
 
         private void OnEnable()
         {
@@ -45,7 +45,7 @@ namespace UnityEngine.EventSystems
             }
             foreach (Graphic g in Object.FindObjectsOfType<Graphic>())
             {
-                if (g.isActiveAndEnabled && g.raycastTarget && Hits(g, point))
+                if (g.isActiveAndEnabled && Hits(g, point))
                 {
                     return true;
                 }
@@ -78,17 +78,9 @@ namespace UnityEngine.EventSystems
         {
             RectTransform rt = g.rectTransform;
             Canvas canvas = g.GetComponentInParent<Canvas>();
-            if (rt == null || canvas == null || !canvas.isActiveAndEnabled || canvas.renderMode == RenderMode.WorldSpace)
+            if (rt == null || canvas == null || !canvas.isActiveAndEnabled)
             {
                 return false;
-            }
-            for (Transform t = rt; t != null; t = t.parent)
-            {
-                CanvasGroup group = t.GetComponent<CanvasGroup>();
-                if (group != null && group.enabled && !group.blocksRaycasts)
-                {
-                    return false;
-                }
             }
             Rect r = rt.rect;
             Vector3 scale = rt.lossyScale;

@@ -1,5 +1,5 @@
-// Stand-in for Unity's UnityEngine.UI.Graphic, MaskableGraphic, Image and Text: they keep their values (colour,
-// sprite, fill amount, text) and draw nothing. CrossFadeAlpha fades the CanvasRenderer's alpha over the given time.
+// Stand-in for Unity's UnityEngine.UI.Graphic, Image and Text: they keep their values (colour, sprite, fill amount,
+// text) and draw nothing. CrossFadeAlpha fades the CanvasRenderer's alpha over the given time.
 using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
@@ -7,7 +7,6 @@ namespace UnityEngine.UI
     [RequireComponent(typeof(RectTransform))]
     public class Graphic : UIBehaviour
     {
-        private Color colorValue = Color.white;
         private float fadeFrom;
         private float fadeTo;
         private float fadeDuration;
@@ -15,13 +14,7 @@ namespace UnityEngine.UI
         private bool fadeIgnoreTimeScale;
         private bool fading;
 
-        public bool raycastTarget { get; set; } = true;
-
-        public Color color
-        {
-            get { return colorValue; }
-            set { colorValue = value; }
-        }
+        public Color color { get; set; } = Color.white;
 
         public RectTransform rectTransform
         {
@@ -77,11 +70,7 @@ namespace UnityEngine.UI
         }
     }
 
-    public class MaskableGraphic : Graphic
-    {
-    }
-
-    public class Image : MaskableGraphic
+    public class Image : Graphic
     {
         private float fillAmountValue = 1f;
 
@@ -94,7 +83,7 @@ namespace UnityEngine.UI
         }
     }
 
-    public class Text : MaskableGraphic
+    public class Text : Graphic
     {
         private string textValue = string.Empty;
 

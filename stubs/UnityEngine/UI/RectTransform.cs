@@ -5,34 +5,13 @@ namespace UnityEngine
 {
     public class RectTransform : Transform
     {
-        private Vector2 anchorMinValue = new Vector2(0.5f, 0.5f);
-        private Vector2 anchorMaxValue = new Vector2(0.5f, 0.5f);
-        private Vector2 pivotValue = new Vector2(0.5f, 0.5f);
-        private Vector2 sizeDeltaValue = Vector2.zero;
+        public Vector2 anchorMin { get; set; } = new Vector2(0.5f, 0.5f);
 
-        public Vector2 anchorMin
-        {
-            get { return anchorMinValue; }
-            set { anchorMinValue = value; }
-        }
+        public Vector2 anchorMax { get; set; } = new Vector2(0.5f, 0.5f);
 
-        public Vector2 anchorMax
-        {
-            get { return anchorMaxValue; }
-            set { anchorMaxValue = value; }
-        }
+        public Vector2 pivot { get; set; } = new Vector2(0.5f, 0.5f);
 
-        public Vector2 pivot
-        {
-            get { return pivotValue; }
-            set { pivotValue = value; }
-        }
-
-        public Vector2 sizeDelta
-        {
-            get { return sizeDeltaValue; }
-            set { sizeDeltaValue = value; }
-        }
+        public Vector2 sizeDelta { get; set; }
 
         // The rect in local space, relative to the pivot.
         public Rect rect
@@ -40,7 +19,7 @@ namespace UnityEngine
             get
             {
                 Vector2 size = Size();
-                return new Rect(-pivotValue.x * size.x, -pivotValue.y * size.y, size.x, size.y);
+                return new Rect(-pivot.x * size.x, -pivot.y * size.y, size.x, size.y);
             }
         }
 
@@ -69,8 +48,8 @@ namespace UnityEngine
             {
                 parentSize = parentRect.Size();
             }
-            return new Vector2(parentSize.x * (anchorMaxValue.x - anchorMinValue.x) + sizeDeltaValue.x,
-                parentSize.y * (anchorMaxValue.y - anchorMinValue.y) + sizeDeltaValue.y);
+            return new Vector2(parentSize.x * (anchorMax.x - anchorMin.x) + sizeDelta.x,
+                parentSize.y * (anchorMax.y - anchorMin.y) + sizeDelta.y);
         }
 
         private Vector2 AnchorReference()
@@ -81,10 +60,10 @@ namespace UnityEngine
                 return Vector2.zero;
             }
             Vector2 parentSize = parentRect.Size();
-            float minX = -parentRect.pivotValue.x * parentSize.x;
-            float minY = -parentRect.pivotValue.y * parentSize.y;
-            float ax = anchorMinValue.x + (anchorMaxValue.x - anchorMinValue.x) * pivotValue.x;
-            float ay = anchorMinValue.y + (anchorMaxValue.y - anchorMinValue.y) * pivotValue.y;
+            float minX = -parentRect.pivot.x * parentSize.x;
+            float minY = -parentRect.pivot.y * parentSize.y;
+            float ax = anchorMin.x + (anchorMax.x - anchorMin.x) * pivot.x;
+            float ay = anchorMin.y + (anchorMax.y - anchorMin.y) * pivot.y;
             return new Vector2(minX + parentSize.x * ax, minY + parentSize.y * ay);
         }
     }

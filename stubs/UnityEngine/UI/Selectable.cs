@@ -1,6 +1,6 @@
-// Stand-in for Unity's UnityEngine.UI.Selectable, Button, Toggle and ToggleGroup: widgets that keep their state and
-// draw nothing. Button.onClick fires only when something invokes it (the host does, for a click); a Toggle fires
-// onValueChanged when isOn changes, and turning one on in a ToggleGroup switches the others of the group off.
+// Stand-in for Unity's UnityEngine.UI.Selectable, Button, Toggle, ToggleGroup and ScrollRect: widgets that keep their
+// state and draw nothing. Button.onClick fires only when something invokes it (the host does, for a click); a Toggle
+// fires onValueChanged when isOn changes, and turning one on in a ToggleGroup switches the others of the group off.
 using System.Collections.Generic;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
@@ -11,50 +11,23 @@ namespace UnityEngine.UI
     {
         public bool interactable { get; set; } = true;
 
-        // Interactable, and no CanvasGroup above it turns interaction off.
-        public virtual bool IsInteractable()
+        public bool IsInteractable()
         {
-            if (!interactable)
-            {
-                return false;
-            }
-            for (Transform t = transform; t != null; t = t.parent)
-            {
-                CanvasGroup group = t.GetComponent<CanvasGroup>();
-                if (group != null && group.enabled && !group.interactable)
-                {
-                    return false;
-                }
-            }
-            return true;
+            return interactable;
         }
     }
 
     public class Button : Selectable
     {
-        public class ButtonClickedEvent : UnityEvent
-        {
-        }
-
-        private ButtonClickedEvent onClickValue = new ButtonClickedEvent();
-
-        public ButtonClickedEvent onClick
-        {
-            get { return onClickValue; }
-            set { onClickValue = value; }
-        }
+        public UnityEvent onClick { get; } = new UnityEvent();
     }
 
     public class Toggle : Selectable
     {
-        public class ToggleEvent : UnityEvent<bool>
-        {
-        }
-
         private bool isOnValue;
         private ToggleGroup groupValue;
 
-        public ToggleEvent onValueChanged = new ToggleEvent();
+        public UnityEvent<bool> onValueChanged = new UnityEvent<bool>();
 
         public ToggleGroup group
         {
@@ -80,10 +53,10 @@ namespace UnityEngine.UI
         public bool isOn
         {
             get { return isOnValue; }
-            set { Set(value, true); }
+            set { Set(value); }
         }
 
-        internal void Set(bool value, bool sendCallback)
+        internal void Set(bool value)
         {
             if (isOnValue == value)
             {
@@ -99,7 +72,7 @@ namespace UnityEngine.UI
                     groupValue.NotifyToggleOn(this);
                 }
             }
-            if (sendCallback && isOnValue == value)
+            if (isOnValue == value)
             {
                 onValueChanged.Invoke(isOnValue);
             }
@@ -134,27 +107,12 @@ namespace UnityEngine.UI
 
         public IEnumerable<Toggle> ActiveToggles()
         {
-            List<Toggle> on = new List<Toggle>();
-            foreach (Toggle t in toggles)
-            {
-                if (t != null && t.isOn)
-                {
-                    on.Add(t);
-                }
-            }
-            return on;
+            return toggles.FindAll(t => t != null && t.isOn);
         }
 
         internal bool AnyTogglesOn()
         {
-            foreach (Toggle t in toggles)
-            {
-                if (t != null && t.isOn)
-                {
-                    return true;
-                }
-            }
-            return false;
+            return toggles.Exists(t => t != null && t.isOn);
         }
 
         internal void RegisterToggle(Toggle toggle)
@@ -176,7 +134,7 @@ namespace UnityEngine.UI
             {
                 if (t != toggle && t != null)
                 {
-                    t.Set(false, true);
+                    t.Set(false);
                 }
             }
         }

@@ -7,15 +7,12 @@ namespace UnityEngine.StandIn
 {
     public static class Host
     {
-        public const float FrameTime = 1f / 30f;
+        private const float FrameTime = 1f / 30f;
 
-        private static string resourcesPath;
-
-        // The folder Resources.Load and the scenes read from (default: Resources beside the program).
+        // The folder Resources.Load and the scenes read from: Resources beside the program.
         public static string ResourcesPath
         {
-            get { return resourcesPath ?? Path.Combine(AppContext.BaseDirectory, "Resources"); }
-            set { resourcesPath = value; }
+            get { return Path.Combine(AppContext.BaseDirectory, "Resources"); }
         }
 
         // Where Application.persistentDataPath points when set (tests use a temporary folder).
@@ -28,8 +25,8 @@ namespace UnityEngine.StandIn
         }
 
         // The same as SceneManager.LoadScene: destroys every object not kept by DontDestroyOnLoad, then builds
-        // Resources/Scenes/<name>.json (a missing file gives an empty scene and a warning).
-        public static void LoadScene(string name = "Main")
+        // Resources/Scenes/<name>.json.
+        public static void LoadScene(string name)
         {
             World.LoadScene(name);
         }
@@ -38,28 +35,6 @@ namespace UnityEngine.StandIn
         public static void Step()
         {
             World.Step(FrameTime);
-        }
-
-        // One frame of that length.
-        public static void Step(float seconds)
-        {
-            World.Step(seconds);
-        }
-
-        // Frames of 1/30 s until that much (unscaled) game time has passed.
-        public static void Run(float seconds)
-        {
-            double end = Time.m_UnscaledTime + seconds;
-            while (Time.m_UnscaledTime < end - 1e-6)
-            {
-                Step();
-            }
-        }
-
-        // Sends OnApplicationFocus(hasFocus) to the active objects, as a player does when the window gains or loses focus.
-        public static void SendApplicationFocus(bool hasFocus)
-        {
-            World.SendApplicationMessage(m => m.OnApplicationFocus, hasFocus);
         }
 
         // Sends OnApplicationPause(paused) to the active objects, as a player does when the app is sent away or back.
@@ -76,7 +51,7 @@ namespace UnityEngine.StandIn
 
         // For tests: destroys every object (DontDestroyOnLoad ones too) and the loaded assets, clears the pending starts,
         // coroutines, Invokes and destroys, sets Time back to 0, clears Input, reseeds Random and forgets Quit.
-        // ResourcesPath and PersistentDataPath are kept.
+        // PersistentDataPath is kept.
         public static void Reset()
         {
             World.Reset();
@@ -85,7 +60,6 @@ namespace UnityEngine.StandIn
             Input.Reset();
             Random.InitState(Random.DefaultSeed);
             Screen.Reset();
-            Application.Reset();
             Debug.Reset();
         }
     }

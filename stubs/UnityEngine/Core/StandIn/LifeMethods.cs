@@ -12,7 +12,7 @@ namespace UnityEngine.StandIn
         private const BindingFlags Declared = BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
         private static readonly Dictionary<Type, LifeMethods> cache = new Dictionary<Type, LifeMethods>();
-        private static readonly Dictionary<string, MethodInfo> found = new Dictionary<string, MethodInfo>();
+        private static readonly Dictionary<(Type, string, Type), MethodInfo> found = new Dictionary<(Type, string, Type), MethodInfo>();
 
         public MethodInfo Awake;
         public MethodInfo OnEnable;
@@ -22,7 +22,6 @@ namespace UnityEngine.StandIn
         public MethodInfo FixedUpdate;
         public MethodInfo OnDisable;
         public MethodInfo OnDestroy;
-        public MethodInfo OnApplicationFocus;
         public MethodInfo OnApplicationPause;
         public MethodInfo OnApplicationQuit;
 
@@ -43,20 +42,16 @@ namespace UnityEngine.StandIn
             if (!cache.TryGetValue(type, out info))
             {
                 info = new LifeMethods();
-                if (!typeof(Transform).IsAssignableFrom(type))
-                {
-                    info.Awake = Find(type, "Awake", null);
-                    info.OnEnable = Find(type, "OnEnable", null);
-                    info.Start = Find(type, "Start", null);
-                    info.Update = Find(type, "Update", null);
-                    info.LateUpdate = Find(type, "LateUpdate", null);
-                    info.FixedUpdate = Find(type, "FixedUpdate", null);
-                    info.OnDisable = Find(type, "OnDisable", null);
-                    info.OnDestroy = Find(type, "OnDestroy", null);
-                    info.OnApplicationFocus = Find(type, "OnApplicationFocus", typeof(bool));
-                    info.OnApplicationPause = Find(type, "OnApplicationPause", typeof(bool));
-                    info.OnApplicationQuit = Find(type, "OnApplicationQuit", null);
-                }
+                info.Awake = Find(type, "Awake", null);
+                info.OnEnable = Find(type, "OnEnable", null);
+                info.Start = Find(type, "Start", null);
+                info.Update = Find(type, "Update", null);
+                info.LateUpdate = Find(type, "LateUpdate", null);
+                info.FixedUpdate = Find(type, "FixedUpdate", null);
+                info.OnDisable = Find(type, "OnDisable", null);
+                info.OnDestroy = Find(type, "OnDestroy", null);
+                info.OnApplicationPause = Find(type, "OnApplicationPause", typeof(bool));
+                info.OnApplicationQuit = Find(type, "OnApplicationQuit", null);
                 cache[type] = info;
             }
             return info;
@@ -65,7 +60,7 @@ namespace UnityEngine.StandIn
         // The method name with no parameter (argType null) or with one parameter that takes an argType.
         public static MethodInfo Find(Type type, string name, Type argType)
         {
-            string key = type.AssemblyQualifiedName + "|" + name + "|" + (argType == null ? "-" : argType.AssemblyQualifiedName);
+            (Type, string, Type) key = (type, name, argType);
             MethodInfo method;
             if (found.TryGetValue(key, out method))
             {
@@ -75,7 +70,7 @@ namespace UnityEngine.StandIn
             {
                 foreach (MethodInfo m in t.GetMethods(Declared))
                 {
-                    if (m.Name != name || m.IsAbstract || m.IsGenericMethodDefinition)
+                    if (m.Name != name)
                     {
                         continue;
                     }
@@ -93,32 +88,6 @@ namespace UnityEngine.StandIn
             }
             found[key] = method;
             return method;
-        }
-
-        // A message handler: one parameter that accepts arg (any reference type when arg is null), else none.
-        public static MethodInfo FindMessage(Type type, string name, object arg)
-        {
-            MethodInfo m = arg != null ? Find(type, name, arg.GetType()) : FindNullable(type, name);
-            return m ?? Find(type, name, null);
-        }
-
-        private static MethodInfo FindNullable(Type type, string name)
-        {
-            for (Type t = type; t != null && t != typeof(Object) && t != typeof(object); t = t.BaseType)
-            {
-                foreach (MethodInfo m in t.GetMethods(Declared))
-                {
-                    if (m.Name == name && !m.IsAbstract && !m.IsGenericMethodDefinition)
-                    {
-                        ParameterInfo[] ps = m.GetParameters();
-                        if (ps.Length == 1 && !ps[0].ParameterType.IsValueType)
-                        {
-                            return m;
-                        }
-                    }
-                }
-            }
-            return null;
         }
 
         // Calls method on target with args (null for none; nothing when method is null); an exception thrown inside is

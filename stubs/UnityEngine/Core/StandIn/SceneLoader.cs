@@ -1,22 +1,18 @@
 // Part of the stand-in for Unity's engine core (no Unity type of its own): builds the placeholder scene
 // Resources/Scenes/<name>.json and the prefab templates Resources/<path>.prefab.json, read with System.Text.Json.
 //   scene  = { "objects": [ OBJECT, ... ] }          prefab = OBJECT
-//   OBJECT = { "name": "Engine", "active": true, "layer": 0 (or a layer name), "tag": "Untagged",
-//              "position": [x,y,z], "rotation": [x,y,z] (Euler degrees), "scale": [x,y,z]   (all local),
-//              "components": [ { "type": "Engine" }, { "type": "UnityEngine.UI.Text", "enabled": false,
-//                                "fields": { "text": "Hello", "count": 3, "target": "@Path/To/Obj:Text" } } ],
+//   OBJECT = { "name": "Engine", "active": false, "tag": "Player", "position": [x,y,z] (local),
+//              "components": [ { "type": "Engine" }, { "type": "UnityEngine.UI.Toggle",
+//                                "fields": { "group": "@Path/To/Obj:UnityEngine.UI.ToggleGroup" } } ],
 //              "children": [ OBJECT, ... ] }
-// Every key but "name" may be left out. A component type is a full or simple type name found in the loaded
-// assemblies. Field values go to public or [SerializeField] fields, or to properties with a setter, converted to the
-// member's type: numbers, bools, strings, enums by name, Vector2/3/4, Quaternion (Euler [x,y,z] or [x,y,z,w]) and
-// Color ([r,g,b(,a)] or "#RRGGBB") as arrays, arrays and Lists of those, a JSON object for a plain or [Serializable]
-// class (its members set the same way). A string starting with "@" is a reference by path ("@A/B/C": from the scene's
-// roots; in a prefab from its root, "@" alone being the root itself), giving the GameObject, its Transform, or for a
-// Component-typed field that component; "@A/B:TypeName" picks the component of that type name. Any other string for a
-// UnityEngine.Object field is a Resources path (Resources.Load of the field's type). Objects are all created first, then
-// fields are set, then (for a scene) the active objects are woken: Awake and OnEnable, then Start in the next frame.
+// Every key but "name" may be left out. A component type is a full type name. Field values go to fields, or to
+// properties with a setter, converted to the member's type: numbers, bools, strings, enums by name, Vector3 as
+// [x,y,z], and arrays of those. A string starting with "@" is a reference by path from the scene's roots ("@A/B/C"),
+// giving the GameObject, or for a Component-typed field that component; "@A/B:TypeName" picks the component of that
+// full type name. Any other string for a UnityEngine.Object field is a Resources path (Resources.Load of the field's
+// type). Objects are all created first, then fields are set, then (for a scene) the active objects are woken: Awake
+// and OnEnable, then Start in the next frame.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -27,34 +23,19 @@ namespace UnityEngine.StandIn
 {
     internal static class SceneLoader
     {
-        private static readonly JsonDocumentOptions options = new JsonDocumentOptions
-        {
-            AllowTrailingCommas = true,
-            CommentHandling = JsonCommentHandling.Skip
-        };
-
         internal static void LoadScene(string sceneName)
         {
             string file = Path.Combine(Host.ResourcesPath, "Scenes", sceneName + ".json");
-            if (!File.Exists(file))
-            {
-                Debug.LogWarning("Scene '" + sceneName + "' not found at " + file + "; the scene is empty.");
-                return;
-            }
             List<GameObject> built;
             World.suspend++;
             try
             {
-                using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(file), options))
+                using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(file)))
                 {
-                    Builder builder = new Builder(null);
-                    JsonElement objects;
-                    if (doc.RootElement.ValueKind == JsonValueKind.Object && doc.RootElement.TryGetProperty("objects", out objects))
+                    Builder builder = new Builder(false);
+                    foreach (JsonElement obj in doc.RootElement.GetProperty("objects").EnumerateArray())
                     {
-                        foreach (JsonElement obj in objects.EnumerateArray())
-                        {
-                            builder.Build(obj, null);
-                        }
+                        builder.Build(obj, null);
                     }
                     builder.ApplyFields();
                     built = builder.Roots;
@@ -68,14 +49,14 @@ namespace UnityEngine.StandIn
         }
 
         // A prefab template: built, its fields set, and kept out of the scene.
-        internal static GameObject LoadPrefab(string file, string name)
+        internal static GameObject LoadPrefab(string file)
         {
             World.suspend++;
             try
             {
-                using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(file), options))
+                using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(file)))
                 {
-                    Builder builder = new Builder(name);
+                    Builder builder = new Builder(true);
                     GameObject root = builder.Build(doc.RootElement, null);
                     builder.ApplyFields();
                     return root;
@@ -96,27 +77,21 @@ namespace UnityEngine.StandIn
 
         private sealed class Builder
         {
-            private readonly string prefabName;
+            private readonly bool isPrefab;
             private readonly List<KeyValuePair<Component, JsonElement>> pending = new List<KeyValuePair<Component, JsonElement>>();
             public readonly List<GameObject> Roots = new List<GameObject>();
 
-            public Builder(string prefabName)
+            public Builder(bool isPrefab)
             {
-                this.prefabName = prefabName;
-            }
-
-            private bool IsPrefab
-            {
-                get { return prefabName != null; }
+                this.isPrefab = isPrefab;
             }
 
             public GameObject Build(JsonElement obj, Transform parent)
             {
-                string name = GetString(obj, "name") ?? (parent == null && IsPrefab ? prefabName : "GameObject");
-                GameObject go = new GameObject(name);
+                GameObject go = new GameObject(GetString(obj, "name"));
                 if (parent == null)
                 {
-                    if (IsPrefab)
+                    if (isPrefab)
                     {
                         World.MakeAsset(go);
                     }
@@ -131,27 +106,14 @@ namespace UnityEngine.StandIn
                 {
                     go.m_ActiveSelf = false;
                 }
-                if (obj.TryGetProperty("layer", out value))
-                {
-                    go.layer = value.ValueKind == JsonValueKind.Number ? value.GetInt32() : Math.Max(0, LayerMask.NameToLayer(value.GetString()));
-                }
                 string tag = GetString(obj, "tag");
                 if (tag != null)
                 {
-                    go.tag = tag;
+                    go.m_Tag = tag;
                 }
-                object v;
-                if (obj.TryGetProperty("position", out value) && Convert(value, typeof(Vector3), out v))
+                if (obj.TryGetProperty("position", out value))
                 {
-                    go.m_Transform.localPosition = (Vector3)v;
-                }
-                if (obj.TryGetProperty("rotation", out value) && Convert(value, typeof(Quaternion), out v))
-                {
-                    go.m_Transform.localRotation = (Quaternion)v;
-                }
-                if (obj.TryGetProperty("scale", out value) && Convert(value, typeof(Vector3), out v))
-                {
-                    go.m_Transform.localScale = (Vector3)v;
+                    go.m_Transform.localPosition = ToVector3(value);
                 }
                 if (obj.TryGetProperty("components", out value))
                 {
@@ -174,30 +136,21 @@ namespace UnityEngine.StandIn
             private void AddComponent(GameObject go, JsonElement entry, HashSet<Component> listed)
             {
                 string typeName = GetString(entry, "type");
-                Type type = TypeFinder.Find(typeName);
-                if (type == null || !typeof(Component).IsAssignableFrom(type))
+                Type type = typeof(Object).Assembly.GetType(typeName);
+                if (type == null)
                 {
                     Debug.LogWarning("Scene object '" + go.name + "': no component type '" + typeName + "'.");
                     return;
                 }
-                // A component already added for a RequireComponent (or the Transform) is taken, not added twice.
+                // A component already added for a RequireComponent is taken, not added twice.
                 Component c = go.GetComponent(type);
-                if (c == null || listed.Contains(c) || (c.GetType() != type && !(c is Transform)))
+                if (c == null || listed.Contains(c))
                 {
                     c = World.AddComponent(go, type, true);
                 }
-                if (c == null)
-                {
-                    return;
-                }
                 listed.Add(c);
                 JsonElement value;
-                Behaviour b = c as Behaviour;
-                if (b != null && entry.TryGetProperty("enabled", out value) && value.ValueKind == JsonValueKind.False)
-                {
-                    b.m_Enabled = false;
-                }
-                if (entry.TryGetProperty("fields", out value) && value.ValueKind == JsonValueKind.Object)
+                if (entry.TryGetProperty("fields", out value))
                 {
                     pending.Add(new KeyValuePair<Component, JsonElement>(c, value.Clone()));
                 }
@@ -207,29 +160,19 @@ namespace UnityEngine.StandIn
             {
                 foreach (KeyValuePair<Component, JsonElement> p in pending)
                 {
-                    SetMembers(p.Key, p.Value, true);
+                    foreach (JsonProperty field in p.Value.EnumerateObject())
+                    {
+                        SetMember(p.Key, field.Name, field.Value);
+                    }
                 }
             }
 
-            private void SetMembers(object target, JsonElement fields, bool serializedOnly)
-            {
-                foreach (JsonProperty field in fields.EnumerateObject())
-                {
-                    SetMember(target, field.Name, field.Value, serializedOnly);
-                }
-            }
-
-            private void SetMember(object target, string name, JsonElement value, bool serializedOnly)
+            private void SetMember(object target, string name, JsonElement value)
             {
                 const BindingFlags flags = BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
                 for (Type t = target.GetType(); t != null && t != typeof(object); t = t.BaseType)
                 {
                     FieldInfo f = t.GetField(name, flags);
-                    if (f != null && serializedOnly && !f.IsPublic && !f.IsDefined(typeof(SerializeField), true))
-                    {
-                        Debug.LogWarning("Scene: " + target.GetType().Name + "." + name + " is neither public nor [SerializeField].");
-                        return;
-                    }
                     if (f != null)
                     {
                         object v;
@@ -269,29 +212,21 @@ namespace UnityEngine.StandIn
             private bool Convert(JsonElement el, Type type, out object result)
             {
                 result = null;
-                if (el.ValueKind == JsonValueKind.Null)
-                {
-                    return !type.IsValueType;
-                }
                 if (type == typeof(string))
                 {
-                    result = el.ValueKind == JsonValueKind.String ? el.GetString() : el.GetRawText();
+                    result = el.GetString();
                     return true;
                 }
                 if (type == typeof(bool))
                 {
-                    if (el.ValueKind == JsonValueKind.True || el.ValueKind == JsonValueKind.False)
-                    {
-                        result = el.GetBoolean();
-                        return true;
-                    }
-                    return false;
+                    result = el.GetBoolean();
+                    return true;
                 }
                 if (type.IsEnum)
                 {
                     try
                     {
-                        result = el.ValueKind == JsonValueKind.Number ? Enum.ToObject(type, el.GetInt64()) : Enum.Parse(type, el.GetString(), true);
+                        result = Enum.Parse(type, el.GetString(), true);
                         return true;
                     }
                     catch (ArgumentException)
@@ -299,32 +234,17 @@ namespace UnityEngine.StandIn
                         return false;
                     }
                 }
-                if (type.IsPrimitive || type == typeof(decimal))
+                if (type.IsPrimitive)
                 {
-                    double d;
-                    if (el.ValueKind == JsonValueKind.Number)
-                    {
-                        d = el.GetDouble();
-                    }
-                    else if (el.ValueKind != JsonValueKind.String || !double.TryParse(el.GetString(), NumberStyles.Float, CultureInfo.InvariantCulture, out d))
-                    {
-                        return false;
-                    }
-                    result = System.Convert.ChangeType(d, type, CultureInfo.InvariantCulture);
+                    result = System.Convert.ChangeType(el.GetDouble(), type, CultureInfo.InvariantCulture);
                     return true;
                 }
-                if (el.ValueKind == JsonValueKind.Array && IsMathType(type))
+                if (type == typeof(Vector3))
                 {
-                    return ConvertMath(el, type, out result);
+                    result = ToVector3(el);
+                    return true;
                 }
-                if (type == typeof(Color) && el.ValueKind == JsonValueKind.String)
-                {
-                    Color c;
-                    bool ok = ColorUtility.TryParseHtmlString(el.GetString(), out c);
-                    result = c;
-                    return ok;
-                }
-                if (type.IsArray && el.ValueKind == JsonValueKind.Array)
+                if (type.IsArray)
                 {
                     Type elementType = type.GetElementType();
                     Array array = Array.CreateInstance(elementType, el.GetArrayLength());
@@ -341,106 +261,28 @@ namespace UnityEngine.StandIn
                     result = array;
                     return true;
                 }
-                if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>) && el.ValueKind == JsonValueKind.Array)
-                {
-                    Type elementType = type.GetGenericArguments()[0];
-                    IList list = (IList)Activator.CreateInstance(type);
-                    foreach (JsonElement item in el.EnumerateArray())
-                    {
-                        object v;
-                        if (!Convert(item, elementType, out v))
-                        {
-                            return false;
-                        }
-                        list.Add(v);
-                    }
-                    result = list;
-                    return true;
-                }
-                if (typeof(Object).IsAssignableFrom(type) && el.ValueKind == JsonValueKind.String)
+                if (typeof(Object).IsAssignableFrom(type))
                 {
                     string s = el.GetString();
-                    result = s.StartsWith("@") ? Resolve(s, type) : LoadAsset(s, type);
+                    result = s.StartsWith("@") ? Resolve(s, type) : Resources.Load(s, type);
                     return result != null;
-                }
-                if (el.ValueKind == JsonValueKind.Object && !typeof(Component).IsAssignableFrom(type) && type != typeof(GameObject) && !type.IsAbstract && !type.IsInterface)
-                {
-                    object instance = type.IsValueType ? Activator.CreateInstance(type) : Activator.CreateInstance(type, true);
-                    SetMembers(instance, el, false);
-                    result = instance;
-                    return true;
                 }
                 return false;
             }
 
-            private static bool IsMathType(Type type)
+            private static Vector3 ToVector3(JsonElement el)
             {
-                return type == typeof(Vector2) || type == typeof(Vector3) || type == typeof(Vector4) || type == typeof(Quaternion)
-                    || type == typeof(Color) || type == typeof(Rect);
-            }
-
-            private static bool ConvertMath(JsonElement el, Type type, out object result)
-            {
-                result = null;
-                List<float> n = new List<float>();
-                foreach (JsonElement item in el.EnumerateArray())
-                {
-                    if (item.ValueKind != JsonValueKind.Number)
-                    {
-                        return false;
-                    }
-                    n.Add(item.GetSingle());
-                }
-                float x = n.Count > 0 ? n[0] : 0f;
-                float y = n.Count > 1 ? n[1] : 0f;
-                float z = n.Count > 2 ? n[2] : 0f;
-                float w = n.Count > 3 ? n[3] : 0f;
-                if (type == typeof(Vector2))
-                {
-                    result = new Vector2(x, y);
-                }
-                else if (type == typeof(Vector3))
-                {
-                    result = new Vector3(x, y, z);
-                }
-                else if (type == typeof(Vector4))
-                {
-                    result = new Vector4(x, y, z, w);
-                }
-                else if (type == typeof(Quaternion))
-                {
-                    result = n.Count >= 4 ? new Quaternion(x, y, z, w).normalized : Quaternion.Euler(x, y, z);
-                }
-                else if (type == typeof(Color))
-                {
-                    result = new Color(x, y, z, n.Count > 3 ? w : 1f);
-                }
-                else
-                {
-                    result = new Rect(x, y, z, w);
-                }
-                return true;
-            }
-
-            private static Object LoadAsset(string path, Type type)
-            {
-                if (typeof(Component).IsAssignableFrom(type))
-                {
-                    GameObject go = Resources.Load<GameObject>(path);
-                    return go != null ? go.GetComponent(type) : null;
-                }
-                return Resources.Load(path, type);
+                return new Vector3(el[0].GetSingle(), el[1].GetSingle(), el[2].GetSingle());
             }
 
             // "@A/B/C" or "@A/B:TypeName": the object at that path, or its component of the field's (or the named) type.
             private Object Resolve(string reference, Type type)
             {
                 string path = reference.Substring(1);
-                string componentName = null;
                 int colon = path.LastIndexOf(':');
                 if (colon >= 0)
                 {
-                    componentName = path.Substring(colon + 1);
+                    type = typeof(Object).Assembly.GetType(path.Substring(colon + 1));
                     path = path.Substring(0, colon);
                 }
                 GameObject go = FindPath(path);
@@ -449,43 +291,12 @@ namespace UnityEngine.StandIn
                     Debug.LogWarning("Scene: no object at " + reference + ".");
                     return null;
                 }
-                if (componentName != null)
-                {
-                    foreach (Component c in go.m_Components)
-                    {
-                        if ((c.GetType().Name == componentName || c.GetType().FullName == componentName) && type.IsInstanceOfType(c))
-                        {
-                            return c;
-                        }
-                    }
-                    Type named = TypeFinder.Find(componentName);
-                    Component found = named != null ? go.GetComponent(named) : null;
-                    return found != null && type.IsInstanceOfType(found) ? found : null;
-                }
-                if (type.IsInstanceOfType(go))
-                {
-                    return go;
-                }
-                return typeof(Component).IsAssignableFrom(type) ? go.GetComponent(type) : null;
+                return type == typeof(GameObject) ? go : go.GetComponent(type);
             }
 
+            // From the roots of the scene being built first, then from the others (those kept by DontDestroyOnLoad).
             private GameObject FindPath(string path)
             {
-                path = path.Trim('/');
-                if (IsPrefab)
-                {
-                    GameObject root = Roots[0];
-                    if (path.Length == 0 || path == ".")
-                    {
-                        return root;
-                    }
-                    Transform t = root.m_Transform.Find(path);
-                    if (t == null && (path == root.name || path.StartsWith(root.name + "/")))
-                    {
-                        t = path == root.name ? root.m_Transform : root.m_Transform.Find(path.Substring(root.name.Length + 1));
-                    }
-                    return t != null ? t.m_GameObject : null;
-                }
                 int slash = path.IndexOf('/');
                 string first = slash < 0 ? path : path.Substring(0, slash);
                 string rest = slash < 0 ? string.Empty : path.Substring(slash + 1);
@@ -509,77 +320,7 @@ namespace UnityEngine.StandIn
             private static string GetString(JsonElement obj, string key)
             {
                 JsonElement value;
-                return obj.ValueKind == JsonValueKind.Object && obj.TryGetProperty(key, out value) && value.ValueKind == JsonValueKind.String ? value.GetString() : null;
-            }
-        }
-    }
-
-    // Finds a type by full or simple name in the loaded assemblies, components first, the game's assembly first.
-    internal static class TypeFinder
-    {
-        private static readonly Dictionary<string, Type> cache = new Dictionary<string, Type>();
-
-        internal static Type Find(string name)
-        {
-            if (string.IsNullOrEmpty(name))
-            {
-                return null;
-            }
-            Type type;
-            if (cache.TryGetValue(name, out type))
-            {
-                return type;
-            }
-            List<System.Reflection.Assembly> assemblies = new List<System.Reflection.Assembly>(AppDomain.CurrentDomain.GetAssemblies());
-            assemblies.Remove(typeof(Object).Assembly);
-            assemblies.Insert(0, typeof(Object).Assembly);
-            foreach (System.Reflection.Assembly assembly in assemblies)
-            {
-                type = assembly.GetType(name, false);
-                if (type != null)
-                {
-                    cache[name] = type;
-                    return type;
-                }
-            }
-            Type fallback = null;
-            foreach (System.Reflection.Assembly assembly in assemblies)
-            {
-                string assemblyName = assembly.GetName().Name ?? string.Empty;
-                if (assembly.IsDynamic || assemblyName.StartsWith("System") || assemblyName.StartsWith("Microsoft") || assemblyName == "netstandard" || assemblyName == "mscorlib")
-                {
-                    continue;
-                }
-                foreach (Type t in LoadableTypes(assembly))
-                {
-                    if (t.Name != name)
-                    {
-                        continue;
-                    }
-                    if (typeof(Component).IsAssignableFrom(t))
-                    {
-                        cache[name] = t;
-                        return t;
-                    }
-                    fallback = fallback ?? t;
-                }
-            }
-            if (fallback != null)
-            {
-                cache[name] = fallback;
-            }
-            return fallback;
-        }
-
-        private static Type[] LoadableTypes(System.Reflection.Assembly assembly)
-        {
-            try
-            {
-                return assembly.GetTypes();
-            }
-            catch (ReflectionTypeLoadException e)
-            {
-                return Array.FindAll(e.Types, t => t != null);
+                return obj.TryGetProperty(key, out value) ? value.GetString() : null;
             }
         }
     }

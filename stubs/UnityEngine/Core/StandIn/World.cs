@@ -7,7 +7,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 
 namespace UnityEngine.StandIn
 {
@@ -21,13 +20,6 @@ namespace UnityEngine.StandIn
             public float Repeat;
             public int Frame;
             public bool Cancelled;
-        }
-
-        private enum Phase
-        {
-            Normal,
-            Fixed,
-            EndOfFrame
         }
 
         private static readonly List<GameObject> roots = new List<GameObject>();
@@ -67,22 +59,6 @@ namespace UnityEngine.StandIn
             {
                 roots.RemoveAt(i);
             }
-        }
-
-        internal static int RootIndex(GameObject go)
-        {
-            return IndexOfRef(roots, go);
-        }
-
-        internal static void SetRootIndex(GameObject go, int index)
-        {
-            int i = IndexOfRef(roots, go);
-            if (i < 0)
-            {
-                return;
-            }
-            roots.RemoveAt(i);
-            roots.Insert(Mathf.Clamp(index, 0, roots.Count), go);
         }
 
         // Takes a freshly built object out of the scene: a prefab template, which never wakes.
@@ -133,24 +109,17 @@ namespace UnityEngine.StandIn
             }
         }
 
+        // The components of that type on the active objects of the scene.
         internal static List<Object> FindObjects(Type type, bool firstOnly)
         {
             List<Object> result = new List<Object>();
-            bool wantsObject = type.IsAssignableFrom(typeof(GameObject));
             foreach (GameObject go in ActiveObjects())
             {
-                if (wantsObject)
+                foreach (Component c in go.m_Components)
                 {
-                    result.Add(go);
-                }
-                else
-                {
-                    foreach (Component c in go.m_Components)
+                    if (!c.m_Destroyed && type.IsInstanceOfType(c))
                     {
-                        if (!c.m_Destroyed && type.IsInstanceOfType(c))
-                        {
-                            result.Add(c);
-                        }
+                        result.Add(c);
                     }
                 }
                 if (firstOnly && result.Count > 0)
@@ -163,11 +132,8 @@ namespace UnityEngine.StandIn
 
         internal static GameObject FindGameObject(string name)
         {
-            if (name == null)
-            {
-                return null;
-            }
-            if (name.IndexOf('/') < 0)
+            int slash = name.IndexOf('/');
+            if (slash < 0)
             {
                 foreach (GameObject go in ActiveObjects())
                 {
@@ -178,18 +144,15 @@ namespace UnityEngine.StandIn
                 }
                 return null;
             }
-            bool fromRoot = name.StartsWith("/");
-            string path = name.TrimStart('/');
-            int slash = path.IndexOf('/');
-            string first = slash < 0 ? path : path.Substring(0, slash);
-            string rest = slash < 0 ? string.Empty : path.Substring(slash + 1);
+            string first = name.Substring(0, slash);
+            string rest = name.Substring(slash + 1);
             foreach (GameObject go in ActiveObjects())
             {
-                if (go.name != first || (fromRoot && go.m_Transform.m_Parent != null))
+                if (go.name != first)
                 {
                     continue;
                 }
-                Transform t = rest.Length == 0 ? go.m_Transform : go.m_Transform.Find(rest);
+                Transform t = go.m_Transform.Find(rest);
                 if (t != null && t.m_GameObject.activeInHierarchy)
                 {
                     return t.m_GameObject;
@@ -209,11 +172,6 @@ namespace UnityEngine.StandIn
             {
                 c = (Component)Activator.CreateInstance(type, true);
             }
-            catch (TargetInvocationException e)
-            {
-                ExceptionDispatchInfo.Capture(e.InnerException ?? e).Throw();
-                throw;
-            }
             finally
             {
                 Component.constructingFor = previous;
@@ -228,15 +186,6 @@ namespace UnityEngine.StandIn
 
         internal static Component AddComponent(GameObject go, Type type, bool addRequired)
         {
-            if (ReferenceEquals(go, null) || go.m_Destroyed)
-            {
-                throw new NullReferenceException("AddComponent on a destroyed GameObject.");
-            }
-            if (type == null || !typeof(Component).IsAssignableFrom(type) || type.IsAbstract)
-            {
-                Debug.LogError("AddComponent asking for invalid type " + (type == null ? "null" : type.FullName));
-                return null;
-            }
             if (typeof(Transform).IsAssignableFrom(type))
             {
                 return ReplaceTransform(go, type);
@@ -245,12 +194,9 @@ namespace UnityEngine.StandIn
             {
                 foreach (RequireComponent require in type.GetCustomAttributes(typeof(RequireComponent), true))
                 {
-                    foreach (Type required in new[] { require.m_Type0, require.m_Type1, require.m_Type2 })
+                    if (go.GetComponent(require.m_Type0) == null)
                     {
-                        if (required != null && !required.IsAbstract && go.GetComponent(required) == null)
-                        {
-                            AddComponent(go, required, true);
-                        }
+                        AddComponent(go, require.m_Type0, true);
                     }
                 }
             }
@@ -264,10 +210,6 @@ namespace UnityEngine.StandIn
         private static Component ReplaceTransform(GameObject go, Type type)
         {
             Transform old = go.m_Transform;
-            if (type.IsInstanceOfType(old))
-            {
-                return old;
-            }
             Transform t = (Transform)CreateComponent(type, go);
             t.m_LocalPosition = old.m_LocalPosition;
             t.m_LocalRotation = old.m_LocalRotation;
@@ -308,10 +250,6 @@ namespace UnityEngine.StandIn
         // active objects; disables those of inactive ones and stops their coroutines.
         internal static void RefreshTree(GameObject go)
         {
-            if (suspend > 0)
-            {
-                return;
-            }
             RefreshTree(go, IsAsset(go));
         }
 
@@ -320,10 +258,6 @@ namespace UnityEngine.StandIn
             bool active = !asset && go.activeInHierarchy;
             foreach (Component c in go.m_Components.ToArray())
             {
-                if (c.m_Destroyed || ReferenceEquals(c.m_GameObject, null))
-                {
-                    continue;
-                }
                 if (active)
                 {
                     Wake(c);
@@ -332,8 +266,7 @@ namespace UnityEngine.StandIn
                 else
                 {
                     RefreshEnabled(c);
-                    MonoBehaviour mb = c as MonoBehaviour;
-                    if (mb != null)
+                    if (c is MonoBehaviour mb)
                     {
                         foreach (Coroutine co in mb.m_Coroutines.ToArray())
                         {
@@ -405,12 +338,7 @@ namespace UnityEngine.StandIn
                         continue;
                     }
                     c.m_Started = true;
-                    object result = LifeMethods.Call(c, LifeMethods.Get(c.GetType()).Start, null);
-                    IEnumerator routine = result as IEnumerator;
-                    if (routine != null && c is MonoBehaviour)
-                    {
-                        StartCoroutine((MonoBehaviour)c, routine);
-                    }
+                    LifeMethods.Call(c, LifeMethods.Get(c.GetType()).Start, null);
                 }
             }
         }
@@ -426,7 +354,7 @@ namespace UnityEngine.StandIn
             }
         }
 
-        // Sends OnApplicationQuit/Focus/Pause to the woken components of the active objects.
+        // Sends OnApplicationQuit/Pause to the woken components of the active objects.
         internal static void SendApplicationMessage(Func<LifeMethods, MethodInfo> pick, object arg)
         {
             object[] args = arg == null ? null : new[] { arg };
@@ -446,10 +374,6 @@ namespace UnityEngine.StandIn
 
         internal static void Step(float seconds)
         {
-            if (inFrame)
-            {
-                throw new InvalidOperationException("Host.Step was called from inside a frame.");
-            }
             inFrame = true;
             try
             {
@@ -458,10 +382,9 @@ namespace UnityEngine.StandIn
                 RunFixedSteps();
                 RunStarts();
                 RunFrameMethod(m => m.Update);
-                RunCoroutines(Phase.Normal);
+                RunCoroutines();
                 RunInvokes();
                 RunFrameMethod(m => m.LateUpdate);
-                RunCoroutines(Phase.EndOfFrame);
                 ProcessDestroys();
             }
             finally
@@ -482,20 +405,13 @@ namespace UnityEngine.StandIn
         private static void RunFixedSteps()
         {
             float step = Time.fixedDeltaTime;
-            int steps = 0;
             while (Time.m_FixedTime + step <= Time.m_Time + 1e-6)
             {
-                if (steps++ >= 100000)
-                {
-                    Time.m_FixedTime = Time.m_Time;
-                    break;
-                }
                 Time.m_FixedTime += step;
                 Time.m_InFixedStep = true;
                 try
                 {
                     RunFrameMethod(m => m.FixedUpdate);
-                    RunCoroutines(Phase.Fixed);
                 }
                 finally
                 {
@@ -508,12 +424,7 @@ namespace UnityEngine.StandIn
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
-            if (routine == null)
-            {
-                Debug.LogError("StartCoroutine: the routine is null.");
-                return null;
-            }
-            if (!owner || !owner.m_GameObject.activeInHierarchy)
+            if (!owner.m_GameObject.activeInHierarchy)
             {
                 Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
                 return null;
@@ -525,22 +436,19 @@ namespace UnityEngine.StandIn
             return co;
         }
 
-        // Runs the coroutine on to its next yield (or its end).
+        // Runs the coroutine on to its next yield (or its end). A yielded WWW is done already (it reads its file at once),
+        // so the coroutine goes straight on; a yielded WaitForSeconds sets when it goes on, anything else (null) lets it
+        // go on in the next frame.
         private static void Advance(Coroutine co)
         {
             co.m_LastFrame = Time.m_FrameCount;
-            while (!co.m_Done)
+            object yielded;
+            do
             {
-                if (co.m_Stack.Count == 0)
-                {
-                    co.Stop();
-                    return;
-                }
-                IEnumerator top = co.m_Stack.Peek();
                 bool moved;
                 try
                 {
-                    moved = top.MoveNext();
+                    moved = co.m_Routine.MoveNext();
                 }
                 catch (Exception e)
                 {
@@ -548,78 +456,28 @@ namespace UnityEngine.StandIn
                     co.Stop();
                     return;
                 }
-                if (co.m_Done)
-                {
-                    return;
-                }
                 if (!moved)
                 {
-                    co.m_Stack.Pop();
-                    continue;
+                    co.Stop();
+                    return;
                 }
-                object yielded = top.Current;
-                IEnumerator nested = yielded as IEnumerator;
-                if (nested != null)
-                {
-                    co.m_Stack.Push(nested);
-                    continue;
-                }
-                co.m_Wait = yielded;
-                WaitForSeconds seconds = yielded as WaitForSeconds;
-                if (seconds != null)
-                {
-                    co.m_ResumeTime = Time.CurrentTime + seconds.m_Seconds;
-                }
-                return;
+                yielded = co.m_Routine.Current;
             }
+            while (yielded is WWW && !co.m_Done);
+            WaitForSeconds seconds = yielded as WaitForSeconds;
+            co.m_ResumeTime = seconds != null ? Time.CurrentTime + seconds.m_Seconds : 0;
         }
 
-        private static void RunCoroutines(Phase phase)
+        private static void RunCoroutines()
         {
             foreach (Coroutine co in coroutines.ToArray())
             {
-                if (co.m_Done)
-                {
-                    continue;
-                }
-                if (!co.m_Owner)
-                {
-                    co.Stop();
-                    continue;
-                }
-                if (Ready(co, phase))
+                if (!co.m_Done && co.m_LastFrame < Time.m_FrameCount && Time.m_Time >= co.m_ResumeTime - 1e-6)
                 {
                     Advance(co);
                 }
             }
             coroutines.RemoveAll(c => c.m_Done);
-        }
-
-        private static bool Ready(Coroutine co, Phase phase)
-        {
-            object wait = co.m_Wait;
-            if (wait is WaitForEndOfFrame)
-            {
-                return phase == Phase.EndOfFrame;
-            }
-            if (wait is WaitForFixedUpdate)
-            {
-                return phase == Phase.Fixed;
-            }
-            if (phase != Phase.Normal || co.m_LastFrame >= Time.m_FrameCount)
-            {
-                return false;
-            }
-            if (wait is WaitForSeconds)
-            {
-                return Time.m_Time >= co.m_ResumeTime - 1e-6;
-            }
-            Coroutine other = wait as Coroutine;
-            if (other != null)
-            {
-                return other.m_Done;
-            }
-            return true;
         }
 
         // ---- Invoke --------------------------------------------------------------------------------------------------
@@ -636,51 +494,23 @@ namespace UnityEngine.StandIn
             });
         }
 
-        internal static void CancelInvoke(MonoBehaviour target, string method)
+        private static void CancelInvokes(MonoBehaviour target)
         {
             foreach (InvokeTimer t in invokes)
             {
-                if (ReferenceEquals(t.Target, target) && (method == null || t.Method == method))
+                if (ReferenceEquals(t.Target, target))
                 {
                     t.Cancelled = true;
                 }
             }
         }
 
-        internal static bool IsInvoking(MonoBehaviour target, string method)
-        {
-            foreach (InvokeTimer t in invokes)
-            {
-                if (!t.Cancelled && ReferenceEquals(t.Target, target) && (method == null || t.Method == method))
-                {
-                    return true;
-                }
-            }
-            return false;
-        }
-
         private static void RunInvokes()
         {
             foreach (InvokeTimer t in invokes.ToArray())
             {
-                for (int guard = 0; guard < 1000 && !t.Cancelled; guard++)
+                while (!t.Cancelled && t.Frame < Time.m_FrameCount && Time.m_Time >= t.Due - 1e-6)
                 {
-                    if (!t.Target)
-                    {
-                        t.Cancelled = true;
-                        break;
-                    }
-                    if (t.Frame >= Time.m_FrameCount || Time.m_Time < t.Due - 1e-6)
-                    {
-                        break;
-                    }
-                    MethodInfo m = LifeMethods.Find(t.Target.GetType(), t.Method, null);
-                    if (m == null)
-                    {
-                        Debug.LogError("Trying to Invoke method: " + t.Target.GetType().Name + "." + t.Method + " couldn't be called.");
-                        t.Cancelled = true;
-                        break;
-                    }
                     if (t.Repeat > 0f)
                     {
                         t.Due += t.Repeat;
@@ -689,7 +519,7 @@ namespace UnityEngine.StandIn
                     {
                         t.Cancelled = true;
                     }
-                    LifeMethods.Call(t.Target, m, null);
+                    LifeMethods.Call(t.Target, LifeMethods.Find(t.Target.GetType(), t.Method, null), null);
                 }
             }
             invokes.RemoveAll(t => t.Cancelled);
@@ -697,12 +527,9 @@ namespace UnityEngine.StandIn
 
         // ---- destruction -----------------------------------------------------------------------------------------------
 
+        // Queued for the end of the frame (DestroyNow skips what is null or destroyed by then).
         internal static void Destroy(Object obj, float delay)
         {
-            if (ReferenceEquals(obj, null) || obj.m_Destroyed)
-            {
-                return;
-            }
             if (delay > 0f)
             {
                 delayedDestroys.Add(new KeyValuePair<Object, double>(obj, Time.m_Time + delay));
@@ -748,12 +575,6 @@ namespace UnityEngine.StandIn
             if (go != null)
             {
                 DestroyGameObject(go);
-                return;
-            }
-            Transform t = obj as Transform;
-            if (t != null)
-            {
-                Debug.LogError("Can't destroy Transform component of '" + t.name + "'. Destroy the game object instead.");
                 return;
             }
             Component c = obj as Component;
@@ -859,31 +680,22 @@ namespace UnityEngine.StandIn
             }
         }
 
+        // Stops the coroutines and Invokes of a component being destroyed.
         private static void StopBehaviour(Component c)
         {
-            MonoBehaviour mb = c as MonoBehaviour;
-            if (mb == null)
+            if (c is MonoBehaviour mb)
             {
-                return;
+                foreach (Coroutine co in mb.m_Coroutines.ToArray())
+                {
+                    co.Stop();
+                }
+                CancelInvokes(mb);
             }
-            foreach (Coroutine co in mb.m_Coroutines.ToArray())
-            {
-                co.Stop();
-            }
-            CancelInvoke(mb, null);
         }
 
-        internal static void DontDestroyOnLoad(Object target)
+        internal static void DontDestroyOnLoad(GameObject go)
         {
-            GameObject go = target as GameObject;
-            if (go == null && target is Component)
-            {
-                go = ((Component)target).m_GameObject;
-            }
-            if (go != null)
-            {
-                go.m_Transform.root.m_GameObject.m_DontDestroyOnLoad = true;
-            }
+            go.m_Transform.root.m_GameObject.m_DontDestroyOnLoad = true;
         }
 
         // ---- scenes and reset -------------------------------------------------------------------------------------------
