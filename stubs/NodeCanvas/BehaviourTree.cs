@@ -49,6 +49,8 @@ namespace NodeCanvas.BehaviourTrees
         }
     }
 
+    // Runs its children in order until one gives the status that ends the run (resuming a running child at the next
+    // tick); gives that status, or the other one when every child has run.
     public abstract class BTComposite : BTNode
     {
         public readonly List<BTNode> children = new List<BTNode>();
@@ -64,11 +66,9 @@ namespace NodeCanvas.BehaviourTrees
                 child.Reset();
             }
         }
-    }
 
-    // Runs its children in order; fails at the first that fails, succeeds when all succeed.
-    public class Sequencer : BTComposite
-    {
+        protected abstract Status EndsOn { get; }
+
         public override Status Execute(IBlackboard blackboard)
         {
             for (; current < children.Count; current++)
@@ -78,37 +78,32 @@ namespace NodeCanvas.BehaviourTrees
                 {
                     return Status.Running;
                 }
-                if (result == Status.Failure)
+                if (result == EndsOn)
                 {
                     current = 0;
-                    return Status.Failure;
+                    return EndsOn;
                 }
             }
             current = 0;
-            return Status.Success;
+            return EndsOn == Status.Failure ? Status.Success : Status.Failure;
         }
     }
 
-    // Runs its children in order; succeeds at the first that succeeds, fails when all fail.
+    // Fails at the first child that fails, succeeds when all succeed.
+    public class Sequencer : BTComposite
+    {
+        protected override Status EndsOn
+        {
+            get { return Status.Failure; }
+        }
+    }
+
+    // Succeeds at the first child that succeeds, fails when all fail.
     public class Selector : BTComposite
     {
-        public override Status Execute(IBlackboard blackboard)
+        protected override Status EndsOn
         {
-            for (; current < children.Count; current++)
-            {
-                Status result = children[current].Execute(blackboard);
-                if (result == Status.Running)
-                {
-                    return Status.Running;
-                }
-                if (result == Status.Success)
-                {
-                    current = 0;
-                    return Status.Success;
-                }
-            }
-            current = 0;
-            return Status.Failure;
+            get { return Status.Success; }
         }
     }
 
