@@ -3,22 +3,15 @@
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 public class CombatTests : GameTest
 {
-    const string Hud = "UIRoot/GameHUD/";
     const string Items = Hud + "ItemsPopup/";
 
     static PlayerContext Main
     {
         get { return Context.Me.PlayerContextManager.GetMainPlayer(); }
-    }
-
-    static Entity Hero
-    {
-        get { return Main.PlayerManager.Player; }
     }
 
     static Entity Spawn(string typeId, float x, float z, TeamID team)
@@ -45,12 +38,12 @@ public class CombatTests : GameTest
     }
 
     // Every hit: (target, attacker, damage).
-    List<(Entity, Entity, float)> RecordHits()
+    static List<(Entity, Entity, float)> RecordHits()
     {
         var hits = new List<(Entity, Entity, float)>();
-        Context.Me.EventManager.RegisterObserver(EventId.EntityDamaged, (id, args) =>
+        Observe(EventId.EntityDamaged, e =>
         {
-            DamageReceivedEvent hit = (DamageReceivedEvent)args;
+            DamageReceivedEvent hit = (DamageReceivedEvent)e;
             if (hit.Damage > 0f)
             {
                 hits.Add((hit.Entity, hit.Attacker, hit.Damage));
@@ -108,7 +101,6 @@ public class CombatTests : GameTest
     public void ItemsPopupListsTheStarterItemsAndUseOrDropChangesThem()
     {
         StartGame();
-        ResourceManager resources = Main.ResourceManager;
         Health(Hero).TakeDamage(100f, null);
         float hp = Health(Hero).CurHealth;
 
@@ -126,9 +118,9 @@ public class CombatTests : GameTest
         Assert.Equal("1/5", TextOf(Items + "Items/Slot1/NumValue"));
         Assert.Equal((hp + 50f) + "/250", TextOf(Items + "HeroDetailsContainer/HeroHealth"));
 
-        int food = resources.ResourceFood;
+        int food = Resources.ResourceFood;
         Do("click Items/Slot2", "click UseItemButton");
-        Assert.Equal(food + 20, resources.ResourceFood);
+        Assert.Equal(food + 20, Resources.ResourceFood);
         Assert.Equal("", TextOf(Items + "Items/Slot2/Text"));
 
         Do("click Items/Slot1", "click DropItemButton");
@@ -148,8 +140,8 @@ public class CombatTests : GameTest
         StartGame();
         EmptyInventory();
         var hits = RecordHits();
-        int stone = Main.ResourceManager.ResourceGold;
-        Entity townCenter = Context.Me.TeamManager.GetTeam(TeamID.Friendly).EntityList.First(e => e.TypeId == "bldTownCenter");
+        int stone = Resources.ResourceGold;
+        Entity townCenter = Find(TeamID.Friendly, "bldTownCenter");
 
         Entity enemy = Spawn("charEnemy", 1.5f, 0f, TeamID.Enemy);
         Do("wait 10");
@@ -158,7 +150,7 @@ public class CombatTests : GameTest
         Assert.Contains(hits, h => h.Item1 == enemy && h.Item2 == townCenter && h.Item3 == 5f);
         Assert.Contains(hits, h => h.Item1 == Hero && h.Item2 == enemy && h.Item3 == 8f);
         Assert.False(Health(enemy).IsAlive);
-        Assert.Equal(stone + 1, Main.ResourceManager.ResourceGold);
+        Assert.Equal(stone + 1, Resources.ResourceGold);
         Vector3 aim = townCenter.Get<TurretComponent>(ComponentType.TurretComponent).TurretGO.transform.forward;
         Assert.True(Vector3.Dot(aim, Vector3.right) > 0.9f);
         Assert.Empty(Exceptions);
@@ -168,8 +160,7 @@ public class CombatTests : GameTest
     public void HireTargetButtonHiresACreepForItsCostAndKillingACapturableCapturesIt()
     {
         StartGame();
-        ResourceManager resources = Main.ResourceManager;
-        int stone = resources.ResourceGold;
+        int stone = Resources.ResourceGold;
 
         Entity pirate = Spawn("charPirateCreep", 0f, 5f, TeamID.Hostile);
         Do("wait 3");
@@ -178,7 +169,7 @@ public class CombatTests : GameTest
 
         Do("click HireTargetButton");
         Assert.Equal(TeamID.Friendly, pirate.TeamId);
-        Assert.Equal(stone - 5, resources.ResourceGold);
+        Assert.Equal(stone - 5, Resources.ResourceGold);
         Assert.Equal(90f * 1.2f, Health(pirate).MaxHealth, 3);
         Assert.False(IsShown(Hud + "BaseHUD/HireTargetButton"));
 
@@ -188,8 +179,8 @@ public class CombatTests : GameTest
         Assert.True(Health(barbarian).IsAlive);
         Assert.Equal(90f * 1.2f, Health(barbarian).MaxHealth, 3);
         Assert.True(Health(barbarian).CurHealth > 90f);
-        Assert.Contains(barbarian, Context.Me.TeamManager.GetTeam(TeamID.Friendly).EntityList);
-        Assert.Equal(stone - 5, resources.ResourceGold);
+        Assert.Contains(barbarian, Active(TeamID.Friendly));
+        Assert.Equal(stone - 5, Resources.ResourceGold);
         Assert.Empty(Exceptions);
     }
 
@@ -224,7 +215,7 @@ public class CombatTests : GameTest
     public void ItemsGivenBeforeTheHeroSpawnsBuffItAndOtherSidesGetNoStarterItems()
     {
         Do("click Start", "click SinglePlayerButton", "click FixedDays", "wait 0.5");
-        Context.Me.EventManager.RegisterObserver(EventId.LevelLoaded, (id, args) =>
+        Observe(EventId.LevelLoaded, e =>
         {
             Main.ItemCollectibleManager.CollectItem("itemContainer", Item("itemAttackPotion"));
             Main.ItemCollectibleManager.CollectItem("itemContainer", Item("itemDefensePotion"));
@@ -298,10 +289,9 @@ public class CombatTests : GameTest
     public void AnEnemyDiesOnceAndPaysItsRewardWhileOtherTeamsPayNone()
     {
         StartGame();
-        ResourceManager resources = Main.ResourceManager;
-        int stone = resources.ResourceGold;
+        int stone = Resources.ResourceGold;
         int deaths = 0;
-        Context.Me.EventManager.RegisterObserver(EventId.EntityDied, (id, args) => deaths++);
+        Observe(EventId.EntityDied, e => deaths++);
 
         Entity enemy = Spawn("charEnemy", 40f, 40f, TeamID.Enemy);
         Health(enemy).TakeDamage(1000f, Hero);
@@ -309,13 +299,13 @@ public class CombatTests : GameTest
         Health(enemy).KillEntity(Hero, false);
         Assert.Equal(1, deaths);
         Assert.False(enemy.IsActive);
-        Assert.Equal(stone + 1, resources.ResourceGold);
+        Assert.Equal(stone + 1, Resources.ResourceGold);
 
         Entity captain = Spawn("charPirateCaptain", -40f, 40f, TeamID.Hostile);
         Health(captain).TakeDamage(1000f, Hero);
         Assert.Equal(2, deaths);
         Assert.Equal(TeamID.Hostile, captain.TeamId);
-        Assert.Equal(stone + 1, resources.ResourceGold);
+        Assert.Equal(stone + 1, Resources.ResourceGold);
 
         Do("wait 4");
         Assert.DoesNotContain(enemy, Context.Me.TeamManager.GetTeam(TeamID.Enemy).EntityList);
@@ -327,8 +317,7 @@ public class CombatTests : GameTest
     public void HireNeedsItsCostAndACapturedUnitIsNotCapturedAgain()
     {
         StartGame();
-        ResourceManager resources = Main.ResourceManager;
-        resources.TryConsumingCost(0, 0, resources.ResourceGold, null);
+        Resources.TryConsumingCost(0, 0, Resources.ResourceGold, null);
 
         Entity pirate = Spawn("charPirateCreep", 0f, 5f, TeamID.Hostile);
         Do("wait 3");
@@ -353,17 +342,16 @@ public class CombatTests : GameTest
     {
         StartGame();
         EmptyInventory();
-        ResourceManager resources = Main.ResourceManager;
         HealthComponent health = Health(Hero);
         health.TakeDamage(100f, null);
-        int food = resources.ResourceFood;
+        int food = Resources.ResourceFood;
 
         Do("click SpecialAttackButton");
         Assert.Equal(195f, health.CurHealth);
-        Assert.Equal(food - 5, resources.ResourceFood);
+        Assert.Equal(food - 5, Resources.ResourceFood);
 
         health.TakeDamage(100f, null);
-        resources.TryConsumingCost(resources.ResourceFood, 0, 0, null);
+        Resources.TryConsumingCost(Resources.ResourceFood, 0, 0, null);
         Do("click SpecialAttackButton");
         Assert.Equal(95f, health.CurHealth);
         Assert.Empty(Exceptions);

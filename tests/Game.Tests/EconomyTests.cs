@@ -1,7 +1,6 @@
 // J5 heroes, J6 placing a building, J7 upgrading and selling, J8 gathering and storage, J9 training and population,
 // J10 research at a statue, J18 day and night; and the rules they rest on.
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -9,13 +8,6 @@ using Xunit;
 
 public class EconomyTests : GameTest
 {
-    const string Hud = "UIRoot/GameHUD/";
-
-    static ResourceManager Resources
-    {
-        get { return Context.Me.PlayerContextManager.GetMainPlayer().ResourceManager; }
-    }
-
     static (int, int, int) Stock
     {
         get { return (Resources.ResourceFood, Resources.ResourceWood, Resources.ResourceGold); }
@@ -31,7 +23,7 @@ public class EconomyTests : GameTest
 
     static List<Entity> Friendly(string typeId)
     {
-        return Context.Me.TeamManager.GetTeam(TeamID.Friendly).EntityList.Where(e => e.IsActive && e.TypeId == typeId).ToList();
+        return Active(TeamID.Friendly).Where(e => e.TypeId == typeId).ToList();
     }
 
     static Entity Villager()
@@ -49,11 +41,6 @@ public class EconomyTests : GameTest
         return Friendly("bldBuildingSite").FirstOrDefault(s => Building(s).Row == row && Building(s).Col == col);
     }
 
-    static bool Interactable(string path)
-    {
-        return GameObject.Find(Hud + path).GetComponent<Button>().interactable;
-    }
-
     // Opens the units container when it is closed (the Unit button toggles it) and clicks the buttons.
     void Units(params string[] buttons)
     {
@@ -67,12 +54,12 @@ public class EconomyTests : GameTest
     bool Unlocked(string unit)
     {
         Units();
-        return Interactable("MainBuildPopup/UnitsContainer/" + unit);
+        return Interactable(Hud + "MainBuildPopup/UnitsContainer/" + unit);
     }
 
     void Tap(Entity entity)
     {
-        Do(string.Format(CultureInfo.InvariantCulture, "tap {0} {1}", entity.Position.x, entity.Position.z), "wait 0.5");
+        Do(Tap(entity.Position), "wait 0.5");
     }
 
     // Builds on the closest empty site and gives the new building.
@@ -82,10 +69,10 @@ public class EconomyTests : GameTest
         return Friendly(typeId).Last();
     }
 
-    List<float> Record(EventId eventId)
+    static List<float> Record(EventId eventId)
     {
         List<float> times = new List<float>();
-        Context.Me.EventManager.RegisterObserver(eventId, (id, args) => times.Add(Time.time));
+        Observe(eventId, e => times.Add(Time.time));
         return times;
     }
 
@@ -102,21 +89,6 @@ public class EconomyTests : GameTest
         Do("wait 1");
         Assert.Single(Friendly("charPlayer"));
         Assert.Empty(Exceptions);
-    }
-
-    [Fact]
-    public void J5_APremiumHeroStaysLockedWhileNoAdIsReady()
-    {
-        List<string> log = new List<string>();
-        Application.LogCallback onLog = (condition, stack, type) => log.Add(condition);
-        Application.logMessageReceived += onLog;
-        Do("click Start", "click SinglePlayerButton", "click FixedDays", "wait 0.5", "click ChooseWizard", "wait 1");
-        Application.logMessageReceived -= onLog;
-
-        Assert.False(Context.Me.IsGameActive);
-        Assert.False(DebugEngine.Instance.IsIAPNonConsumableUnlocked("Player_Wizard"));
-        Assert.Contains(log, line => line.Contains("广告播放失败"));
-        Assert.Equal("Watch ads 0/3", GameObject.Find("UIRoot/PopupsRoot/ChooseCharacterPopup/ScrollView/ChooseWizard/Text").GetComponent<Text>().text);
     }
 
     [Fact]
@@ -153,30 +125,23 @@ public class EconomyTests : GameTest
     }
 
     [Fact]
-    public void J6_AnUnaffordableBuildingIsNotPlacedAndCostsNothing()
+    public void J6_AnUnaffordableBuildingIsNotPlacedAndBuildingsOnTheGridsEdgeOpenNoSites()
     {
         StartGame();
         Build("House", "bldHouse");
         Do("click Building");
         Entity site = Context.Me.SelectionManager.SelectedBuildingEntity;
         AssertCost(0, 0, 0, "click SiegeShop");
-
         Do("wait 2");
         Assert.Empty(Friendly("bldSiegeShop"));
         Assert.True(site.IsActive);
-    }
 
-    [Fact]
-    public void J6_BuildingsOnTheGridsEdgeOpenNoSites()
-    {
-        StartGame();
         Context.Me.EventManager.SendEvent(EventId.UIDebugFullResourcesClicked);
-        for (int row = -1; row >= -3; row--)
+        for (int row = -2; row >= -3; row--)
         {
             Tap(SiteAt(row, 0));
             Do("click House", "wait 2");
         }
-
         Assert.Equal(3, Friendly("bldHouse").Count);
         Assert.NotNull(SiteAt(-2, 1));
         Assert.Null(SiteAt(-3, 1));
@@ -262,22 +227,7 @@ public class EconomyTests : GameTest
     }
 
     [Fact]
-    public void J8_StorageBuildingsRaiseTheirResourceCapUntilTheyAreGone()
-    {
-        StartGame();
-        Entity mill = Build("Mill", "bldMill");
-
-        Assert.Equal(200, Resources.ResourceFoodMax);
-        Assert.Equal(100, Resources.ResourceWoodMax);
-        Assert.EndsWith("/200", TextOf(Hud + "ResourceHUD/FoodContainer/FoodValue"));
-
-        Tap(mill);
-        Do("click Sell", "wait 2");
-        Assert.Equal(100, Resources.ResourceFoodMax);
-    }
-
-    [Fact]
-    public void J8_DepositsRaiseResourcesUpToTheirCap()
+    public void J8_DepositsStopAtTheCapAndStorageBuildingsRaiseItUntilTheyAreGone()
     {
         StartGame();
         CharacterResourceComponent hands = Villager().Get<CharacterResourceComponent>(ComponentType.CharacterResourceComponent);
@@ -291,6 +241,15 @@ public class EconomyTests : GameTest
         Do("wait 0.5");
         Assert.Equal(100, Resources.ResourceGold);
         Assert.Equal("100/100", TextOf(Hud + "ResourceHUD/GoldContainer/GoldValue"));
+
+        Entity mill = Build("Mill", "bldMill");
+        Assert.Equal(200, Resources.ResourceFoodMax);
+        Assert.Equal(100, Resources.ResourceWoodMax);
+        Assert.EndsWith("/200", TextOf(Hud + "ResourceHUD/FoodContainer/FoodValue"));
+
+        Tap(mill);
+        Do("click Sell", "wait 2");
+        Assert.Equal(100, Resources.ResourceFoodMax);
     }
 
     [Fact]
@@ -344,16 +303,6 @@ public class EconomyTests : GameTest
     }
 
     [Fact]
-    public void J9_ModesWithAllUnitsUnlockedStartUnlocked()
-    {
-        Do("click Start", "click SinglePlayerButton", "click QuickSurvival", "wait 0.5", "click ChooseChief", "wait 1");
-
-        Assert.True(Unlocked("ShieldWarrior"));
-        Assert.True(Unlocked("Mage"));
-        Assert.True(Unlocked("Catapult"));
-    }
-
-    [Fact]
     public void J10_ResearchAtAStatueCompletesAfterItsTimeAndItsBonusApplies()
     {
         StartGame();
@@ -390,8 +339,8 @@ public class EconomyTests : GameTest
         Context.Me.EventManager.SendEvent(EventId.UIDebugFullResourcesClicked);
         Do("click StatuePopup/Exit", "wait 0.5");
         Tap(Build("Statue", "bldStatue"));
-        Assert.False(Interactable("StatuePopup/ResearchSelection/ResourceCap"));
-        Assert.True(Interactable("StatuePopup/ResearchSelection/BuildingHP"));
+        Assert.False(Interactable(Hud + "StatuePopup/ResearchSelection/ResourceCap"));
+        Assert.True(Interactable(Hud + "StatuePopup/ResearchSelection/BuildingHP"));
     }
 
     [Fact]

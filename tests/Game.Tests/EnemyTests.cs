@@ -9,21 +9,6 @@ public class EnemyTests : GameTest
 {
     const string BossTag = "towerRushRandomBoss";
 
-    void StartGame(string mode, bool hard = false)
-    {
-        Do("click Start", "click SinglePlayerButton");
-        if (hard)
-        {
-            Do("toggle ToggleHard on");
-        }
-        Do("click " + mode, "click ChooseChief");
-    }
-
-    void Observe(EventId eventId, Action<GameEvent> handler)
-    {
-        Context.Me.EventManager.RegisterObserver(eventId, (id, args) => handler(args));
-    }
-
     // Keeps the matching entities standing, as a capture does: a killing hit is refilled while
     // EntityAboutToDie is sent, so waves and bosses can run for long without ending the game.
     void Protect(Func<Entity, bool> match)
@@ -56,19 +41,14 @@ public class EnemyTests : GameTest
         return () => heals;
     }
 
-    static List<Entity> Active(TeamID team)
-    {
-        return Context.Me.TeamManager.GetTeam(team).EntityList.Where(e => e.IsActive).ToList();
-    }
-
-    // Counts the wave enemies spawned in each night (random map bosses are the SummonTowerRush ids).
+    // Counts the wave enemies spawned in each night.
     List<int> CountWaves()
     {
         List<int> waves = new List<int>();
         Observe(EventId.NightStarted, e => waves.Add(0));
         Observe(EventId.EntityInitialized, e =>
         {
-            if (waves.Count > 0 && e.Entity.TeamId == TeamID.Enemy && EntityUtils.IsCharacter(e.Entity) && !e.Entity.TypeId.EndsWith("SummonTowerRush"))
+            if (waves.Count > 0 && IsWaveEnemy(e.Entity))
             {
                 waves[waves.Count - 1]++;
             }
@@ -85,7 +65,7 @@ public class EnemyTests : GameTest
         List<Vector3> bosses = new List<Vector3>();
         Observe(EventId.SpawnedRandomEnemyOnMap, e => bosses.Add(EntityUtils.HasTag(e.Entity, BossTag) ? e.Entity.Position : Vector3.zero));
 
-        Do("wait 115");
+        Do("wait 114");
 
         Assert.Equal(new[] { 1, 2, 3, 4, 5 }, waves);
         Assert.NotEmpty(bosses);
@@ -94,41 +74,32 @@ public class EnemyTests : GameTest
     }
 
     [Fact]
-    public void HardWavesGrowFasterUpToTheirCapAndToughenEnemiesEachWave()
+    public void HardWavesGrowFasterUpToTheirCapToughenEachWaveAndKilledBossesFreeTheirPlaceUnderTheBossCap()
     {
-        StartGame("Infinite", true);
+        StartGame("Infinite", hard: true);
         Protect(IsTownCenter);
         List<int> waves = CountWaves();
+        int bossesSpawned = 0;
+        Observe(EventId.SpawnedRandomEnemyOnMap, e => bossesSpawned++);
 
-        Do("wait 300");
-
+        Do("wait 299");
         Assert.Equal(new[] { 1, 2, 3, 4, 6 }, waves.Take(5));
         Assert.Equal(DebugEngine.Instance.maxEnemiesHard, Context.Me.EnemyWaveManager.WaveNumEnemies);
         Assert.Equal(0.2f * waves.Count, DebugEngine.Instance.enemyHealthIncrease, 3);
         Assert.Equal(0.2f * waves.Count, DebugEngine.Instance.enemyAttackIncrease, 3);
-    }
 
-    [Fact]
-    public void KilledBossesFreeTheirPlaceUnderTheBossCap()
-    {
-        StartGame("Infinite", true);
-        Protect(IsTownCenter);
-        int spawned = 0;
-        Observe(EventId.SpawnedRandomEnemyOnMap, e => spawned++);
-
-        Do("wait 400");
+        Do("wait 100");
         List<Entity> bosses = Active(TeamID.Enemy).Where(e => EntityUtils.HasTag(e, BossTag)).ToList();
-        Assert.True(spawned >= 30);
+        Assert.True(bossesSpawned >= 30);
         Assert.InRange(bosses.Count, 1, 30);
 
-        int before = spawned;
+        int before = bossesSpawned;
         foreach (Entity boss in bosses)
         {
             Health(boss).Die(false, false);
         }
         Do("wait 15");
-
-        Assert.True(spawned > before);
+        Assert.True(bossesSpawned > before);
     }
 
     static MobPointBehavior Point(string name)
@@ -151,7 +122,7 @@ public class EnemyTests : GameTest
             }
         });
 
-        Do("wait 45");
+        Do("wait 44");
 
         MobPointBehavior[] points = GameObject.Find("Level/CreepRoot").GetComponentsInChildren<MobPointBehavior>();
         Assert.Equal(7, points.Length);
@@ -172,11 +143,21 @@ public class EnemyTests : GameTest
     }
 
     [Fact]
-    public void ADeadCreepRespawnsAtItsPointAfterItsRespawnTime()
+    public void CreepsHealOnePointASecondAndADeadCreepRespawnsAtItsPointAfterItsRespawnTime()
     {
         StartGame("Peaceful");
-        Do("wait 45");
+        Protect(IsTownCenter);
+        Do("wait 44");
         MobPointBehavior point = Point("Creep");
+        Entity creep = point.Entity;
+        Func<int> heals = CountHeals(creep);
+
+        Health(creep).TakeDamage(30f, null);
+        Do("wait 10");
+        Assert.InRange(heals(), 9, 10);
+        Do("wait 30");
+        Assert.Equal(Health(creep).MaxHealth, Health(creep).CurHealth);
+
         List<Vector3> spawns = new List<Vector3>();
         Observe(EventId.EntityInitialized, e =>
         {
@@ -185,8 +166,8 @@ public class EnemyTests : GameTest
                 spawns.Add(e.Entity.Position);
             }
         });
-
-        Health(point.Entity).Die(false, false);
+        // The respawn time is drawn between 10 and 40 s.
+        Health(creep).Die(false, false);
         Do("wait 9.5");
         Assert.Null(point.Entity);
 
@@ -195,30 +176,9 @@ public class EnemyTests : GameTest
         Assert.Equal(new[] { point.transform.position }, spawns);
     }
 
-    [Fact]
-    public void CreepsHealOnePointASecond()
-    {
-        StartGame("Peaceful");
-        Do("wait 45");
-        Entity creep = Point("Creep").Entity;
-        Func<int> heals = CountHeals(creep);
-
-        Health(creep).TakeDamage(30f, null);
-        Do("wait 10");
-
-        Assert.InRange(heals(), 9, 10);
-        Do("wait 30");
-        Assert.Equal(Health(creep).MaxHealth, Health(creep).CurHealth);
-    }
-
     static List<Entity> Towers()
     {
         return Active(TeamID.Enemy).Where(e => e.TypeId == "bldArcherTowerKnightSpawner").ToList();
-    }
-
-    static string GoalText()
-    {
-        return GameObject.Find("UIRoot/GameHUD/BaseHUD/GoalContainer/GoalText").GetComponent<UnityEngine.UI.Text>().text;
     }
 
     [Fact]
@@ -227,9 +187,8 @@ public class EnemyTests : GameTest
         StartGame("TowerRush");
         bool? won = null;
         Observe(EventId.GameOver, e => won = e.BoolValue);
-        Do("wait 1");
         Assert.Equal(5, Towers().Count);
-        Assert.Equal("0/10", GoalText());
+        Assert.Equal("0/10", TextOf(Hud + "BaseHUD/GoalContainer/GoalText"));
 
         for (int i = 0; i < 10 && won == null; i++)
         {
@@ -241,7 +200,7 @@ public class EnemyTests : GameTest
         }
 
         Assert.True(won);
-        Assert.Equal("10/10", GoalText());
+        Assert.Equal("10/10", TextOf(Hud + "BaseHUD/GoalContainer/GoalText"));
         Assert.Empty(Exceptions);
     }
 
@@ -250,12 +209,11 @@ public class EnemyTests : GameTest
     {
         // A spawn spot can be refused at random; a fixed seed keeps every spot of this run free.
         UnityEngine.Random.InitState(1);
-        StartGame("TowerRush", true);
+        StartGame("TowerRush", hard: true);
         Protect(e => IsTownCenter(e) || e.TypeId == "bldArcherTowerKnightSpawner");
         List<Entity> towers = new List<Entity>();
         int days = 0;
         Observe(EventId.DayStarted, e => days++);
-        Do("wait 1");
         towers.AddRange(Towers());
 
         Do("wait 105");
@@ -278,14 +236,13 @@ public class EnemyTests : GameTest
         int sent = 0;
         Observe(EventId.EntityInitialized, e =>
         {
-            if (e.Entity.TeamId == TeamID.Enemy && EntityUtils.IsCharacter(e.Entity) && !e.Entity.TypeId.EndsWith("SummonTowerRush"))
+            if (IsWaveEnemy(e.Entity))
             {
                 sent++;
             }
         });
         Observe(EventId.NightStarted, e => { nights.Add(sent); sent = 0; });
         Protect(e => e.TypeId == "bldArcherTowerKnightSpawner");
-        Do("wait 1");
         Entity tower = Towers()[0];
         Func<int> heals = CountHeals(tower);
         Health(tower).TakeDamage(50f, null);
@@ -307,7 +264,7 @@ public class EnemyTests : GameTest
     {
         StartGame("VillageVsVillage");
         ResourceManager resources = Context.Me.PlayerContextManager.GetPlayer(TeamID.Enemy).ResourceManager;
-        Do("wait 2");
+        Do("wait 1");
 
         Assert.Equal(5, Count(TeamID.Enemy, "charVillager"));
         Assert.Equal(2, Count(TeamID.Enemy, "bldFarm"));
@@ -329,7 +286,7 @@ public class EnemyTests : GameTest
     public void InAdventureTheAITrainsSoldiersThatFollowItsHero()
     {
         StartGame("Adventure");
-        Do("wait 30");
+        Do("wait 29");
 
         Entity hero = EntityUtils.GetTeamLeader(TeamID.Enemy);
         List<Entity> soldiers = Active(TeamID.Enemy).Where(e => e.TypeId == "charWarrior" || e.TypeId == "charArcherWoman").ToList();

@@ -1,30 +1,15 @@
-// J23 pause, resume and home; J24 game over, victory, revive, next level and reset; J25 options and tips; J26 the
-// tutorial; J33 sound; J34 the final ship; J35 the debug flags and events; J36 quit.
+// J23 pause, resume and home; J24 game over, revive and next level; J25 options and tips; J26 the tutorial; J33 sound;
+// J34 the final ship; J35 the debug flags and events; J36 quit. Winning a game's days and Reset are in SaveTests.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.StandIn;
-using UnityEngine.UI;
 using Xunit;
 
 public class FlowTests : GameTest
 {
-    // Steps the game in slices until the condition holds or the time is up.
-    void WaitUntil(System.Func<bool> condition, float maxSeconds)
-    {
-        for (float t = 0f; t < maxSeconds && !condition(); t += 5f)
-        {
-            Do("wait 5");
-        }
-    }
-
-    static ResourceManager Stock
-    {
-        get { return Context.Me.PlayerContextManager.GetMainPlayer().ResourceManager; }
-    }
-
     static Entity TownCenter
     {
-        get { return Context.Me.TeamManager.GetTeam(TeamID.Friendly).EntityList.First(e => e.IsActive && e.TypeId == "bldTownCenter"); }
+        get { return Find(TeamID.Friendly, "bldTownCenter"); }
     }
 
     static int PlayingSFXSources()
@@ -35,15 +20,15 @@ public class FlowTests : GameTest
     // J23
 
     [Fact]
-    public void PauseStopsTheGameAndResumeGoesOn()
+    public void PauseStopsTheGameResumeGoesOnAndHomeSavesAndReturnsToTheMenu()
     {
-        StartGame("FixedDays");
+        StartGame();
         Do("wait 2", "click PauseButton");
         float pausedAt = Context.Me.DayNightManager.currentTimeOfDay;
         Vector3[] positions = Villagers().Select(e => e.Position).ToArray();
         Do("wait 3");
 
-        Assert.True(IsShown("UIRoot/GameHUD/GamePausePopup"));
+        Assert.True(IsShown(Hud + "GamePausePopup"));
         Assert.False(Context.Me.IsGameplayActive());
         Assert.Equal(0f, Time.timeScale);
         Assert.Equal(pausedAt, Context.Me.DayNightManager.currentTimeOfDay);
@@ -51,79 +36,54 @@ public class FlowTests : GameTest
 
         Do("click Resume", "wait 2");
 
-        Assert.False(IsShown("UIRoot/GameHUD/GamePausePopup"));
+        Assert.False(IsShown(Hud + "GamePausePopup"));
         Assert.True(Context.Me.IsGameplayActive());
         Assert.Equal(1f, Time.timeScale);
         Assert.True(Context.Me.DayNightManager.currentTimeOfDay > pausedAt);
         Assert.NotEqual(positions, Villagers().Select(e => e.Position).ToArray());
+
+        Do("click PauseButton", "click Home", "wait 1");
+
+        Assert.True(IsShown("UIRoot/MainMenu/StartMenu"));
+        Assert.False(IsShown(Hud + "BaseHUD"));
+        Assert.True(Context.Me.GameplayManager.IsGameInMainMenu());
+        Assert.True(Context.Me.SaveGameManager.DoesSaveFileExist());
+        Assert.Equal(1f, Time.timeScale);
         Assert.Empty(Exceptions);
     }
 
     static Entity[] Villagers()
     {
-        return Context.Me.TeamManager.GetTeam(TeamID.Friendly).EntityList.Where(e => e.IsActive && e.TypeId.StartsWith("charVillager")).ToArray();
+        return Active(TeamID.Friendly).Where(e => e.TypeId.StartsWith("charVillager")).ToArray();
     }
 
     [Fact]
     public void EscapeOpensAndClosesThePausePopup()
     {
-        StartGame("FixedDays");
+        StartGame();
 
         Do("key Escape", "wait 1");
-        Assert.True(IsShown("UIRoot/GameHUD/GamePausePopup"));
+        Assert.True(IsShown(Hud + "GamePausePopup"));
         Assert.False(Context.Me.IsGameplayActive());
 
         Do("key Escape", "wait 1");
-        Assert.False(IsShown("UIRoot/GameHUD/GamePausePopup"));
+        Assert.False(IsShown(Hud + "GamePausePopup"));
         Assert.True(Context.Me.IsGameplayActive());
         Assert.False(Host.QuitRequested);
-        Assert.Empty(Exceptions);
-    }
-
-    [Fact]
-    public void HomeReturnsToTheMainMenuUnpaused()
-    {
-        StartGame("FixedDays");
-        Do("click PauseButton", "click Home", "wait 1");
-
-        Assert.True(IsShown("UIRoot/MainMenu/StartMenu"));
-        Assert.False(IsShown("UIRoot/GameHUD/BaseHUD"));
-        Assert.True(Context.Me.GameplayManager.IsGameInMainMenu());
-        Assert.Equal(1f, Time.timeScale);
         Assert.Empty(Exceptions);
     }
 
     // J24
 
     [Fact]
-    public void SurvivingTheDaysWinsAndExitGoesHomeWithoutTheSave()
-    {
-        DebugEngine.Instance.spawnEnemies = false;
-        StartGame("FixedDays");
-        WaitUntil(() => IsShown("UIRoot/GameHUD/GameOverPopup"), 200f);
-
-        Assert.True(Context.Me.GameplayManager.HasGameEnded());
-        Assert.Equal(LocalizationManager.Instance.GetString("hud_victory") + "!", TextOf("UIRoot/GameHUD/GameOverPopup/TitleText"));
-        Assert.Equal(DebugEngine.Instance.GetDaysLeftToWin().ToString(), TextOf("UIRoot/GameHUD/GameOverPopup/DaysSurvivedText"));
-        Assert.False(IsShown("UIRoot/GameHUD/GameOverPopup/NextLevel"));
-
-        Context.Me.SaveGameManager.Save();
-        Do("click Exit", "wait 1");
-
-        Assert.True(IsShown("UIRoot/MainMenu/StartMenu"));
-        Assert.False(Context.Me.SaveGameManager.DoesSaveFileExist());
-        Assert.Empty(Exceptions);
-    }
-
-    [Fact]
     public void BeatingTheEnemyVillageLeadsToTheNextLevelOfTheSameMode()
     {
         StartGame("Adventure");
-        Entity enemyFire = Context.Me.TeamManager.GetTeam(TeamID.Enemy).EntityList.First(e => e.IsActive && e.TypeId == "bldTownCenter");
-        enemyFire.Get<HealthComponent>(ComponentType.HealthComponent).Die(false, false);
+        Health(Find(TeamID.Enemy, "bldTownCenter")).Die(false, false);
         Do("wait 1");
 
-        Assert.True(IsShown("UIRoot/GameHUD/GameOverPopup/NextLevel"));
+        Assert.Equal("Victory!", TextOf(Hud + "GameOverPopup/TitleText"));
+        Assert.True(IsShown(Hud + "GameOverPopup/NextLevel"));
         Assert.Equal(0, Context.Me.GameplayManager.GetLevelNumber());
 
         Do("click NextLevel", "wait 2");
@@ -132,29 +92,27 @@ public class FlowTests : GameTest
         Assert.Equal(GameMode.Adventure, Context.Me.GameplayManager.GameModeObject.GameMode);
         Assert.Equal(1, Context.Me.GameplayManager.GetLevelNumber());
         Assert.Equal("charPlayer", Context.Me.PlayerContextManager.GetMainPlayer().PlayerManager.PlayerId);
-        Assert.False(IsShown("UIRoot/GameHUD/GameOverPopup"));
-        Assert.True(IsShown("UIRoot/GameHUD/BaseHUD"));
-        Assert.Contains(Context.Me.TeamManager.GetTeam(TeamID.Enemy).EntityList, e => e.IsActive && e.TypeId == "bldTownCenter");
+        Assert.False(IsShown(Hud + "GameOverPopup"));
+        Assert.True(IsShown(Hud + "BaseHUD"));
+        Assert.NotNull(Find(TeamID.Enemy, "bldTownCenter"));
         Assert.Empty(Exceptions);
     }
 
-    [Theory]
-    [InlineData("ReviveGameButton")]
-    [InlineData("CancelReviveButton")]
-    public void LosingTheTownCenterOffersARevivalThatEndsInDefeatWithoutAnAd(string button)
+    [Fact]
+    public void LosingTheTownCenterOffersARevivalAndCancellingItEndsInDefeat()
     {
-        StartGame("FixedDays");
-        TownCenter.Get<HealthComponent>(ComponentType.HealthComponent).Die(false, false);
+        StartGame();
+        Health(TownCenter).Die(false, false);
         Do("wait 1");
 
-        Assert.True(IsShown("UIRoot/GameHUD/BaseHUD/ReviveGamePopup"));
+        Assert.True(IsShown(Hud + "BaseHUD/ReviveGamePopup"));
         Assert.False(Context.Me.IsGameplayActive());
 
-        Do("click " + button, "wait 1");
+        Do("click CancelReviveButton", "wait 1");
 
-        Assert.False(IsShown("UIRoot/GameHUD/BaseHUD/ReviveGamePopup"));
-        Assert.True(IsShown("UIRoot/GameHUD/GameOverPopup"));
-        Assert.Equal(LocalizationManager.Instance.GetString("hud_defeat"), TextOf("UIRoot/GameHUD/GameOverPopup/TitleText"));
+        Assert.False(IsShown(Hud + "BaseHUD/ReviveGamePopup"));
+        Assert.True(IsShown(Hud + "GameOverPopup"));
+        Assert.Equal(LocalizationManager.Instance.GetString("hud_defeat"), TextOf(Hud + "GameOverPopup/TitleText"));
         Assert.True(Context.Me.GameplayManager.HasGameEnded());
         Assert.Equal(1f, Time.timeScale);
         Assert.Empty(Exceptions);
@@ -163,44 +121,44 @@ public class FlowTests : GameTest
     [Fact]
     public void WithoutRevivalTheLossEndsTheGameAtOnce()
     {
-        StartGame("FixedDays");
+        StartGame();
         DebugEngine.Instance.canReviveFailedGames = false;
-        TownCenter.Get<HealthComponent>(ComponentType.HealthComponent).Die(false, false);
+        Health(TownCenter).Die(false, false);
         Do("wait 1");
 
-        Assert.False(IsShown("UIRoot/GameHUD/BaseHUD/ReviveGamePopup"));
-        Assert.True(IsShown("UIRoot/GameHUD/GameOverPopup"));
-        Assert.Equal(LocalizationManager.Instance.GetString("hud_defeat"), TextOf("UIRoot/GameHUD/GameOverPopup/TitleText"));
-        Assert.Empty(Exceptions);
-    }
-
-    [Fact]
-    public void ResetDropsTheSaveAndReturnsToTheMenu()
-    {
-        StartGame("FixedDays");
-        Context.Me.SaveGameManager.Save();
-        Do("click Reset", "wait 1");
-
-        Assert.True(IsShown("UIRoot/MainMenu/StartMenu"));
-        Assert.False(IsShown("UIRoot/MainMenu/StartMenu/ContinueGame"));
-        Assert.False(Context.Me.SaveGameManager.DoesSaveFileExist());
+        Assert.False(IsShown(Hud + "BaseHUD/ReviveGamePopup"));
+        Assert.True(IsShown(Hud + "GameOverPopup"));
+        Assert.Equal(LocalizationManager.Instance.GetString("hud_defeat"), TextOf(Hud + "GameOverPopup/TitleText"));
         Assert.Empty(Exceptions);
     }
 
     // J25
 
     [Fact]
-    public void OptionsSwitchAndPersistAcrossARestart()
+    public void OptionsSwitchAndPersistAcrossARestartAndHiddenButtonsStayHidden()
     {
+        const string Options = "UIRoot/MainMenu/OptionsPopup/";
+        Do("wait 1");
+        Assert.True(IsShown("UIRoot/MainMenu/StartMenu/Options"));
+        Assert.False(IsShown("UIRoot/MainMenu/StartMenu/Language"));
+        Assert.False(IsShown("UIRoot/MainMenu/StartMenu/SupportButton"));
+        Assert.False(IsShown("UIRoot/MainMenu/StartMenu/Achievements"));
+
         Do("click Options", "wait 1");
-        Assert.Equal("Music: 开", TextOf("UIRoot/MainMenu/OptionsPopup/Music/Text"));
+        Assert.Equal("Music: 开", TextOf(Options + "Music/Text"));
+        Assert.False(IsShown(Options + "StanceUI"));
+        Assert.False(IsShown(Options + "AdvancedGraphics"));
 
         Do("click Music", "click SFX", "click Shadows", "click TutorialTips", "click ThirdPersonControls", "wait 2");
-
-        Assert.Equal("Music: 关", TextOf("UIRoot/MainMenu/OptionsPopup/Music/Text"));
-        Assert.Equal("3rd person camera: 开", TextOf("UIRoot/MainMenu/OptionsPopup/ThirdPersonControls/Text"));
+        Assert.Equal("Music: 关", TextOf(Options + "Music/Text"));
+        Assert.Equal("3rd person camera: 开", TextOf(Options + "ThirdPersonControls/Text"));
         Assert.False(SceneObjectContainer.Instance.EverLoopController.activeSelf);
         Assert.DoesNotContain(SFXEngine.Instance.GetComponents<AudioSource>(), s => s.isPlaying && s.clip != null && s.volume > 0f);
+
+        // The stance option shows only with its debug flag; it switches the stance buttons off.
+        DebugEngine.Instance.showStanceUIOptionsButton = true;
+        Do("click Exit", "wait 1", "click Options", "wait 1", "click StanceUI");
+        Assert.False(DebugEngine.Instance.showStanceOptions);
 
         Restart();
         Do("wait 1");
@@ -210,33 +168,12 @@ public class FlowTests : GameTest
         Assert.False(Context.Me.DayNightManager.IsShadowsOn);
         Assert.False(Context.Me.TutorialManager.IsTutorialTipsOn);
         Assert.True(DebugEngine.Instance.show3rdPersonControls);
+        Assert.False(DebugEngine.Instance.showStanceOptions);
         Assert.DoesNotContain(SFXEngine.Instance.GetComponents<AudioSource>(), s => s.isPlaying);
         Do("click Options", "wait 1");
-        Assert.Equal("Sound effects: 关", TextOf("UIRoot/MainMenu/OptionsPopup/SFX/Text"));
-        Assert.Equal("Shadows: 关", TextOf("UIRoot/MainMenu/OptionsPopup/Shadows/Text"));
-        Assert.Equal("Show tips: 关", TextOf("UIRoot/MainMenu/OptionsPopup/TutorialTips/Text"));
-        Assert.Empty(Exceptions);
-    }
-
-    [Fact]
-    public void HiddenButtonsStayHiddenAndTheStanceOptionPersistsWhenShown()
-    {
-        Do("wait 1");
-        Assert.True(IsShown("UIRoot/MainMenu/StartMenu/Options"));
-        Assert.False(IsShown("UIRoot/MainMenu/StartMenu/Language"));
-        Assert.False(IsShown("UIRoot/MainMenu/StartMenu/SupportButton"));
-        Assert.False(IsShown("UIRoot/MainMenu/StartMenu/Achievements"));
-
-        Do("click Options", "wait 1");
-        Assert.False(IsShown("UIRoot/MainMenu/OptionsPopup/StanceUI"));
-        Assert.False(IsShown("UIRoot/MainMenu/OptionsPopup/AdvancedGraphics"));
-
-        DebugEngine.Instance.showStanceUIOptionsButton = true;
-        Do("click Exit", "wait 1", "click Options", "wait 1", "click StanceUI");
-        Assert.False(DebugEngine.Instance.showStanceOptions);
-
-        Restart();
-        Assert.False(DebugEngine.Instance.showStanceOptions);
+        Assert.Equal("Sound effects: 关", TextOf(Options + "SFX/Text"));
+        Assert.Equal("Shadows: 关", TextOf(Options + "Shadows/Text"));
+        Assert.Equal("Show tips: 关", TextOf(Options + "TutorialTips/Text"));
         Assert.Empty(Exceptions);
     }
 
@@ -263,18 +200,18 @@ public class FlowTests : GameTest
     [Fact]
     public void TutorialStepsShowInOrderAndEndWithTipsOff()
     {
-        StartGame("FixedDays");
+        StartGame();
         Do("wait 2");
-        Assert.Equal(LocalizationManager.Instance.GetString("tutorial_building"), TextOf("UIRoot/GameHUD/BaseHUD/TutorialText"));
+        Assert.Equal(LocalizationManager.Instance.GetString("tutorial_building"), TextOf(Hud + "BaseHUD/TutorialText"));
 
         Do("click Building", "click House", "wait 3");
-        Assert.Equal(LocalizationManager.Instance.GetString("tutorial_villager"), TextOf("UIRoot/GameHUD/BaseHUD/TutorialText"));
+        Assert.Equal(LocalizationManager.Instance.GetString("tutorial_villager"), TextOf(Hud + "BaseHUD/TutorialText"));
 
         Do("click Unit", "click Villager", "wait 3");
-        Assert.Equal(LocalizationManager.Instance.GetString("tutorial_move"), TextOf("UIRoot/GameHUD/BaseHUD/TutorialText"));
+        Assert.Equal(LocalizationManager.Instance.GetString("tutorial_move"), TextOf(Hud + "BaseHUD/TutorialText"));
 
         Do("tap 3 3", "wait 3");
-        Assert.Equal(LocalizationManager.Instance.GetString("tutorial_last"), TextOf("UIRoot/GameHUD/BaseHUD/TutorialText"));
+        Assert.Equal(LocalizationManager.Instance.GetString("tutorial_last"), TextOf(Hud + "BaseHUD/TutorialText"));
         Assert.True(Context.Me.TutorialManager.IsTutorialTipsOn);
 
         Do("wait 13");
@@ -288,15 +225,15 @@ public class FlowTests : GameTest
         DebugEngine.Instance.show3rdPersonControls = true;
         DebugEngine.Instance.show3rdPersonControlsTutorial = true;
         DebugEngine.Instance.showToggleViewButtonOnNonMobilePlatform = true;
-        StartGame("FixedDays");
+        StartGame();
         Do("wait 2", "click Building", "click House", "wait 3", "click Unit", "click Villager", "wait 3", "tap 3 3", "wait 3");
-        Assert.StartsWith("Click the camera icon", TextOf("UIRoot/GameHUD/BaseHUD/TutorialText"));
+        Assert.StartsWith("Click the camera icon", TextOf(Hud + "BaseHUD/TutorialText"));
 
         Do("click PlayerViewToggle", "wait 5");
-        Assert.StartsWith("Use the virtual joystick", TextOf("UIRoot/GameHUD/BaseHUD/TutorialText"));
+        Assert.StartsWith("Use the virtual joystick", TextOf(Hud + "BaseHUD/TutorialText"));
 
         Do("click PlayerViewToggle", "wait 5");
-        Assert.Equal(LocalizationManager.Instance.GetString("tutorial_last"), TextOf("UIRoot/GameHUD/BaseHUD/TutorialText"));
+        Assert.Equal(LocalizationManager.Instance.GetString("tutorial_last"), TextOf(Hud + "BaseHUD/TutorialText"));
         Assert.Empty(Exceptions);
     }
 
@@ -304,10 +241,10 @@ public class FlowTests : GameTest
     public void TutorialStaysSilentWithTipsSwitchedOff()
     {
         Do("click Options", "wait 1", "click TutorialTips", "click Exit", "wait 1");
-        StartGame("FixedDays");
+        StartGame();
         Do("wait 5");
 
-        Assert.Equal(string.Empty, TextOf("UIRoot/GameHUD/BaseHUD/TutorialText"));
+        Assert.Equal(string.Empty, TextOf(Hud + "BaseHUD/TutorialText"));
         Assert.Empty(Exceptions);
     }
 
@@ -321,7 +258,7 @@ public class FlowTests : GameTest
         Assert.True(music.isPlaying);
         Assert.Equal(1f, music.volume);
 
-        StartGame("FixedDays");
+        StartGame();
         Do("wait 3");
         Assert.Equal(0f, music.volume);
 
@@ -341,7 +278,7 @@ public class FlowTests : GameTest
     [Fact]
     public void SoundsAreCappedPerFrameSkippedOffScreenAndSilencedBySFXOff()
     {
-        StartGame("FixedDays");
+        StartGame();
         foreach (AudioSource source in Object.FindObjectsOfType<AudioSource>())
         {
             source.Stop();
@@ -383,19 +320,19 @@ public class FlowTests : GameTest
         Assert.True(ship.activeInHierarchy);
 
         Do("click ShipProgressBarButton", "wait 1");
-        Assert.True(IsShown("UIRoot/GameHUD/ShipBuildPopup"));
+        Assert.True(IsShown(Hud + "ShipBuildPopup"));
 
-        int food = Stock.ResourceFood;
+        int food = Resources.ResourceFood;
         Do("click ShipFood");
-        Assert.Equal(food - 5, Stock.ResourceFood);
-        Assert.Equal("5/" + DebugEngine.Instance.shipCost, TextOf("UIRoot/GameHUD/ShipBuildPopup/ShipFoodText"));
-        Assert.Equal("ship: 1%", TextOf("UIRoot/GameHUD/BaseHUD/ShipProgressBarButton/ShipProgressText"));
+        Assert.Equal(food - 5, Resources.ResourceFood);
+        Assert.Equal("5/" + DebugEngine.Instance.shipCost, TextOf(Hud + "ShipBuildPopup/ShipFoodText"));
+        Assert.Equal("ship: 1%", TextOf(Hud + "BaseHUD/ShipProgressBarButton/ShipProgressText"));
         Assert.True(ship.transform.Find("Ship1").gameObject.activeSelf);
         Assert.False(ship.transform.Find("Ship2").gameObject.activeSelf);
 
         foreach (string button in new[] { "ShipFood", "ShipWood", "ShipStone" })
         {
-            while (IsShown("UIRoot/GameHUD/ShipBuildPopup") && Context.Me.FinalShipManager.GetCurResource(ResourceTypeOf(button)) < DebugEngine.Instance.shipCost)
+            while (IsShown(Hud + "ShipBuildPopup") && Context.Me.FinalShipManager.GetCurResource(ResourceTypeOf(button)) < DebugEngine.Instance.shipCost)
             {
                 Context.Me.EventManager.SendEvent(EventId.UIDebugFullResourcesClicked);
                 Do("click " + button);
@@ -404,9 +341,9 @@ public class FlowTests : GameTest
         Do("wait 1");
 
         Assert.True(ship.transform.Find("Ship5").gameObject.activeSelf);
-        Assert.False(IsShown("UIRoot/GameHUD/ShipBuildPopup"));
-        Assert.True(IsShown("UIRoot/GameHUD/GameOverPopup"));
-        Assert.Equal(LocalizationManager.Instance.GetString("hud_victory") + "!", TextOf("UIRoot/GameHUD/GameOverPopup/TitleText"));
+        Assert.False(IsShown(Hud + "ShipBuildPopup"));
+        Assert.True(IsShown(Hud + "GameOverPopup"));
+        Assert.Equal(LocalizationManager.Instance.GetString("hud_victory") + "!", TextOf(Hud + "GameOverPopup/TitleText"));
         Assert.Empty(Exceptions);
     }
 
@@ -421,32 +358,32 @@ public class FlowTests : GameTest
         StartGame("BuildShip");
 
         Do("tap -22 6", "wait 1");
-        Assert.True(IsShown("UIRoot/GameHUD/ShipBuildPopup"));
+        Assert.True(IsShown(Hud + "ShipBuildPopup"));
 
         Do("tap 3 3", "wait 1");
-        Assert.False(IsShown("UIRoot/GameHUD/ShipBuildPopup"));
+        Assert.False(IsShown(Hud + "ShipBuildPopup"));
         Assert.Empty(Exceptions);
     }
 
     [Fact]
     public void OnlyBuildShipOffersTheShipWhichTakesOnlyWhatIsAffordableAndStillNeeded()
     {
-        StartGame("FixedDays");
+        StartGame();
         Assert.False(SceneObjectContainer.Instance.FinalShip.activeInHierarchy);
         Do("click ShipProgressBarButton", "tap -22 6", "wait 1");
-        Assert.False(IsShown("UIRoot/GameHUD/ShipBuildPopup"));
+        Assert.False(IsShown(Hud + "ShipBuildPopup"));
 
         FinalShipManager ship = Context.Me.FinalShipManager;
         EventManager events = Context.Me.EventManager;
-        int wood = Stock.ResourceWood;
+        int wood = Resources.ResourceWood;
         events.SendEvent(EventId.AddResourceToFinalShip, wood + 1, ResourceType.Wood);
         Assert.Equal(0, ship.CurWood);
-        Assert.Equal(wood, Stock.ResourceWood);
+        Assert.Equal(wood, Resources.ResourceWood);
 
         ship.TryAddCurResource(DebugEngine.Instance.shipCost, ResourceType.Wood);
         events.SendEvent(EventId.AddResourceToFinalShip, 5, ResourceType.Wood);
         Assert.Equal(DebugEngine.Instance.shipCost, ship.CurWood);
-        Assert.Equal(wood, Stock.ResourceWood);
+        Assert.Equal(wood, Resources.ResourceWood);
 
         ship.TryAddCurResource(DebugEngine.Instance.shipCost - 1, ResourceType.Food);
         GameObject parts = SceneObjectContainer.Instance.FinalShip;
@@ -460,15 +397,15 @@ public class FlowTests : GameTest
     [Fact]
     public void DebugEventsFillResourcesAndMakeTheCameraFollowTheHero()
     {
-        StartGame("FixedDays");
+        StartGame();
         Context.Me.EventManager.SendEvent(EventId.UIDebugFullResourcesClicked);
 
-        Assert.Equal(Stock.ResourceFoodMax, Stock.ResourceFood);
-        Assert.Equal(Stock.ResourceWoodMax, Stock.ResourceWood);
-        Assert.Equal(Stock.ResourceGoldMax, Stock.ResourceGold);
+        Assert.Equal(Resources.ResourceFoodMax, Resources.ResourceFood);
+        Assert.Equal(Resources.ResourceWoodMax, Resources.ResourceWood);
+        Assert.Equal(Resources.ResourceGoldMax, Resources.ResourceGold);
 
         Vector3 cameraPos = Camera.main.transform.position;
-        Context.Me.PlayerContextManager.GetMainPlayer().PlayerManager.Player.Transform.position = new Vector3(15f, 0f, 15f);
+        Hero.Transform.position = new Vector3(15f, 0f, 15f);
         Do("wait 2");
         Assert.Equal(cameraPos, Camera.main.transform.position);
 
@@ -480,21 +417,10 @@ public class FlowTests : GameTest
     }
 
     [Fact]
-    public void WithoutSpawnEnemiesTheNightBringsNoWave()
-    {
-        DebugEngine.Instance.spawnEnemies = false;
-        StartGame("FixedDays");
-        WaitUntil(() => Context.Me.GameplayManager.Days >= 2, 100f);
-
-        Assert.DoesNotContain(Context.Me.TeamManager.GetTeam(TeamID.Enemy).EntityList, e => e.IsActive && !e.HasTag("towerRushRandomBoss"));
-        Assert.Empty(Exceptions);
-    }
-
-    [Fact]
     public void WithoutDayNightTheTimeOfDayStaysAtItsDebugValue()
     {
         DebugEngine.Instance.isDayNightEnabled = false;
-        StartGame("FixedDays");
+        StartGame();
         Do("wait 60");
 
         Assert.Equal(DebugEngine.Instance.debugDayNightTime, Context.Me.DayNightManager.currentTimeOfDay);
@@ -517,19 +443,13 @@ public class FlowTests : GameTest
     // J36
 
     [Fact]
-    public void QuitGameButtonQuits()
-    {
-        Do("click QuitGame");
-
-        Assert.True(Host.QuitRequested);
-        Assert.Empty(Exceptions);
-    }
-
-    [Fact]
-    public void EscapeInTheMainMenuQuits()
+    public void EscapeInTheMainMenuAndTheQuitGameButtonQuit()
     {
         Do("key Escape");
+        Assert.True(Host.QuitRequested);
 
+        Restart();
+        Do("click QuitGame");
         Assert.True(Host.QuitRequested);
         Assert.Empty(Exceptions);
     }

@@ -1,8 +1,10 @@
 // Starts the game the way the example does: a fresh scene on the stand-in engine, commands run through
-// the host's own command runner, and a save folder of the test's own. Exceptions the game logs are kept.
+// the host's own command runner, and a save folder of the test's own. What the game logs is kept.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
@@ -11,7 +13,11 @@ using Xunit;
 
 public abstract class GameTest : IDisposable
 {
+    protected const string Hud = "UIRoot/GameHUD/";
+
     protected readonly List<string> Exceptions = new List<string>();
+    // Every line the game logs.
+    protected readonly List<string> Log = new List<string>();
     readonly string saveFolder = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
 
     protected GameTest()
@@ -33,9 +39,25 @@ public abstract class GameTest : IDisposable
     }
 
     // Starts a new single-player game of that mode with that hero, as a player clicks through the menu.
-    protected void StartGame(string mode = "FixedDays", string hero = "ChooseChief")
+    protected void StartGame(string mode = "FixedDays", string hero = "ChooseChief", bool hard = false)
     {
-        Do("click Start", "click SinglePlayerButton", "click " + mode, "click " + hero, "wait 1");
+        Do("click Start", "click SinglePlayerButton");
+        if (hard)
+        {
+            Do("toggle ToggleHard on");
+        }
+        Do("click " + mode, "click " + hero, "wait 1");
+    }
+
+    // The command that taps that point of the ground.
+    protected static string Tap(Vector3 ground)
+    {
+        return string.Format(CultureInfo.InvariantCulture, "tap {0} {1}", ground.x, ground.z);
+    }
+
+    protected static void Observe(EventId eventId, Action<GameEvent> handler)
+    {
+        Context.Me.EventManager.RegisterObserver(eventId, (id, args) => handler(args));
     }
 
     protected static string TextOf(string path)
@@ -49,9 +71,42 @@ public abstract class GameTest : IDisposable
         return go != null && go.activeInHierarchy;
     }
 
+    protected static bool Interactable(string path)
+    {
+        return GameObject.Find(path).GetComponent<UnityEngine.UI.Button>().interactable;
+    }
+
     protected static HealthComponent Health(Entity entity)
     {
         return entity.Get<HealthComponent>(ComponentType.HealthComponent);
+    }
+
+    // The player's resources and hero.
+    protected static ResourceManager Resources
+    {
+        get { return Context.Me.PlayerContextManager.GetMainPlayer().ResourceManager; }
+    }
+
+    protected static Entity Hero
+    {
+        get { return Context.Me.PlayerContextManager.GetMainPlayer().PlayerManager.Player; }
+    }
+
+    // The team's living entities, and the first of them of that type (null when there is none).
+    protected static List<Entity> Active(TeamID team)
+    {
+        return Context.Me.TeamManager.GetTeam(team).EntityList.Where(e => e.IsActive).ToList();
+    }
+
+    protected static Entity Find(TeamID team, string typeId)
+    {
+        return Active(team).FirstOrDefault(e => e.TypeId == typeId);
+    }
+
+    // An enemy character that a wave or a tower sends (random map bosses are the SummonTowerRush ids).
+    protected static bool IsWaveEnemy(Entity entity)
+    {
+        return entity.TeamId == TeamID.Enemy && EntityUtils.IsCharacter(entity) && !entity.TypeId.EndsWith("SummonTowerRush");
     }
 
     // Restarts the program on the same save folder, as a second run of the example would.
@@ -74,6 +129,7 @@ public abstract class GameTest : IDisposable
 
     void OnLog(string condition, string stackTrace, LogType type)
     {
+        Log.Add(condition);
         if (type == LogType.Exception)
         {
             Exceptions.Add(condition + "\n" + stackTrace);

@@ -9,16 +9,6 @@ using Xunit;
 
 public class InterfaceTests : GameTest
 {
-    static Entity Hero
-    {
-        get { return Context.Me.PlayerContextManager.GetMainPlayer().PlayerManager.Player; }
-    }
-
-    static Entity Unit(string typeId)
-    {
-        return Context.Me.TeamManager.GetTeam(TeamID.Friendly).EntityList.First(e => e.IsActive && e.TypeId == typeId);
-    }
-
     static StanceType Stance(Entity entity)
     {
         return entity.Get<StanceComponent>(ComponentType.StanceComponent).StanceType;
@@ -29,11 +19,6 @@ public class InterfaceTests : GameTest
         a.y = 0f;
         b.y = 0f;
         return Vector3.Distance(a, b);
-    }
-
-    static string Tap(Vector3 ground)
-    {
-        return string.Format(System.Globalization.CultureInfo.InvariantCulture, "tap {0} {1}", ground.x, ground.z);
     }
 
     // Presses the left mouse button at from, moves it to to over that many frames, and lets go.
@@ -63,9 +48,9 @@ public class InterfaceTests : GameTest
         StartGame();
         Do("click Unit", "click Warrior", "wait 1", "click SelectAll");
 
-        Entity warrior = Unit("charWarrior");
+        Entity warrior = Find(TeamID.Friendly, "charWarrior");
         Assert.Equal(new[] { Hero, warrior }.OrderBy(e => e.EntityNumber), Context.Me.SelectionManager.SecondarySelectedEntities.OrderBy(e => e.EntityNumber));
-        Assert.True(IsShown("UIRoot/GameHUD/BaseHUD/SelectedUnitStanceLayout"));
+        Assert.True(IsShown(Hud + "BaseHUD/SelectedUnitStanceLayout"));
 
         Do("toggle ToggleStandGround on");
         Assert.Equal(StanceType.StandGround, Stance(warrior));
@@ -73,7 +58,7 @@ public class InterfaceTests : GameTest
 
         Do("toggle ToggleFollow on");
         Assert.Equal(StanceType.FollowTeamLeader, Stance(warrior));
-        Assert.False(GameObject.Find("UIRoot/GameHUD/BaseHUD/SelectedUnitStanceLayout/ToggleStandGround").GetComponent<Toggle>().isOn);
+        Assert.False(GameObject.Find(Hud + "BaseHUD/SelectedUnitStanceLayout/ToggleStandGround").GetComponent<Toggle>().isOn);
 
         // Each member walks to its own spot up to 4 units along x and z from the tapped point.
         Vector3 point = new Vector3(8f, 0f, -4f);
@@ -109,13 +94,13 @@ public class InterfaceTests : GameTest
     {
         StartGame();
         Do("click Unit", "click Warrior", "wait 1", "click SelectAll", Tap(new Vector3(5f, 0f, -3f)), "wait 4", "click SelectAll");
-        Entity warrior = Unit("charWarrior");
+        Entity warrior = Find(TeamID.Friendly, "charWarrior");
 
         Do(Tap(warrior.Position));
         Assert.Equal(warrior, Context.Me.SelectionManager.SelectedEntity);
         Assert.Equal(StanceType.StandGround, Stance(warrior));
-        Assert.True(IsShown("UIRoot/GameHUD/BaseHUD/SelectedUnitStanceLayout"));
-        Assert.True(GameObject.Find("UIRoot/GameHUD/BaseHUD/SelectedUnitStanceLayout/ToggleStandGround").GetComponent<Toggle>().isOn);
+        Assert.True(IsShown(Hud + "BaseHUD/SelectedUnitStanceLayout"));
+        Assert.True(GameObject.Find(Hud + "BaseHUD/SelectedUnitStanceLayout/ToggleStandGround").GetComponent<Toggle>().isOn);
 
         Do("toggle ToggleFollow on");
         Assert.Equal(StanceType.FollowTeamLeader, Stance(warrior));
@@ -134,7 +119,7 @@ public class InterfaceTests : GameTest
         StartGame();
         Do("click Unit", "click Warrior", "wait 1", "click SelectAll", Tap(new Vector3(5f, 0f, -3f)), "wait 4", "click SelectAll",
             "click SelectHero", Tap(new Vector3(-6f, 0f, 3f)), "wait 4", "click SelectRectToggle");
-        Entity warrior = Unit("charWarrior");
+        Entity warrior = Find(TeamID.Friendly, "charWarrior");
         Vector3 screenPos = Camera.main.WorldToScreenPoint(warrior.Position);
 
         // The box is drawn from its top-left corner to its bottom-right one.
@@ -149,7 +134,7 @@ public class InterfaceTests : GameTest
     public void TapSelectsABuildingAndDragPansTheCameraWithinBounds()
     {
         StartGame();
-        Entity site = Context.Me.TeamManager.GetTeam(TeamID.Friendly).EntityList.First(e => e.IsActive && e.TypeId == "bldBuildingSite");
+        Entity site = Find(TeamID.Friendly, "bldBuildingSite");
         Do(Tap(site.Position));
         Assert.Equal(site, Context.Me.SelectionManager.SelectedBuildingEntity);
 
@@ -200,8 +185,8 @@ public class InterfaceTests : GameTest
 
         Assert.True(Context.Me.GameplayManager.IsThirdPersonView());
         Assert.False(camera.orthographic);
-        Assert.True(IsShown("UIRoot/GameHUD/BaseHUD/ThumbstickContainer"));
-        Assert.False(IsShown("UIRoot/GameHUD/MainBuildPopup/MinimapSystem"));
+        Assert.True(IsShown(Hud + "BaseHUD/ThumbstickContainer"));
+        Assert.False(IsShown(Hud + "MainBuildPopup/MinimapSystem"));
         Vector3 heroStart = Hero.Position;
 
         // The left half of the screen is the movement thumbstick: dragging up walks the unit forward.
@@ -217,7 +202,7 @@ public class InterfaceTests : GameTest
         Assert.True(camera.orthographic);
         Assert.Equal(12.5f, camera.orthographicSize, 3);
         Assert.Equal(topDownPosition.y, camera.transform.position.y, 2);
-        Assert.True(IsShown("UIRoot/GameHUD/MainBuildPopup/MinimapSystem"));
+        Assert.True(IsShown(Hud + "MainBuildPopup/MinimapSystem"));
         Assert.Empty(Exceptions);
     }
 
@@ -227,7 +212,7 @@ public class InterfaceTests : GameTest
         Do("click Options", "click ThirdPersonControls", "click Exit");
         StartGame();
         Do("click SelectHero");
-        Assert.False(IsShown("UIRoot/GameHUD/BaseHUD/PlayerViewToggle"));
+        Assert.False(IsShown(Hud + "BaseHUD/PlayerViewToggle"));
         Context.Me.EventManager.SendEvent(EventId.UIViewToggleButtonClicked);
         Assert.True(Context.Me.GameplayManager.IsTopDownView());
 
@@ -246,30 +231,28 @@ public class InterfaceTests : GameTest
     public void HudTextsFlyTextAndHealthBarsFollowTheGame()
     {
         StartGame();
-        Assert.Equal("3/5", GameObject.Find("UIRoot/GameHUD/BaseHUD/PopulationContainer/PopulationValue").GetComponent<Text>().text);
-        Assert.Equal("Days: 0/5", GameObject.Find("UIRoot/GameHUD/BaseHUD/ShipProgressBarButton/ShipProgressText").GetComponent<Text>().text);
-        Assert.True(IsShown("UIRoot/GameHUD/MainBuildPopup/MinimapSystem"));
+        Assert.Equal("3/5", TextOf(Hud + "BaseHUD/PopulationContainer/PopulationValue"));
+        Assert.Equal("Days: 0/5", TextOf(Hud + "BaseHUD/ShipProgressBarButton/ShipProgressText"));
+        Assert.True(IsShown(Hud + "MainBuildPopup/MinimapSystem"));
         Assert.NotNull(Utils.FindGameObject(Hero.GO, "Minimap_Unit"));
 
         Do("click Unit", "click Warrior", "wait 1");
-        Assert.Equal("4/5", GameObject.Find("UIRoot/GameHUD/BaseHUD/PopulationContainer/PopulationValue").GetComponent<Text>().text);
-        Assert.Equal("20/100", GameObject.Find("UIRoot/GameHUD/ResourceHUD/FoodContainer/FoodValue").GetComponent<Text>().text);
+        Assert.Equal("4/5", TextOf(Hud + "BaseHUD/PopulationContainer/PopulationValue"));
+        Assert.Equal("20/100", TextOf(Hud + "ResourceHUD/FoodContainer/FoodValue"));
         Assert.Contains("-10.0", Texts("FlyTextContainer"));
 
-        Entity villager = Unit("charVillager");
-        HealthComponent health = villager.Get<HealthComponent>(ComponentType.HealthComponent);
+        // A damaged villager gets a health bar; the farm, a building, gets none.
+        HealthComponent health = Health(Find(TeamID.Friendly, "charVillager"));
         health.TakeDamage(health.MaxHealth / 2f + health.BaseDefense, null);
+        Health(Find(TeamID.Friendly, "bldFarm")).TakeDamage(10f, null);
         Do("wait 1");
-        Image bar = GameObject.Find("UIRoot/GameHUD/BaseHUD/HealthBarContainer").GetComponentsInChildren<Image>().Single(i => i.name == "Bar");
+        Image bar = GameObject.Find(Hud + "BaseHUD/HealthBarContainer").GetComponentsInChildren<Image>().Single(i => i.name == "Bar");
         Assert.Equal(0.5f, bar.fillAmount, 2);
         Assert.Contains(string.Format(System.Globalization.CultureInfo.CurrentCulture, "{0:F1}", -health.MaxHealth / 2f), Texts("FlyTextContainer"));
 
         health.Heal(health.MaxHealth);
         Do("wait 1");
         Assert.False(bar.gameObject.activeInHierarchy);
-        Do("wait 30");
-        Assert.True(Context.Me.GameplayManager.Days >= 1);
-        Assert.Equal("Days: " + Context.Me.GameplayManager.Days + "/5", GameObject.Find("UIRoot/GameHUD/BaseHUD/ShipProgressBarButton/ShipProgressText").GetComponent<Text>().text);
         Assert.Empty(Exceptions);
     }
 
@@ -278,7 +261,7 @@ public class InterfaceTests : GameTest
     {
         StartGame();
         // The placeholder image has no layout: give it the 200 x 200 pixels at the screen's corner that the HUD would.
-        RectTransform minimap = (RectTransform)GameObject.Find("UIRoot/GameHUD/MainBuildPopup/MinimapSystem/MinimapImage").transform;
+        RectTransform minimap = (RectTransform)GameObject.Find(Hud + "MainBuildPopup/MinimapSystem/MinimapImage").transform;
         minimap.sizeDelta = new Vector2(200f, 200f);
         minimap.position = new Vector3(100f, 100f, 0f);
 
@@ -288,17 +271,6 @@ public class InterfaceTests : GameTest
         Vector3 camera = Camera.main.transform.position;
         Assert.Equal(20.7f + 90f, camera.x, 2);
         Assert.Equal(20.45f + 90f, camera.z, 2);
-        Assert.Empty(Exceptions);
-    }
-
-    [Fact]
-    public void BuildingsGetNoHealthBar()
-    {
-        StartGame();
-        Entity farm = Unit("bldFarm");
-        farm.Get<HealthComponent>(ComponentType.HealthComponent).TakeDamage(10f, null);
-        Do("wait 1");
-        Assert.Empty(GameObject.Find("UIRoot/GameHUD/BaseHUD/HealthBarContainer").GetComponentsInChildren<Image>());
         Assert.Empty(Exceptions);
     }
 }

@@ -1,18 +1,13 @@
-// J3 continue a saved game, J30 statistics on the GameOver popup and all-time statistics, J31 save and load
-// across restarts with the preferences, J32 ads that are never ready and billing that answers unpaid.
+// J3 continue a saved game, J24 winning and Reset, J30 statistics on the GameOver popup and all-time statistics, J31
+// save and load across restarts (the preferences are in FlowTests' options test), J32 ads that are never ready and
+// billing that answers unpaid.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.StandIn;
-using UnityEngine.UI;
 using Xunit;
 
 public class SaveTests : GameTest
 {
-    static ResourceManager Resources
-    {
-        get { return Context.Me.PlayerContextManager.GetMainPlayer().ResourceManager; }
-    }
-
     static int[] Amounts()
     {
         ResourceManager r = Resources;
@@ -21,28 +16,21 @@ public class SaveTests : GameTest
 
     static string[] Buildings()
     {
-        return Context.Me.TeamManager.GetTeam(TeamID.Friendly).EntityList
-            .Where(e => e.IsActive && e.EntityType == EntityType.Building)
+        return Active(TeamID.Friendly).Where(e => e.EntityType == EntityType.Building)
             .Select(e => e.TypeId + "@" + Mathf.RoundToInt(e.Position.x) + "," + Mathf.RoundToInt(e.Position.z))
             .OrderBy(s => s).ToArray();
     }
 
     static string[] Characters()
     {
-        return Context.Me.TeamManager.GetTeam(TeamID.Friendly).EntityList
-            .Where(e => e.IsActive && e.EntityType == EntityType.Character).Select(e => e.TypeId).OrderBy(s => s).ToArray();
-    }
-
-    static Entity TownCenter()
-    {
-        return Context.Me.TeamManager.GetTeam(TeamID.Friendly).EntityList.First(e => e.IsActive && e.TypeId == "bldTownCenter");
+        return Active(TeamID.Friendly).Where(e => e.EntityType == EntityType.Character).Select(e => e.TypeId).OrderBy(s => s).ToArray();
     }
 
     [Fact]
     public void ContinueAfterHomeBringsBackTheModeDayResourcesAndBuildings()
     {
-        Do("click Start", "click SinglePlayerButton", "click Infinite", "click ChooseChief", "wait 1",
-            "click Building", "click House", "wait 45", "click PauseButton");
+        StartGame("Infinite");
+        Do("click Building", "click House", "wait 45", "click PauseButton");
         int days = Context.Me.GameplayManager.Days;
         int[] amounts = Amounts();
         string[] buildings = Buildings();
@@ -68,8 +56,8 @@ public class SaveTests : GameTest
     [Fact]
     public void AContinuedGameKeepsItsCapsAndCountsItsStatisticsOnce()
     {
-        Do("click Start", "click SinglePlayerButton", "click FixedDays", "click ChooseChief", "wait 1",
-            "click Building", "click Mill", "wait 1", "click PauseButton");
+        StartGame();
+        Do("click Building", "click Mill", "wait 1", "click PauseButton");
         int foodCap = Resources.ResourceFoodMax;
         Assert.True(foodCap > Constants.MAX_RESOURCE_FOOD);
         int villagers = Context.Me.StatsManager.GetCurrentStat(StatsManager.STAT_VILLAGERS_TRAINED);
@@ -87,7 +75,8 @@ public class SaveTests : GameTest
     [Fact]
     public void LeavingWithoutSavingOrStartingAnewDropsTheSave()
     {
-        Do("click Start", "click SinglePlayerButton", "click FixedDays", "click ChooseChief", "wait 1", "click PauseButton", "click Home", "wait 1");
+        StartGame();
+        Do("click PauseButton", "click Home", "wait 1");
         Assert.True(IsShown("UIRoot/MainMenu/StartMenu/ContinueGame"));
 
         Do("click ContinueGame", "wait 1", "click Reset", "wait 1");
@@ -95,7 +84,8 @@ public class SaveTests : GameTest
         Assert.False(Context.Me.SaveGameManager.DoesSaveFileExist());
         Assert.False(IsShown("UIRoot/MainMenu/StartMenu/ContinueGame"));
 
-        Do("click Start", "click SinglePlayerButton", "click FixedDays", "click ChooseChief", "wait 1", "click PauseButton", "click Home", "wait 1");
+        StartGame();
+        Do("click PauseButton", "click Home", "wait 1");
         Do("click Start");
         Assert.True(IsShown("UIRoot/MainMenu/StartMenu/OverwriteGamePopup/YesNewGame"));
         Do("click YesNewGame", "click SinglePlayerButton", "click Infinite", "click ChooseChief", "wait 1");
@@ -106,24 +96,17 @@ public class SaveTests : GameTest
     }
 
     [Fact]
-    public void SavedGameAndPreferencesAreReadBackAfterARestart()
+    public void SavedGameIsReadBackAfterARestart()
     {
-        Do("click Start", "click SinglePlayerButton", "click BuildShip", "click ChooseChief", "wait 1",
-            "click Building", "click House", "wait 30", "click PauseButton");
+        StartGame("BuildShip");
+        Do("click Building", "click House", "wait 30", "click PauseButton");
         int days = Context.Me.GameplayManager.Days;
         int[] amounts = Amounts();
         string[] buildings = Buildings();
-        Do("click Home", "wait 1", "click Options", "click Music", "click Shadows", "click TutorialTips",
-            "click ThirdPersonControls", "click OptionsPopup/Exit");
+        Do("click Home", "wait 1");
 
         Restart();
 
-        Assert.False(Context.Me.FXManager.IsMusicOn);
-        Assert.True(Context.Me.FXManager.IsSFXOn);
-        Assert.False(Context.Me.DayNightManager.IsShadowsOn);
-        Assert.False(Context.Me.TutorialManager.IsTutorialTipsOn);
-        Assert.True(DebugEngine.Instance.show3rdPersonControls);
-        Assert.DoesNotContain(Object.FindObjectsOfType<AudioSource>(), source => source.isPlaying && source.clip.name == "MenuMusic");
         Assert.True(IsShown("UIRoot/MainMenu/StartMenu/ContinueGame"));
 
         Do("click ContinueGame");
@@ -143,7 +126,7 @@ public class SaveTests : GameTest
         Host.SendApplicationPause(true);
         Assert.False(Context.Me.SaveGameManager.DoesSaveFileExist());
 
-        Do("click Start", "click SinglePlayerButton", "click FixedDays", "click ChooseChief", "wait 1");
+        StartGame();
         Host.SendApplicationPause(true);
         Assert.True(Context.Me.SaveGameManager.DoesSaveFileExist());
 
@@ -156,45 +139,57 @@ public class SaveTests : GameTest
     }
 
     [Fact]
-    public void GameOverPopupShowsTheGameStatisticsAndTheAllTimeOnesOutliveARestart()
+    public void WinningShowsTheGameStatisticsExitDropsTheSaveAndAllTimeStatisticsOutliveARestart()
     {
-        Do("click Start", "click SinglePlayerButton", "click FixedDays", "click ChooseChief", "wait 1");
-        for (int i = 0; i < 30 && !Context.Me.GameplayManager.HasGameEnded(); i++)
+        // Without the spawnEnemies debug flag the nights bring no wave.
+        DebugEngine.Instance.spawnEnemies = false;
+        int waveEnemies = 0;
+        Observe(EventId.EntityInitialized, e => waveEnemies += IsWaveEnemy(e.Entity) ? 1 : 0);
+        StartGame();
+        for (int i = 0; i < 40 && !IsShown(Hud + "GameOverPopup"); i++)
         {
-            Do(IsShown("UIRoot/GameHUD/BaseHUD/ReviveGamePopup") ? "click CancelReviveButton" : "wait 10");
+            Do("wait 5");
         }
 
-        Assert.True(IsShown("UIRoot/GameHUD/GameOverPopup"));
+        Assert.Equal(0, waveEnemies);
+        Assert.True(Context.Me.GameplayManager.HasGameEnded());
+        Assert.Equal("Victory!", TextOf(Hud + "GameOverPopup/TitleText"));
+        Assert.False(IsShown(Hud + "GameOverPopup/NextLevel"));
         StatsManager stats = Context.Me.StatsManager;
-        bool won = stats.GetCurrentStat(StatsManager.STAT_GAMES_WON) == 1;
         int days = stats.GetCurrentStat(StatsManager.STAT_DAYS_SURVIVED);
-        Assert.Equal(won ? "Victory!" : "Defeat", TextOf("UIRoot/GameHUD/GameOverPopup/TitleText"));
+        Assert.Equal(DebugEngine.Instance.GetDaysLeftToWin(), days);
         Assert.Equal(Context.Me.GameplayManager.Days, days);
-        Assert.Equal(days.ToString(), TextOf("UIRoot/GameHUD/GameOverPopup/DaysSurvivedText"));
-        Assert.Equal(stats.GetCurrentStat(StatsManager.STAT_VILLAGERS_TRAINED).ToString(), TextOf("UIRoot/GameHUD/GameOverPopup/VillagersTrainedContainer/VillagersTrainedText"));
-        Assert.Equal(stats.GetCurrentStat(StatsManager.STAT_ENEMIES_DEFEATED).ToString(), TextOf("UIRoot/GameHUD/GameOverPopup/EnemiesDefeatedText"));
-        Assert.Equal(stats.GetCurrentStat(StatsManager.STAT_RES_FOOD_COLLECTED).ToString(), TextOf("UIRoot/GameHUD/GameOverPopup/GameOverFoodText"));
+        Assert.Equal(days.ToString(), TextOf(Hud + "GameOverPopup/DaysSurvivedText"));
+        Assert.Equal(stats.GetCurrentStat(StatsManager.STAT_VILLAGERS_TRAINED).ToString(), TextOf(Hud + "GameOverPopup/VillagersTrainedContainer/VillagersTrainedText"));
+        Assert.Equal(stats.GetCurrentStat(StatsManager.STAT_ENEMIES_DEFEATED).ToString(), TextOf(Hud + "GameOverPopup/EnemiesDefeatedText"));
+        Assert.Equal(stats.GetCurrentStat(StatsManager.STAT_RES_FOOD_COLLECTED).ToString(), TextOf(Hud + "GameOverPopup/GameOverFoodText"));
 
+        // Even a save made after the end goes with the exit.
+        Context.Me.SaveGameManager.Save();
         Do("click GameOverPopup/Exit", "wait 1");
+        Assert.True(IsShown("UIRoot/MainMenu/StartMenu"));
         Assert.False(IsShown("UIRoot/MainMenu/StartMenu/ContinueGame"));
-        Restart();
+        Assert.False(Context.Me.SaveGameManager.DoesSaveFileExist());
 
+        Restart();
         stats = Context.Me.StatsManager;
         Assert.Equal(1, stats.GetAllTimeStat(StatsManager.STAT_GAMES_STARTED));
         Assert.Equal(1, stats.GetAllTimeStat(StatsManager.STAT_GAMES_ENDED));
-        Assert.Equal(won ? 1 : 0, stats.GetAllTimeStat(StatsManager.STAT_GAMES_WON));
-        Assert.Equal(won ? 0 : 1, stats.GetAllTimeStat(StatsManager.STAT_GAMES_LOST));
+        Assert.Equal(1, stats.GetAllTimeStat(StatsManager.STAT_GAMES_WON));
+        Assert.Equal(0, stats.GetAllTimeStat(StatsManager.STAT_GAMES_LOST));
         Assert.Equal(days, stats.GetAllTimeStat(StatsManager.STAT_DAYS_SURVIVED));
         Assert.Equal(0, stats.GetCurrentStat(StatsManager.STAT_DAYS_SURVIVED));
+        Assert.Empty(Exceptions);
     }
 
     [Fact]
-    public void PremiumHeroStaysLockedWhileNoAdIsReady()
+    public void APremiumHeroStaysLockedWhileNoAdIsReadyAndRestoringPurchasesUnlocksNothing()
     {
         Do("click Start", "click SinglePlayerButton", "click FixedDays", "click ChooseKing", "click ChooseKing");
 
         Assert.True(Context.Me.GameplayManager.IsGameInMainMenu());
         Assert.True(IsShown("UIRoot/PopupsRoot/ChooseCharacterPopup"));
+        Assert.Contains(Log, line => line.Contains("广告播放失败"));
         Assert.False(DebugEngine.Instance.IsIAPNonConsumableUnlocked(DebugEngine.IAP_TYPE_PLAYER_KING));
         Assert.Equal(0, DebugEngine.Instance.GetNumAdsWatchedForUnlockingIAP(DebugEngine.IAP_TYPE_PLAYER_KING));
         Assert.Equal("Watch ads 0/3", TextOf("UIRoot/PopupsRoot/ChooseCharacterPopup/ScrollView/ChooseKing/Text"));
@@ -208,23 +203,24 @@ public class SaveTests : GameTest
     [Fact]
     public void ReviveWithoutAnAdEndsTheGameAndTheBestInfiniteDaysAreKept()
     {
-        Do("click Start", "click SinglePlayerButton", "click Infinite", "click ChooseChief", "wait 45", "click PauseButton");
-        Assert.False(IsShown("UIRoot/GameHUD/GamePausePopup/UnlockGame"));
+        StartGame("Infinite");
+        Do("wait 44", "click PauseButton");
+        Assert.False(IsShown(Hud + "GamePausePopup/UnlockGame"));
         Do("click Resume");
         int days = Context.Me.GameplayManager.Days;
         Assert.True(days >= 1);
 
-        TownCenter().Get<HealthComponent>(ComponentType.HealthComponent).KillEntity(null, false);
+        Health(Find(TeamID.Friendly, "bldTownCenter")).KillEntity(null, false);
         Do("wait 1");
-        Assert.True(IsShown("UIRoot/GameHUD/BaseHUD/ReviveGamePopup"));
+        Assert.True(IsShown(Hud + "BaseHUD/ReviveGamePopup"));
         Assert.False(Context.Me.GameplayManager.HasGameEnded());
 
         Do("click ReviveGameButton");
 
-        Assert.False(IsShown("UIRoot/GameHUD/BaseHUD/ReviveGamePopup"));
+        Assert.False(IsShown(Hud + "BaseHUD/ReviveGamePopup"));
         Assert.True(Context.Me.GameplayManager.HasGameEnded());
-        Assert.True(IsShown("UIRoot/GameHUD/GameOverPopup"));
-        Assert.Equal("Game over", TextOf("UIRoot/GameHUD/GameOverPopup/TitleText"));
+        Assert.True(IsShown(Hud + "GameOverPopup"));
+        Assert.Equal("Game over", TextOf(Hud + "GameOverPopup/TitleText"));
         Assert.Equal(1, Context.Me.StatsManager.GetCurrentStat(StatsManager.STAT_GAMES_LOST));
 
         Restart();

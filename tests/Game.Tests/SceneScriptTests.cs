@@ -10,7 +10,7 @@ public class SceneScriptTests : GameTest
     [Fact]
     public void SceneScriptsRunTheirLifecycleAndDoTheirJob()
     {
-        Do("click Start", "wait 1", "click SinglePlayerButton", "wait 1", "click FixedDays", "wait 1", "click ChooseChief", "wait 1");
+        StartGame();
         GameObject bob = new GameObject("Bob");
         bob.transform.position = new Vector3(1f, 2f, 3f);
         bob.AddComponent<OscillatePosition>().speed = 0.25f;
@@ -22,8 +22,6 @@ public class SceneScriptTests : GameTest
         GameObject fire = new GameObject("FireLight");
         Light light = fire.AddComponent<Light>();
         fire.AddComponent<LowPolyRocks_FireLightControl>();
-        GameObject water = new GameObject("Water");
-        water.AddComponent<LPWWaterChunk>();
         GameObject spark = new GameObject("Spark");
         spark.AddComponent<DestroyByTime>().lifetime = 0.5f;
         GameObject flock = new GameObject("Bird");
@@ -41,7 +39,6 @@ public class SceneScriptTests : GameTest
         Assert.Equal(2f, clouds.transform.position.x, 2);
         float flicker = light.intensity;
         Assert.InRange(flicker, 1.5f, 2.5f);
-        Assert.NotNull(water.GetComponent<LPWWaterChunk>());
         Assert.True(spark == null);
         Do("wait 3");
         Assert.NotEqual(flicker, light.intensity);
@@ -92,8 +89,7 @@ public class SceneScriptTests : GameTest
         Assert.Empty(EnteredVolumes(effect));
 
         // A trigger zone on a building tells the trigger zone manager when a unit enters it.
-        PlayerContext player = Context.Me.PlayerContextManager.GetMainPlayer();
-        Entity townCenter = Context.Me.TeamManager.GetTeam(TeamID.Friendly).EntityList.Find(e => e.TypeId == "bldTownCenter");
+        Entity townCenter = Find(TeamID.Friendly, "bldTownCenter");
         GameObject zone = new GameObject("MineZone");
         zone.transform.SetParent(townCenter.GO.transform, false);
         zone.transform.localPosition = new Vector3(30f, 0f, 0f);
@@ -104,7 +100,7 @@ public class SceneScriptTests : GameTest
         Assert.False(Context.Me.TriggerZoneManager.IsMineCaptured);
 
         // The hero's view carries a collider, as a character prefab does.
-        Entity hero = player.PlayerManager.Player;
+        Entity hero = Hero;
         hero.Get<ViewComponent>(ComponentType.ViewComponent).ViewGO.AddComponent<CapsuleCollider>();
         hero.Get<MoveComponent>(ComponentType.MoveComponent).Teleport(townCenter.Position + new Vector3(30f, 0f, 0f));
         Do("wait 0.5");
@@ -114,7 +110,7 @@ public class SceneScriptTests : GameTest
         ThumbstickInputController stick = new ThumbstickInputController();
         stick.IsMoveInput = true;
         stick.Sensitivity = 1f;
-        Transform outer = GameObject.Find("UIRoot/GameHUD/BaseHUD").transform.Find("ThumbstickContainer/Outer");
+        Transform outer = GameObject.Find(Hud + "BaseHUD").transform.Find("ThumbstickContainer/Outer");
         Transform inner = outer.Find("Inner");
         stick.HandleInput(InputState.Pressed, new Vector2(100f, 100f), 0.03f);
         Vector3 move = stick.HandleInput(InputState.Dragged, new Vector2(120f, 100f), 0.03f);

@@ -10,9 +10,9 @@ public class StartTests : GameTest
     {
         Do("wait 1");
 
-        Assert.True(GameObject.Find("UIRoot/MainMenu/StartMenu").activeInHierarchy);
-        Assert.NotNull(GameObject.Find("UIRoot/MainMenu/StartMenu/Start"));
-        Assert.Null(GameObject.Find("UIRoot/MainMenu/StartMenu/ContinueGame"));
+        Assert.True(IsShown("UIRoot/MainMenu/StartMenu"));
+        Assert.True(IsShown("UIRoot/MainMenu/StartMenu/Start"));
+        Assert.False(IsShown("UIRoot/MainMenu/StartMenu/ContinueGame"));
         Assert.Contains(Object.FindObjectsOfType<AudioSource>(), source => source.isPlaying && source.clip.name == "MenuMusic");
         Assert.True(Context.Me.GameplayManager.IsGameInMainMenu());
         Assert.Empty(Exceptions);
@@ -24,17 +24,16 @@ public class StartTests : GameTest
         Do("click Start", "click SinglePlayerButton", "click FixedDays", "click ChooseChief", "wait 1");
 
         Assert.True(Context.Me.IsGameActive);
-        Assert.True(GameObject.Find("UIRoot/GameHUD/BaseHUD").activeInHierarchy);
-        Assert.Null(GameObject.Find("UIRoot/MainMenu/StartMenu"));
-        string[] village = Context.Me.TeamManager.GetTeam(TeamID.Friendly).EntityList.Where(e => e.IsActive).Select(e => e.TypeId).ToArray();
+        Assert.True(IsShown(Hud + "BaseHUD"));
+        Assert.False(IsShown("UIRoot/MainMenu/StartMenu"));
+        string[] village = Active(TeamID.Friendly).Select(e => e.TypeId).ToArray();
         Assert.Contains("bldTownCenter", village);
         Assert.Contains("bldFarm", village);
         Assert.Contains("bldTree", village);
         Assert.Equal(2, village.Count(id => id.StartsWith("charVillager")));
-        ResourceManager resources = Context.Me.PlayerContextManager.GetMainPlayer().ResourceManager;
-        Assert.Equal(DebugEngine.Instance.resourceFood, resources.ResourceFood);
-        Assert.Equal(DebugEngine.Instance.resourceWood, resources.ResourceWood);
-        Assert.Equal(DebugEngine.Instance.resourceGold, resources.ResourceGold);
+        Assert.Equal(DebugEngine.Instance.resourceFood, Resources.ResourceFood);
+        Assert.Equal(DebugEngine.Instance.resourceWood, Resources.ResourceWood);
+        Assert.Equal(DebugEngine.Instance.resourceGold, Resources.ResourceGold);
         Assert.Empty(Exceptions);
     }
 }
