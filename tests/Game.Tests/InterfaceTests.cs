@@ -252,6 +252,8 @@ public class InterfaceTests : GameTest
 
         health.Heal(health.MaxHealth);
         Do("wait 1");
+        Assert.True(bar.gameObject.activeInHierarchy);
+        Do("wait 4");
         Assert.False(bar.gameObject.activeInHierarchy);
         Assert.Empty(Exceptions);
     }
