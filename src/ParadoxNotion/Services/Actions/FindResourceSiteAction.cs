@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using NodeCanvas.Framework;
 using ParadoxNotion;
@@ -16,21 +17,9 @@ namespace ParadoxNotion.Services.Actions {
 		protected override void OnExecute() {
 			Entity entity = blackboard.GetEntity();
 			CharacterResourceComponent characterResource = entity.Get<CharacterResourceComponent>( ComponentType.CharacterResourceComponent );
-			Entity bestSite = null;
-			float bestSqrDistance = float.PositiveInfinity;
-
-			List<Entity> entities = Context.Me.TeamManager.GetTeam( entity.TeamId ).EntityList;
-			for( int i = 0; i < entities.Count; i++ ) {
-				Entity site = entities[i];
-				if( EntityUtils.IsValidAndAlive( site ) && site.Has<BuildingResourceComponent>( ComponentType.BuildingResourceComponent ) ) {
-					BuildingResourceComponent buildingResource = site.Get<BuildingResourceComponent>( ComponentType.BuildingResourceComponent );
-					float sqrDistance = ( site.Position - entity.Position ).sqrMagnitude;
-					if( buildingResource.IsResourceSiteBuilding() && buildingResource.ResourceType == characterResource.ResourceType && sqrDistance < bestSqrDistance ) {
-						bestSqrDistance = sqrDistance;
-						bestSite = site;
-					}
-				}
-			}
+			Entity bestSite = FindClosest( entity, site => site.Has<BuildingResourceComponent>( ComponentType.BuildingResourceComponent ) &&
+				site.Get<BuildingResourceComponent>( ComponentType.BuildingResourceComponent ).IsResourceSiteBuilding() &&
+				site.Get<BuildingResourceComponent>( ComponentType.BuildingResourceComponent ).ResourceType == characterResource.ResourceType );
 
 			if( bestSite != null ) {
 				characterResource.SetResourceSiteEntity( bestSite );
@@ -39,6 +28,25 @@ namespace ParadoxNotion.Services.Actions {
 				EntityUtils.SetVillagerIdle( entity );
 			}
 			EndAction( bestSite != null );
+		}
+
+		/// <summary>
+		/// The living entity of the entity's team closest to it that matches, or null.
+		/// </summary>
+		public static Entity FindClosest( Entity entity, Predicate<Entity> match ) {
+			Entity best = null;
+			float bestSqrDistance = float.PositiveInfinity;
+
+			List<Entity> entities = Context.Me.TeamManager.GetTeam( entity.TeamId ).EntityList;
+			for( int i = 0; i < entities.Count; i++ ) {
+				Entity other = entities[i];
+				float sqrDistance = ( other.Position - entity.Position ).sqrMagnitude;
+				if( EntityUtils.IsValidAndAlive( other ) && sqrDistance < bestSqrDistance && match( other ) ) {
+					bestSqrDistance = sqrDistance;
+					best = other;
+				}
+			}
+			return best;
 		}
 	};
 };

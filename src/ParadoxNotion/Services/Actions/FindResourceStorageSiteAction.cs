@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using NodeCanvas.Framework;
 using ParadoxNotion;
 using ParadoxNotion.Design;
@@ -16,18 +15,7 @@ namespace ParadoxNotion.Services.Actions {
 		protected override void OnExecute() {
 			Entity entity = blackboard.GetEntity();
 			CharacterResourceComponent characterResource = entity.Get<CharacterResourceComponent>( ComponentType.CharacterResourceComponent );
-			Entity bestStorage = null;
-			float bestSqrDistance = float.PositiveInfinity;
-
-			List<Entity> entities = Context.Me.TeamManager.GetTeam( entity.TeamId ).EntityList;
-			for( int i = 0; i < entities.Count; i++ ) {
-				Entity storage = entities[i];
-				float sqrDistance = ( storage.Position - entity.Position ).sqrMagnitude;
-				if( EntityUtils.IsValidAndAlive( storage ) && EntityUtils.CanStoreResourceOfType( storage, characterResource.ResourceType ) && sqrDistance < bestSqrDistance ) {
-					bestSqrDistance = sqrDistance;
-					bestStorage = storage;
-				}
-			}
+			Entity bestStorage = FindResourceSiteAction.FindClosest( entity, storage => EntityUtils.CanStoreResourceOfType( storage, characterResource.ResourceType ) );
 
 			if( bestStorage != null ) {
 				characterResource.SetResourceStorageSiteEntity( bestStorage );
