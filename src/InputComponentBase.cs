@@ -234,7 +234,7 @@ public abstract class InputComponentBase : GameComponentBase
         if (hit.collider != null)
         {
             EntityRef entityRef = hit.collider.transform.root.GetComponent<EntityRef>();
-            if (entityRef != null && EntityUtils.IsValidAndAlive(entityRef.Entity))
+            if (entityRef != null && IsTappable(entityRef.Entity))
             {
                 return entityRef.Entity;
             }
@@ -248,7 +248,7 @@ public abstract class InputComponentBase : GameComponentBase
             for (int i = 0; i < entityList.Count; ++i)
             {
                 Entity entity = entityList[i];
-                if (!EntityUtils.IsValidAndAlive(entity) || EntityUtils.IsDead(entity))
+                if (!IsTappable(entity))
                 {
                     continue;
                 }
@@ -266,6 +266,13 @@ public abstract class InputComponentBase : GameComponentBase
         }
 
         return closestEntity;
+    }
+
+    // Only buildings and characters can be selected or targeted: effects and projectiles are passed over.
+    private static bool IsTappable(Entity entity)
+    {
+        return EntityUtils.IsValidAndAlive(entity) && !EntityUtils.IsDead(entity)
+            && (EntityUtils.IsBuilding(entity) || EntityUtils.IsCharacter(entity));
     }
 
     private bool IsFinalShip(Collider collider)

@@ -447,6 +447,7 @@ public class PopupChooseCharacterController : PopupControllerBase
       ObserveEvent(EventId.IAPPurchaseSuccess);
       ObserveEvent(EventId.RemoteSettingsUpdated);
       ObserveEvent(EventId.LanguageChanged);
+      ObserveEvent(EventId.GameStarted);
 
       ObserveEvent(EventId.EntityInitialized); // used to track which characters are in the level
       ObserveEvent(EventId.EntityDied); // used to track which characters are in the level

@@ -676,7 +676,9 @@ public class ScreenGameHUDController : ScreenControllerBase
 					break;
 
 			case EventId.FinalShipBuildPercent:
-				SetShipBuildProgress(args.IntValue);
+				if (Context.Me.GameplayManager.GameModeObject.ShouldDisplayShip()) {
+					SetShipBuildProgress(args.IntValue);
+				}
 				break;
 
 				case EventId.DebugAutoSpawnMinionsSet:

@@ -122,6 +122,7 @@ public class CombatTests : GameTest
         Do("click Items/Slot2", "click UseItemButton");
         Assert.Equal(food + 20, Resources.ResourceFood);
         Assert.Equal("", TextOf(Items + "Items/Slot2/Text"));
+        Do("click UseItemButton", "click DropItemButton");
 
         Do("click Items/Slot1", "click DropItemButton");
         Assert.Equal("", TextOf(Items + "Items/Slot1/Text"));

@@ -79,8 +79,10 @@ public class EconomyTests : GameTest
     [Fact]
     public void J5_AFreeHeroStartsTheGameAndTheHeroButtonHiresAnotherForItsCost()
     {
-        StartGame(hero: "ChoosePeasant");
+        StartGame("QuickSurvival", "ChoosePeasant");
         Assert.Single(Friendly("charPlayerPeasantWarrior"));
+        Assert.False(IsShown("UIRoot/PopupsRoot/ChooseCharacterPopup"));
+        Assert.True(IsShown(Hud + "MainBuildPopup"));
 
         Do("click HeroButton", "wait 0.5");
         Assert.Null(GameObject.Find("UIRoot/PopupsRoot/ChooseCharacterPopup/ScrollView/ChoosePeasant"));

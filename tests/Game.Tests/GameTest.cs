@@ -46,7 +46,7 @@ public abstract class GameTest : IDisposable
         {
             Do("toggle ToggleHard on");
         }
-        Do("click " + mode, "click " + hero, "wait 1");
+        Do("click " + mode, "click " + hero, "click InfoPopup/Close", "wait 1");
     }
 
     // The command that taps that point of the ground.

@@ -154,6 +154,18 @@ public class InterfaceTests : GameTest
     }
 
     [Fact]
+    public void ATapPassesOverASpawnEffectAndTargetsTheTowerUnderIt()
+    {
+        StartGame("TowerRush");
+        Entity tower = Find(TeamID.Enemy, "bldArcherTowerKnightSpawner");
+        Assert.Contains(Active(TeamID.Neutral), e => e.EntityType == EntityType.VFX && e.Position == tower.Position);
+
+        Do(Tap(tower.Position));
+        Assert.Equal(tower, Hero.Get<TargetComponent>(ComponentType.TargetComponent).ManualTarget);
+        Assert.Empty(Exceptions);
+    }
+
+    [Fact]
     public void TheMouseWheelZoomsWithinLimitsAndTheCameraDoesNotPanWhileFollowingTheHero()
     {
         StartGame();

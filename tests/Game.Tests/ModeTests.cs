@@ -135,7 +135,7 @@ public class ModeTests : GameTest
             setup();
         }
         Host.Step();
-        Do("click Start", "wait 1", "click SinglePlayerButton", "wait 1", "click " + modeButton, "wait 1", "click ChooseChief", "wait 1");
+        Do("click Start", "wait 1", "click SinglePlayerButton", "wait 1", "click " + modeButton, "wait 1", "click ChooseChief", "click InfoPopup/Close", "wait 1");
     }
 
     private static string[] Units(TeamID team)

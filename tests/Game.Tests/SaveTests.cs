@@ -50,6 +50,7 @@ public class SaveTests : GameTest
         Assert.Equal(amounts, Amounts());
         Assert.Equal(buildings, Buildings());
         Assert.Equal(characters, Characters());
+        Assert.Equal("Days: " + days, TextOf(Hud + "BaseHUD/ShipProgressBarButton/ShipProgressText"));
         Assert.Empty(Exceptions);
     }
 
