@@ -82,7 +82,7 @@ public class EntityCharacterFactory : EntityFactory
         WeaponComponent weaponComponent = entity.Get<WeaponComponent>(ComponentType.WeaponComponent);
         weaponComponent.WeaponRange = row.WeaponRange;
         weaponComponent.WeaponRangeSquared = row.WeaponRange * row.WeaponRange;
-        weaponComponent.BaseAttackPower = attack;
+        weaponComponent.BaseAttackPower = attack + Context.Me.ResearchManager.GetGlobalResearchValue(ResearchType.IncreaseUnitAttack, entity);
         weaponComponent.CooldownTime = row.WeaponCooldown;
 
         entity.Get<TargetComponent>(ComponentType.TargetComponent).VisionRange = row.TargetVisionRange;

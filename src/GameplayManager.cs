@@ -387,6 +387,9 @@ public class GameplayManager : ManagerBase, ISaveable
 
     public override void Destroy()
     {
+        // The next game's managers start from a first game's day count and difficulty, as in a reloaded scene.
+        Days = 0;
+        gameDifficulty = GameDifficulty.Normal;
         if (GameModeObject != null)
         {
             GameModeObject.Destroy();

@@ -297,7 +297,10 @@ public class EconomyTests : GameTest
         Assert.True(Unlocked("ShieldWarrior"));
         Assert.False(Unlocked("Mage"));
         Units("ShieldWarrior");
-        Assert.Single(Friendly("charShieldWarrior"));
+        Entity shieldWarrior = Assert.Single(Friendly("charShieldWarrior"));
+        // The barracks adds 0.1 to every new unit's attack.
+        float attack = shieldWarrior.Get<CharacterComponent>(ComponentType.CharacterComponent).CharacterRow.Attack;
+        Assert.Equal(attack + 0.1f, shieldWarrior.Get<WeaponComponent>(ComponentType.WeaponComponent).BaseAttackPower, 3);
 
         Tap(barracks);
         Do("click Sell", "wait 2");

@@ -76,8 +76,8 @@ public class SaveTests : GameTest
     [Fact]
     public void LeavingWithoutSavingOrStartingAnewDropsTheSave()
     {
-        StartGame();
-        Do("click PauseButton", "click Home", "wait 1");
+        StartGame(hard: true);
+        Do("wait 35", "click PauseButton", "click Home", "wait 1");
         Assert.True(IsShown("UIRoot/MainMenu/StartMenu/ContinueGame"));
 
         Do("click ContinueGame", "wait 1", "click Reset", "wait 1");
@@ -85,7 +85,13 @@ public class SaveTests : GameTest
         Assert.False(Context.Me.SaveGameManager.DoesSaveFileExist());
         Assert.False(IsShown("UIRoot/MainMenu/StartMenu/ContinueGame"));
 
+        // The next game starts as a first game does: a long first day and the normal first boss timer.
         StartGame();
+        int bosses = 0;
+        Observe(EventId.SpawnedRandomEnemyOnMap, e => bosses++);
+        Assert.Equal(DebugEngine.Instance.gameSecsInDay + DebugEngine.Instance.extraGameSecsInFirstDay, Context.Me.DayNightManager.GetTotalSecondsInCurrentPeriod());
+        Do("wait 13");
+        Assert.Equal(0, bosses);
         Do("click PauseButton", "click Home", "wait 1");
         Do("click Start");
         Assert.True(IsShown("UIRoot/MainMenu/StartMenu/OverwriteGamePopup/YesNewGame"));
