@@ -348,7 +348,9 @@ public class CameraManager : ManagerBase
 		camera.clearFlags = CameraClearFlags.SolidColor;
 
         // The container is reset because top-down follow may have moved it, and the camera's own
-        // position is set relative to it.
+        // position is set relative to it. A game started during the menu intro stops its tween,
+        // whose end would turn the oscillators back on.
+        cameraContainer.transform.DOKill();
         cameraContainer.transform.position = Vector3.zero;
         cameraContainer.transform.rotation = Quaternion.identity;
         cameraContainer.transform.localScale = Vector3.one;

@@ -141,7 +141,10 @@ public class GameplayManager : ManagerBase, ISaveable
                 {
                     GameModeObject.HandleEntityDeath(args.Entity);
 
-                    if (args.Entity != null && args.Entity.TeamId == TeamID.Enemy)
+                    // A creep pays its reward when the local side killed it.
+                    Entity attacker = ((DamageReceivedEvent)args).Attacker;
+                    bool isKilledByLocalSide = attacker != null && attacker.TeamId == Context.Me.PlayerContextManager.LocalPlayerTeamId;
+                    if (args.Entity != null && (args.Entity.TeamId == TeamID.Enemy || isKilledByLocalSide))
                     {
                         Entity entityThatDied = args.Entity;
                         EntityComponent entityComponent = entityThatDied.Get<EntityComponent>(ComponentType.EntityComponent);

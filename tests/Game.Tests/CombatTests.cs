@@ -287,7 +287,7 @@ public class CombatTests : GameTest
     }
 
     [Fact]
-    public void AnEnemyDiesOnceAndPaysItsRewardWhileOtherTeamsPayNone()
+    public void AnEnemyDiesOnceAndPaysItsRewardAndACreepPaysOnlyWhenTheLocalSideKillsIt()
     {
         StartGame();
         int stone = Resources.ResourceGold;
@@ -306,7 +306,11 @@ public class CombatTests : GameTest
         Health(captain).TakeDamage(1000f, Hero);
         Assert.Equal(2, deaths);
         Assert.Equal(TeamID.Hostile, captain.TeamId);
-        Assert.Equal(stone + 1, Resources.ResourceGold);
+        Assert.Equal(stone + 16, Resources.ResourceGold);
+
+        Health(Spawn("charPirateCreep", -40f, 45f, TeamID.Hostile)).KillEntity(enemy, false);
+        Assert.Equal(3, deaths);
+        Assert.Equal(stone + 16, Resources.ResourceGold);
 
         Do("wait 4");
         Assert.DoesNotContain(enemy, Context.Me.TeamManager.GetTeam(TeamID.Enemy).EntityList);

@@ -15,6 +15,12 @@ public class StartTests : GameTest
         Assert.False(IsShown("UIRoot/MainMenu/StartMenu/ContinueGame"));
         Assert.Contains(Object.FindObjectsOfType<AudioSource>(), source => source.isPlaying && source.clip.name == "MenuMusic");
         Assert.True(Context.Me.GameplayManager.IsGameInMainMenu());
+
+        // The menu camera sways about its rest place once its intro tilt has eased back.
+        Do("wait 4");
+        Transform cameraContainer = GameObject.Find("CameraContainer").transform;
+        Assert.NotEqual(0f, cameraContainer.position.y);
+        Assert.NotEqual(0f, cameraContainer.eulerAngles.y);
         Assert.Empty(Exceptions);
     }
 
