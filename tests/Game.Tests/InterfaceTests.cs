@@ -274,11 +274,7 @@ public class InterfaceTests : GameTest
     public void PressingTheMinimapMovesTheCameraToThatPartOfTheMap()
     {
         StartGame();
-        // The placeholder image has no layout: give it the 200 x 200 pixels at the screen's corner that the HUD would.
-        RectTransform minimap = (RectTransform)GameObject.Find(Hud + "MainBuildPopup/MinimapSystem/MinimapImage").transform;
-        minimap.sizeDelta = new Vector2(200f, 200f);
-        minimap.position = new Vector3(100f, 100f, 0f);
-
+        // The placeholder image takes the 200 x 200 pixels at the screen's corner.
         Drag(new Vector2(100f, 100f), new Vector2(100f, 100f), 3);
 
         // The middle of the minimap is 90 units along x and z from the mode's camera start.
