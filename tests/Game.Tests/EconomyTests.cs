@@ -198,12 +198,22 @@ public class EconomyTests : GameTest
     {
         StartGame();
         List<float> deposits = Record(EventId.ResourceDeposited);
+        // Each villager's work animation: its steps, and the action type and subtype set with each.
+        List<(Entity, string)> steps = new List<(Entity, string)>();
+        List<(Entity, int)> actionTypes = new List<(Entity, int)>();
+        Observe(EventId.ResourceCollectionStateChanged, e => steps.Add((e.Entity, e.StringValue)));
+        Observe(EventId.ResourceCollectionActionTypeSet, e => actionTypes.Add((e.Entity, e.IntValue)));
+        Observe(EventId.ResourceCollectionActionSubTypeSet, e => actionTypes.Add((e.Entity, e.IntValue)));
         Do("wait 20");
 
         Entity farm = Assert.Single(Friendly("bldFarm"));
         Entity tree = Assert.Single(Friendly("bldTree"));
         Assert.True(farm.Get<BuildingResourceComponent>(ComponentType.BuildingResourceComponent).HasWorker());
         Assert.True(tree.Get<BuildingResourceComponent>(ComponentType.BuildingResourceComponent).HasWorker());
+        Entity farmer = farm.Get<BuildingResourceComponent>(ComponentType.BuildingResourceComponent).Worker;
+        Assert.Equal(new[] { "StartAction", "PerformAction", "FinishAction", "CarryItem", "PutDownItem" },
+            steps.Where(step => step.Item1 == farmer).Select(step => step.Item2).Take(5));
+        Assert.Equal(new[] { 10, 0 }, actionTypes.Where(type => type.Item1 == farmer).Select(type => type.Item2).Take(2));
         Assert.True(deposits.Count >= 2);
         Assert.True(Resources.ResourceFood > 30);
         Assert.True(Resources.ResourceWood > 30);
