@@ -81,7 +81,7 @@ namespace UnityEngine
                 string path = Host.PersistentDataPath;
                 if (string.IsNullOrEmpty(path))
                 {
-                    path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), identifier);
+                    path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), identifier);
                 }
                 Directory.CreateDirectory(path);
                 return path;
