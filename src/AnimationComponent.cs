@@ -58,6 +58,7 @@ public class AnimationComponent : EntityComponentBase
     animationState = AnimationState.Idle;
 
     viewGO = Entity.Get<ViewComponent>( ComponentType.ViewComponent ).ViewGO;
+    IsAvailable = false;
     if ( viewGO != null )
     {
       Animator = viewGO.GetComponent<Animator>();
