@@ -375,10 +375,9 @@ public class CameraManager : ManagerBase
             }
 
             // Centring on the player, or having no saved position, uses the fixed CAMERA_POSITION
-            // offset; otherwise the saved third-person-exit position is used, and in both cases
-            // the ground point is added.
-            Vector3 cameraTargetPosition = (shouldCenterCameraOnPlayer || lastOrthoCamPos == Vector3.zero) ? this.CAMERA_POSITION : lastOrthoCamPos;
-            cameraTargetPosition += cameraInitialPosition;
+            // offset plus the ground point; otherwise the saved absolute position from entering
+            // third person is used as it is.
+            Vector3 cameraTargetPosition = (shouldCenterCameraOnPlayer || lastOrthoCamPos == Vector3.zero) ? this.CAMERA_POSITION + cameraInitialPosition : lastOrthoCamPos;
             cameraGO.transform.position = GetClampedPosition(cameraTargetPosition);
         }
         else
