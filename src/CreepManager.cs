@@ -347,11 +347,14 @@ public class CreepManager : ManagerBase, ISaveable
 
         if (Context.Me.GameplayManager.GameModeObject.ShouldGetSpawnPositionsFromLevel() && mob.isPartOfAGang == false)
         {
-            Context.Me.LevelManager.TryGetRandomSpawnPos(out mobPos);
+            if (!Context.Me.LevelManager.TryGetRandomSpawnPos(out mobPos))
+            {
+                mobPos = mob.transform.position;
+            }
         }
 
-        mob.Entity = mob.isBuilding ? Context.Me.SpawnManager.SpawnBuilding(mob.EntityTypeId, mob.transform.position, 0.0f, false, mob.TeamId) : 
-            Context.Me.SpawnManager.SpawnCharacter(mob.EntityTypeId, mob.transform.position, mob.TeamId);
+        mob.Entity = mob.isBuilding ? Context.Me.SpawnManager.SpawnBuilding(mob.EntityTypeId, mobPos, 0.0f, false, mob.TeamId) : 
+            Context.Me.SpawnManager.SpawnCharacter(mob.EntityTypeId, mobPos, mob.TeamId);
             
         // Must follow the assignment, because CheckRelationships reads mob.Entity to set the
         // follow stance.

@@ -128,7 +128,9 @@ public class EnemyTests : GameTest
         Assert.Equal(7, points.Length);
         foreach (MobPointBehavior point in points)
         {
-            Assert.Contains(point.EntityTypeId + " " + point.TeamId + " " + point.transform.position, spawned);
+            // In Peaceful a point outside the gangs spawns its creep at a random place of the level.
+            string place = point.isPartOfAGang ? " " + point.transform.position : " ";
+            Assert.Contains(spawned, s => s.StartsWith(point.EntityTypeId + " " + point.TeamId + place));
         }
         Assert.Equal("charPirateCaptain", EntityUtils.GetTeamLeader(TeamID.Hostile).TypeId);
         Assert.Equal("charBarbarianChief", EntityUtils.GetTeamLeader(TeamID.Hostile2).TypeId);
@@ -143,7 +145,7 @@ public class EnemyTests : GameTest
     }
 
     [Fact]
-    public void CreepsHealOnePointASecondAndADeadCreepRespawnsAtItsPointAfterItsRespawnTime()
+    public void CreepsHealOnePointASecondAndADeadCreepRespawnsAfterItsRespawnTimeAtARandomPlaceOfTheLevel()
     {
         StartGame("Peaceful");
         Protect(IsTownCenter);
@@ -173,7 +175,9 @@ public class EnemyTests : GameTest
 
         Do("wait 31");
         Assert.True(EntityUtils.IsValid(point.Entity));
-        Assert.Equal(new[] { point.transform.position }, spawns);
+        Vector3 spawn = Assert.Single(spawns);
+        Assert.NotEqual(point.transform.position, spawn);
+        Assert.True((spawn - Context.Me.GameplayManager.GameModeObject.GetVillageBasePos(TeamID.Friendly)).magnitude >= 30f);
     }
 
     static List<Entity> Towers()
