@@ -758,7 +758,9 @@ public class DebugEngine : UnityEngine.MonoBehaviour {
 		show3rdPersonControls = RemoteSettings.GetBool("prop_show_3rd_person_controls", show3rdPersonControls);
 		show3rdPersonControlsTutorial = RemoteSettings.GetBool("prop_show_3rd_person_controls_tutorial", show3rdPersonControlsTutorial);
 		show3rdPersonControlsOptionsButton = RemoteSettings.GetBool("prop_show_3rd_person_controls_options_button", show3rdPersonControlsOptionsButton);
-		showAdvancedGraphics = RemoteSettings.GetBool("prop_show_advanced_graphics", showAdvancedGraphics);
+		if (!ES2.Exists(Utils.GetPrefTag("pref_advanced_graphics_on"))) {
+			showAdvancedGraphics = RemoteSettings.GetBool("prop_show_advanced_graphics", showAdvancedGraphics);
+		}
 		showDepthOfField = RemoteSettings.GetBool("prop_show_depth_of_field", showDepthOfField);
         showHealButton = RemoteSettings.GetBool("prop_show_heal_button", showHealButton);
         showStanceOptions = RemoteSettings.GetBool("prop_show_stance_options", showStanceOptions);
