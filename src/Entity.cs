@@ -142,6 +142,11 @@ public class Entity : GameComponentBase, IComparable
         {
             return 0;
         }
-        return 1;
+        if(entity == null)
+        {
+            return 1;
+        }
+        int result = EntityNumber.CompareTo(entity.EntityNumber);
+        return result != 0 ? result : GetInstanceID().CompareTo(entity.GetInstanceID());
     }
 }
