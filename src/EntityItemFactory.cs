@@ -47,5 +47,26 @@ public class EntityItemFactory : EntityFactory
 
         entity.Get<HealthComponent>(ComponentType.HealthComponent).SetAllHealth(row.Health);
         entity.Get<MinimapComponent>(ComponentType.MinimapComponent).SetMinimap(row.MinimapPrefab);
+
+        if (cookie is string)
+        {
+            ItemVO itemRow = BaseVO.GetVO<ItemVO>((string)cookie);
+            if (itemRow != null)
+            {
+                ItemComponent itemComponent = entity.Get<ItemComponent>(ComponentType.ItemComponent);
+                if (itemComponent == null)
+                {
+                    itemComponent = entity.Add<ItemComponent>(ComponentType.ItemComponent);
+                }
+                if (itemComponent.VO != itemRow)
+                {
+                    itemComponent.VO = itemRow;
+                    if (!string.IsNullOrEmpty(itemRow.Prefab))
+                    {
+                        entity.Get<ViewLiteComponent>(ComponentType.ViewLiteComponent).SetView(itemRow.Prefab);
+                    }
+                }
+            }
+        }
     }
 }

@@ -9,6 +9,12 @@ public class ViewLiteComponent : EntityComponentBase
 
     public void SetView(string assetId)
     {
+        // A pooled entity set up again with another asset drops the view of the old one.
+        if (ViewGO != null && AssetId != assetId)
+        {
+            Object.Destroy(ViewGO);
+            ViewGO = null;
+        }
         AssetId = assetId;
 
         if (ViewGO == null)

@@ -287,6 +287,21 @@ public class CombatTests : GameTest
     }
 
     [Fact]
+    public void AnItemTakenBackFromThePoolIsTheItemItIsSpawnedFor()
+    {
+        StartGame();
+        Entity first = Context.Me.SpawnManager.SpawnCollectibleItem("itemHealingPotion", new Vector3(30f, 0f, 30f), TeamID.Enemy);
+        first.Deactivate();
+        Do("wait 3");
+
+        Entity second = Context.Me.SpawnManager.SpawnCollectibleItem("itemAttackPotion", new Vector3(30f, 0f, 30f), TeamID.Enemy);
+        Assert.Same(first, second);
+        Assert.Equal("itemAttackPotion", second.Get<ItemComponent>(ComponentType.ItemComponent).VO.Id);
+        Assert.Equal("Item_AttackPotion", second.Get<ViewLiteComponent>(ComponentType.ViewLiteComponent).ViewGO.name);
+        Assert.Empty(Exceptions);
+    }
+
+    [Fact]
     public void AnEnemyDiesOnceAndPaysItsRewardAndACreepPaysOnlyWhenTheLocalSideKillsIt()
     {
         StartGame();
