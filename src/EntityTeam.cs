@@ -45,7 +45,7 @@ public class EntityTeam
             Entity entity = EntityList[i];
             if (entity.IsActive == true)
             {
-                entity.DoUpdate(dt);
+                entity.DoUpdate(updateSkipTimer);
             }
         }
     }
@@ -59,14 +59,14 @@ public class EntityTeam
             Entity entity = EntityList[i];
             if (entity.IsActive == true)
             {
-                entity.DoLateUpdate(dt);
+                entity.DoLateUpdate(updateSkipTimer);
             }
         }
         ReturnEntitiesToPool(false);
 
         if (updateSkipTimer >= UPDATE_SKIP_TIME)
         {
-            updateSkipTimer -= UPDATE_SKIP_TIME;
+            updateSkipTimer = 0f;
         }
     }
 

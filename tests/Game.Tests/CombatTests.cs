@@ -67,7 +67,6 @@ public class CombatTests : GameTest
         Assert.True(Vector3.Distance(owner.Position, pet.Position) < 6f);
 
         Health(owner).TakeDamage(10000f, null);
-        // Entities live on their team's update clock, which runs 5 frames in 6 at 30 frames a second.
         Do("wait 19");
         Assert.True(Health(pet).IsAlive);
         Do("wait 6");
@@ -89,9 +88,9 @@ public class CombatTests : GameTest
 
         Health(pet).TakeDamage(1000f, null);
         Assert.False(EntityUtils.IsValid(owner.PetEntity));
-        Do("wait 10");
+        Do("wait 9.9");
         Assert.False(EntityUtils.IsValid(owner.PetEntity));
-        Do("wait 3");
+        Do("wait 0.3");
         Assert.True(EntityUtils.IsValidAndAlive(owner.PetEntity));
         Assert.Equal(TeamID.Friendly, owner.PetEntity.TeamId);
         Assert.Empty(Exceptions);

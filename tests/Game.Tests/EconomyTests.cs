@@ -327,13 +327,13 @@ public class EconomyTests : GameTest
         Tap(statue);
         Do("click IncreaseSpeed");
         AssertCost(15, 10, 0, "click ResearchButton");
-        Do("wait 20");
+        Do("wait 29.5");
 
         ResearchComponent research = statue.Get<ResearchComponent>(ComponentType.ResearchComponent);
         Assert.True(research.IsResearchInProgress);
         Assert.Null(GameObject.Find(Hud + "StatuePopup/ResearchSetGroup/ResearchButton"));
 
-        Do("wait 20");
+        Do("wait 1");
         Assert.Equal(1, research.ResearchLevel);
         Assert.Equal(0.5f, Context.Me.ResearchManager.GetGlobalResearchValue(ResearchType.IncreaseUnitSpeed));
         Assert.Equal(speed + 0.5f, move.Speed, 3);

@@ -9,24 +9,6 @@ public class EnemyTests : GameTest
 {
     const string BossTag = "towerRushRandomBoss";
 
-    // Keeps the matching entities standing, as a capture does: a killing hit is refilled while
-    // EntityAboutToDie is sent, so waves and bosses can run for long without ending the game.
-    void Protect(Func<Entity, bool> match)
-    {
-        Observe(EventId.EntityAboutToDie, e =>
-        {
-            if (match(e.Entity))
-            {
-                Health(e.Entity).SetCurHealth(Health(e.Entity).MaxHealth);
-            }
-        });
-    }
-
-    static bool IsTownCenter(Entity entity)
-    {
-        return entity.TypeId == "bldTownCenter";
-    }
-
     // Counts the heals of one point each that the entity gets.
     Func<int> CountHeals(Entity entity)
     {

@@ -60,6 +60,24 @@ public abstract class GameTest : IDisposable
         Context.Me.EventManager.RegisterObserver(eventId, (id, args) => handler(args));
     }
 
+    // Keeps the matching entities standing, as a capture does: a killing hit is refilled while
+    // EntityAboutToDie is sent, so waves and bosses can run for long without ending the game.
+    protected static void Protect(Func<Entity, bool> match)
+    {
+        Observe(EventId.EntityAboutToDie, e =>
+        {
+            if (match(e.Entity))
+            {
+                Health(e.Entity).SetCurHealth(Health(e.Entity).MaxHealth);
+            }
+        });
+    }
+
+    protected static bool IsTownCenter(Entity entity)
+    {
+        return entity.TypeId == "bldTownCenter";
+    }
+
     protected static string TextOf(string path)
     {
         return GameObject.Find(path).GetComponent<UnityEngine.UI.Text>().text;

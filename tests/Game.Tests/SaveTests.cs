@@ -153,6 +153,8 @@ public class SaveTests : GameTest
         int waveEnemies = 0;
         Observe(EventId.EntityInitialized, e => waveEnemies += IsWaveEnemy(e.Entity) ? 1 : 0);
         StartGame();
+        // The roaming bosses still come.
+        Protect(IsTownCenter);
         for (int i = 0; i < 40 && !IsShown(Hud + "GameOverPopup"); i++)
         {
             Do("wait 5");
