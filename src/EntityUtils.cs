@@ -259,14 +259,14 @@ public static class EntityUtils {
 	public static bool IsEntityOnScreenRect(this Entity entity, Vector3 startViewportPos, Vector3 endViewportPos) {
 		if(entity != null && entity.GO != null && entity.GO.activeSelf) {
 			Vector3 entityViewPos = Camera.main.WorldToViewportPoint(entity.Position);
-			return entityViewPos.x > startViewportPos.x && entityViewPos.x < endViewportPos.x && entityViewPos.y > endViewportPos.y && entityViewPos.y < startViewportPos.y;
+			return entityViewPos.z > 0f && entityViewPos.x > startViewportPos.x && entityViewPos.x < endViewportPos.x && entityViewPos.y > endViewportPos.y && entityViewPos.y < startViewportPos.y;
 		}
 		return false;
 	}
 	public static bool IsEntityOnScreen(this Entity entity) {
 		if (entity != null && entity.GO != null && entity.GO.activeSelf) {
 			Vector3 entityViewPos = Camera.main.WorldToViewportPoint(entity.Position);
-			return entityViewPos.x > 0f && entityViewPos.x < 1f && entityViewPos.y > 0f && entityViewPos.y < 1f;
+			return entityViewPos.z > 0f && entityViewPos.x > 0f && entityViewPos.x < 1f && entityViewPos.y > 0f && entityViewPos.y < 1f;
 		}
 		return false;
 	}
