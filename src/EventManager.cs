@@ -197,7 +197,7 @@ public class EventManager : ManagerBase {
     /// Private implementation of SendEvent
     /// </summary>
     private void SendEventHelper(EventId eventId, GameEvent gameEvent, bool poolCookie = true) {
-        List<EventObserver> list = this.observers[(int) eventId];
+        List<EventObserver> list = new List<EventObserver>(this.observers[(int) eventId]);
         for (int i = 0; i < list.Count; i++) {
             list[i](eventId, gameEvent);
         }
