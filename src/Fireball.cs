@@ -13,6 +13,7 @@ public class Fireball : MonoBehaviour
     public GameObject explotion;
 	protected GameObject owner;
     private Collider c;
+    private bool exploded;
 
     public GameObject Owner
     {
@@ -50,11 +51,12 @@ public class Fireball : MonoBehaviour
         //if anything intersect sphere then
         //get all the colliders in a radius and add a force on those objects
         //but we ignore collider from the main character and also other bullets
-        if (other.gameObject.layer == 2
+        if (exploded || other.gameObject.layer == 2
         || other.isTrigger || other.transform.root == owner.transform)
         {
             return;
         }
+        exploded = true;
         Collider[] insiders = Physics.OverlapSphere(transform.position, radius);
 
         foreach (Collider c in insiders)
