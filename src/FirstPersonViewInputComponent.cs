@@ -217,6 +217,11 @@ public class FirstPersonViewInputComponent : InputComponentBase
         if(hitNo > 0)
         {
             hit = hitResults[0];
+            for (int i = 1; i < hitNo; ++i)
+            {
+                if (hitResults[i].distance < hit.distance)
+                    hit = hitResults[i];
+            }
 
             // The entity is looked up on the root object of the collider, so a hit on any child
             // collider resolves to the same entity.
