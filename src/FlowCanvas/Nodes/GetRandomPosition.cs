@@ -20,11 +20,10 @@ namespace FlowCanvas.Nodes
         }
 
         private Vector3 GetPosition() {
-            Entity entity = graphBlackboard.GetEntity();
             float mDistance = minDistance.value;
             float bDistance = maxDistance.value;
 
-            Vector3 position = Utils.GetRandomPosition(mDistance, bDistance, entity.Position);
+            Vector3 position = Utils.GetRandomPosition(mDistance, bDistance, basePosition.value);
             position = new Vector3(position.x, 0, position.z);
 
             return position;
