@@ -21,7 +21,7 @@ namespace FlowCanvas.Nodes
 
             var id = randomTierChance < 0.2f ? "charEnemyArcherSummonTowerRush" : "charEnemySummonTowerRush";
             if (randomTierChance < chanceForBoss) {
-                id = randomTierChance < chanceForBoss ? "charEnemyWizardSummonTowerRush" : "charEnemyBossSummonTowerRush";
+                id = UnityEngine.Random.value < chanceForBoss ? "charEnemyWizardSummonTowerRush" : "charEnemyBossSummonTowerRush";
                 id = randomTierChance < chanceForBoss / 2 ? "charEnemyPlayerQueenSummonTowerRush" : id;
                 randomTierChance = UnityEngine.Random.value;
 
