@@ -53,6 +53,9 @@ namespace FlowCanvas.Nodes
 		void DoSet(Blackboard bb, string name, T value) {
 
 			Variable<T> variable = bb.GetVariable<T>(name);
+			if (variable == null) {
+				return;
+			}
 
 			if (operation != OperationMethod.Set) {
                 if (typeof(T) == typeof(float))
