@@ -15,7 +15,7 @@ namespace FlowCanvas.Nodes {
             for (int i = list.Count - 1; i > 0; i--) 
             {
                 // Example: with i = 3 and a value of 0.6, r = floor(2.4) = 2.
-                int r = (int)Mathf.Floor(Random.value * (i + 1));
+                int r = Mathf.Min((int)Mathf.Floor(Random.value * (i + 1)), i);
                 T tmp = list[i];
                 list[i] = list[r];
                 list[r] = tmp;
