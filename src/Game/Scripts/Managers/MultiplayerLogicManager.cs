@@ -58,7 +58,7 @@ namespace Game.Scripts.Managers
 
             // The manual target is applied before the regular target, and only through
             // TrySetManualTargetIfValid.
-            if (manualTargetNumber != -1)
+            if (manualTargetNumber != -1 && EntityFactory.EntityDictionary.ContainsKey(manualTargetNumber))
             {
                 Entity manualTargetEntity = EntityFactory.EntityDictionary[manualTargetNumber];
 
@@ -68,7 +68,7 @@ namespace Game.Scripts.Managers
                 }
             }
 
-            if (targetNumber != -1)
+            if (targetNumber != -1 && EntityFactory.EntityDictionary.ContainsKey(targetNumber))
             {
                 Entity targetEntity = EntityFactory.EntityDictionary[targetNumber];
 
