@@ -279,6 +279,7 @@ public class GameComponentBase : MonoBehaviour
             ComponentList.Remove(component);
             Components[(int)type] = null;
             hasComponents = ComponentList.Count > 0;
+            component.UnregisterEvents();
             Destroy(component);
         }
     }
