@@ -241,6 +241,7 @@ public class GameModeCampaign : GameModeObject {
         generalSpawnPosList = new List<Vector3>(numGeneralSpawnPositions);
         for (int i = 0; i < numGeneralSpawnPositions; ++i) {
             Vector2 normalizedPos = generalNormalizedSpawnPosList[i];
+            generalSpawnPosList.Add(mapGenerator.CreateCircleRoom(normalizedPos.x, normalizedPos.y, generalRoomSizeList[i]));
         }
     }
 
