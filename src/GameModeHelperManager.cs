@@ -273,6 +273,7 @@ public class GameModeHelperManager : ManagerBase, ISaveable
         numResourceIncreasePerSec = reader.Read<float>();
         resourceAccumulator = reader.Read<float>();
 
+        currentWave.Initialize(timeBeforeStart, waveNumber, minTimeBetweenSpawns, maxTimeBetweenSpawns, numEnemies);
         currentWave.Load(reader);
 
         towerSpawner.Load(reader);
