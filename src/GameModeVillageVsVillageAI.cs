@@ -77,7 +77,7 @@ public class GameModeVillageVsVillageAI : GameModeObject
         this.hasMultipleEnemies = hasMultipleEnemies;
     }
     public override bool IsEnemyTeamInPlay(TeamID teamId) =>
-        teamId == TeamID.Enemy || teamId == TeamID.Enemy2;
+        teamId == TeamID.Enemy || (hasMultipleEnemies && teamId == TeamID.Enemy2);
     public override bool ShouldSetDefaultStance(TeamID teamId) =>
         teamId == Context.Me.PlayerContextManager.LocalPlayerTeamId || teamId == TeamID.Enemy || teamId == TeamID.Enemy2; // note: neutrals will not be aggressive
     public override string GetAIBehaviourName() => "BehaviourTree_AIManager";
