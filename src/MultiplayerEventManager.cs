@@ -138,7 +138,7 @@ public static class MultiplayerEventManager
             case (byte)NetworkEvents.PerformTurnSentByServer:
                 object[] performTurnData = (object[])data;
 
-                if(performTurnData != null)
+                if(performTurnData != null && performTurnData.Length > 0)
                 {
                     Debug.LogErrorFormat("PerformTurn Event: Count: {0}", (int)performTurnData[0]);
                 }
