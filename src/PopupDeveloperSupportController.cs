@@ -119,6 +119,7 @@ public class PopupDeveloperSupportController : PopupControllerBase
       ObserveEvent(EventId.UISupportButtonClicked);
       ObserveEvent(EventId.IAPConsumablePurchased);
       ObserveEvent(EventId.RemoteSettingsUpdated);
+      ObserveEvent(EventId.GameStarted);
    }
 
 
