@@ -125,6 +125,7 @@ public class PopupLanguageController : PopupControllerBase
     public override void RegisterEvents()
     {
         ObserveEvent(EventId.UIMainMenuLanguageClicked);
+        ObserveEvent(EventId.GameStarted);
     }
 
     public override void OnEvent(EventId eventId, GameEvent args)
