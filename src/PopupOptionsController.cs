@@ -113,6 +113,7 @@ public class PopupOptionsController : PopupControllerBase
     //-----------------------
     public override void RegisterEvents()
     {
+        ObserveEvent(EventId.GameStarted);
         ObserveEvent(EventId.UIMainMenuOptionsClicked);
         ObserveEvent(EventId.AppFreeVersionUnlocked);
         ObserveEvent(EventId.LanguageChanged);
