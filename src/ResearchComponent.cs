@@ -144,12 +144,13 @@ public class ResearchComponent : EntityComponentBase {
 
     public override void DoUpdate(float dt) {
         base.DoUpdate(dt);
-        if (HasResearchStarted && ResearchTimer < ResearchTime) {
+        float duration = (ResearchTime == 0f) ? 0.01f : ResearchTime;
+        if (HasResearchStarted && ResearchTimer < duration) {
             ResearchTimer += dt;
-            if (ResearchTimer >= ResearchTime) {
+            if (ResearchTimer >= duration) {
                 // Clamping makes PercentComplete exactly 1, so the completion check passes even
                 // when dt overshoots.
-                ResearchTimer = ResearchTime;
+                ResearchTimer = duration;
                 CheckIfResearchCompleted();
             }
         }
