@@ -45,6 +45,8 @@ public class ResourceManager : ManagerBase, ISaveable
 
     private float RESOURCE_PER_SECOND = 0.5f;
 
+    private int appliedResearchCapBonus;
+
     private Sprite foodIcon;
 
     private Sprite woodIcon;
@@ -113,7 +115,12 @@ public class ResourceManager : ManagerBase, ISaveable
         {
             // Research changes only the caps; current amounts are kept.
             case EventId.ResearchMaxResourceCapCompleted:
-                RefreshResourceMaxLimits();
+                int researchCapBonus = (int)Context.Me.ResearchManager.GetGlobalResearchValue(ResearchType.IncreaseMaxResourceCap);
+                int researchCapDelta = researchCapBonus - appliedResearchCapBonus;
+                appliedResearchCapBonus = researchCapBonus;
+                SetResourceMax(GetResourceMax(ResourceType.Stone) + researchCapDelta, ResourceType.Stone);
+                SetResourceMax(GetResourceMax(ResourceType.Food) + researchCapDelta, ResourceType.Food);
+                SetResourceMax(GetResourceMax(ResourceType.Wood) + researchCapDelta, ResourceType.Wood);
                 break;
             // Amounts are announced first so listeners see the loaded values. A saved game keeps
             // them, while a new game overwrites them with the game mode's starting amounts.
@@ -343,6 +350,7 @@ public class ResourceManager : ManagerBase, ISaveable
         SetResourceMax(GetResourceMax(ResourceType.Stone) + (int)Context.Me.ResearchManager.GetGlobalResearchValue(ResearchType.IncreaseMaxResourceCap), ResourceType.Stone);
         SetResourceMax(GetResourceMax(ResourceType.Food) + (int)Context.Me.ResearchManager.GetGlobalResearchValue(ResearchType.IncreaseMaxResourceCap), ResourceType.Food);
         SetResourceMax(GetResourceMax(ResourceType.Wood) + (int)Context.Me.ResearchManager.GetGlobalResearchValue(ResearchType.IncreaseMaxResourceCap), ResourceType.Wood);
+        appliedResearchCapBonus = (int)Context.Me.ResearchManager.GetGlobalResearchValue(ResearchType.IncreaseMaxResourceCap);
     }
 
     private void RefreshResourceLimits()
@@ -741,6 +749,8 @@ public class ResourceManager : ManagerBase, ISaveable
         ResourceFoodMax = reader.Read<int>();
         ResourceWoodMax = reader.Read<int>();
         ResourceGoldMax = reader.Read<int>();
+        // The saved caps already hold the research bonus, which the ResearchManager loaded first.
+        appliedResearchCapBonus = (int)Context.Me.ResearchManager.GetGlobalResearchValue(ResearchType.IncreaseMaxResourceCap);
         
         ResourceFood = reader.Read<int>();
         ResourceWood = reader.Read<int>();

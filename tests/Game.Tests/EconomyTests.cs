@@ -342,6 +342,20 @@ public class EconomyTests : GameTest
     }
 
     [Fact]
+    public void J10_TheResourceCapResearchAddsToTheCapsThatStandingStorageBuildingsRaised()
+    {
+        StartGame();
+        Build("Mill", "bldMill");
+        Entity statue = Build("Statue", "bldStatue");
+        Tap(statue);
+        Context.Me.EventManager.SendEvent(EventId.UIDebugFullResourcesClicked);
+        Do("click ResourceCap", "click ResearchButton", "wait 31");
+
+        Assert.Equal(250, Resources.ResourceFoodMax);
+        Assert.Equal(150, Resources.ResourceWoodMax);
+    }
+
+    [Fact]
     public void J10_AResearchNeedsItsCostAndCanBeClaimedByOneStatueOnly()
     {
         StartGame();
