@@ -20,6 +20,10 @@ public class ScreenFlyTextController : ScreenControllerBase
 				FlyTextGO.SetActive(false);
 				FlyText.text = string.Empty;
 				FlyImage.sprite = null;
+				if (Sequence != null)
+				{
+					Sequence.Kill();
+				}
 				Sequence = null;
 			}
 		}
@@ -185,7 +189,7 @@ public class ScreenFlyTextController : ScreenControllerBase
 		}
 		else
 		{
-			wrapper.FlyImage.sprite = value > 0 ? healthIcon : null;
+			wrapper.FlyImage.sprite = value > 0 ? healthIcon : healthDecreasedIcon;
 		}
 
 		var offsetVector = new Vector2(0, lastOffsetCache * -40f);

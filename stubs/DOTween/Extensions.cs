@@ -77,7 +77,7 @@ namespace DG.Tweening
         }
 
         // complete: jumps to the end first, firing the callbacks on the way.
-        public static void Kill(this Tween t, bool complete)
+        public static void Kill(this Tween t, bool complete = false)
         {
             t.Kill(complete);
         }
