@@ -85,6 +85,10 @@ public class ScreenHealthBarController : ScreenControllerBase
                 UpdateHealthBar(wrapper, 1f);
                 if (!wrapper.IsActive)
                 {
+                    if (wrapper.Entity != null && wrapper.Entity.HealthBarCache == wrapper)
+                    {
+                        wrapper.Entity.HealthBarCache = null;
+                    }
                     wrapper.Reset();
                     healthbarPool.Push(wrapper);
                     healthBarList.RemoveAt(i);
@@ -193,11 +197,12 @@ public class ScreenHealthBarController : ScreenControllerBase
         if (!Utils.IsEqual(curHealth, entity.Get<HealthComponent>(ComponentType.HealthComponent).CurHealth, 0.001f))
         {
             curHealth = entity.Get<HealthComponent>(ComponentType.HealthComponent).CurHealth;
+            wrapper.CurHealth = curHealth;
             float pct = curHealth / entity.Get<HealthComponent>(ComponentType.HealthComponent).MaxHealth;
 
             wrapper.HealthBarImage.fillAmount = pct;
             bool show = pct < 0.99f && !Utils.IsEqual(pct, wrapper.LastShownHealthPct, 0.001f);
-            if (show && !wrapper.HealthBarGO.activeSelf)
+            if (show)
             {
                 wrapper.HealthBarGO.SetActive(true);
                 wrapper.LastShownHealthPct = pct;
