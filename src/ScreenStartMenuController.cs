@@ -95,8 +95,8 @@ public class ScreenStartMenuController : ScreenControllerBase
 
     void RefreshGameCenterButtonsVisibility()
     {
-        ShowButton("Achievements", ShouldShowGameCenterAchievementButton());
-        ShowButton("LeaderBoard", ShouldShowGameCenterLeaderboardButton());
+        ShowButton("Achievements", lastShowSet && ShouldShowGameCenterAchievementButton());
+        ShowButton("LeaderBoard", lastShowSet && ShouldShowGameCenterLeaderboardButton());
     }
 
     void OnUnlockFullVersionIAPClicked()
@@ -378,6 +378,7 @@ public class ScreenStartMenuController : ScreenControllerBase
     }
 
 	private GameObject mLogo;
+	private bool mLogoRequested;
 	IEnumerator CreateLogo(bool show)
 	{
 		if(null == mLogo)
@@ -388,11 +389,13 @@ public class ScreenStartMenuController : ScreenControllerBase
 			if(null != www.error)
 			{
 				Debug.LogWarning("Loading " + url + " failed: " + www.error);
+				www.Dispose();
 				yield break;
 			}
 			else
 			{
 				var tex = www.texture;
+				www.Dispose();
 				var sprite = Sprite.Create(tex, new Rect(0, 0, tex.width, tex.height), new Vector2(0.5f, 0.5f));
 				mLogo = new GameObject ("logo");
 				mLogo.AddComponent<Image> ().sprite = sprite;
@@ -408,7 +411,7 @@ public class ScreenStartMenuController : ScreenControllerBase
 					rt.pivot = new Vector2 (0.5f, 0f);
 					rt.anchoredPosition = new Vector3 (0f, 200 + 60f, 0f);
 				}
-				mLogo.SetActive (show);
+				mLogo.SetActive (lastShowSet);
 				mLogo.layer = 5;	//ScreenUI
 				Debug.Log ("logo created");
 			}
@@ -419,7 +422,8 @@ public class ScreenStartMenuController : ScreenControllerBase
 		if (null != mLogo) {
 			mLogo.SetActive (show);
 			Debug.Log ("logo show: " + show);
-		} else {
+		} else if (!mLogoRequested) {
+			mLogoRequested = true;
 			StartCoroutine (CreateLogo (show));
 		}
 	}

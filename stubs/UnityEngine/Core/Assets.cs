@@ -131,6 +131,11 @@ namespace UnityEngine
 
         public string error { get; }
 
+        // The stand-in holds no native resources; the read bytes go with the object.
+        public void Dispose()
+        {
+        }
+
         // A texture of the size a PNG file gives in its header (the stand-in keeps no pixels).
         public Texture2D texture
         {
