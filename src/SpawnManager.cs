@@ -214,12 +214,16 @@ public class SpawnManager : ManagerBase
 
     private void ProcessSpawnInfoList()
     {
-        for (int i = 0; i < spawnInfoList.Count; i++)
+        for (int i = spawnInfoList.Count - 1; i >= 0; i--)
         {
             var item = spawnInfoList[i];
             // Retries run with isRetry set, so items are never added again while the list is
             // walked.
             HandleSpawnType(item.Entity, item.SpawnTypeNum, item.Cookie, true);
+            if (EntityFactory.EntityDictionary.ContainsKey((int)item.Cookie))
+            {
+                spawnInfoList.RemoveAt(i);
+            }
         }
     }
 
