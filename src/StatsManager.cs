@@ -99,6 +99,13 @@ public class StatsManager : ManagerBase, ISaveable
 			allTimeStats.Add(statId, new Stat(statId, 0));
 			currentStats.Add(statId, new Stat(statId, 0));
 		}
+
+		// Kept out of statList so the saved layout stays the same
+		foreach (string statId in new string[] { STAT_TREES_BUILT, STAT_FARMS_BUILT, STAT_STONEMINES_BUILT })
+		{
+			allTimeStats.Add(statId, new Stat(statId, 0));
+			currentStats.Add(statId, new Stat(statId, 0));
+		}
 	}
 	
 	public override void Initialize ()
@@ -224,10 +231,10 @@ public class StatsManager : ManagerBase, ISaveable
 						{
 							IncrementStat(STAT_VILLAGERS_DEAD);
 						}
-						else if (EntityUtils.HasTag(deadEntity, "Deer"))
-						{
-							IncrementStat(STAT_DEERS_KILLED);
-						}
+					}
+					else if (EntityUtils.HasTag(deadEntity, "Deer"))
+					{
+						IncrementStat(STAT_DEERS_KILLED);
 					}
 				}
 				break;
