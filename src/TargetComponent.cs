@@ -45,6 +45,7 @@ public class TargetComponent: EntityComponentBase {
 	public override void Initialize ()
 	{
 		SEARCH_TIME = UnityEngine.Random.Range(0.5f, 0.9f);
+		VisionRangeSquared = visionRange * visionRange;
 
 		ClearAllTargets();
 		HitLocator = Utils.FindGameObject(Entity.GO, "locator_hit");
