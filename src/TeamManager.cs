@@ -34,7 +34,7 @@ public class TeamManager : ManagerBase
 
         AddEnemyTeams(TeamID.Hostile, (int)TeamID.Friendly, (int)TeamID.Friendly2, (int)TeamID.Enemy, (int)TeamID.Enemy2, (int)TeamID.Hostile2, (int)TeamID.HostileNatural, (int)TeamID.FriendlyNeutral);
 
-        AddEnemyTeams(TeamID.Hostile2, (int)TeamID.Friendly, (int)TeamID.Friendly2, (int)TeamID.Enemy, (int)TeamID.Enemy2, (int)TeamID.Hostile, (int)TeamID.HostileNatural);
+        AddEnemyTeams(TeamID.Hostile2, (int)TeamID.Friendly, (int)TeamID.Friendly2, (int)TeamID.Enemy, (int)TeamID.Enemy2, (int)TeamID.Hostile, (int)TeamID.HostileNatural, (int)TeamID.FriendlyNeutral);
 
         AddEnemyTeams(TeamID.HostileNatural, (int)TeamID.Friendly, (int)TeamID.Friendly2, (int)TeamID.Enemy, (int)TeamID.Enemy2, (int)TeamID.Hostile, (int)TeamID.Hostile2, (int)TeamID.FriendlyNeutral);
 
