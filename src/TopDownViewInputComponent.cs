@@ -192,7 +192,7 @@ public class TopDownViewInputComponent : InputComponentBase
 
     public override bool IsNoTouchPresent()
     {
-        return Input.touchCount == 0 && !IsMouseClickPresent() && !isSimulatedSecondTouchPresent;
+        return Input.touchCount == 0 && !IsMouseClickPresent();
     }
 
     public override bool IsOnlyOneTouchPresent()
