@@ -44,7 +44,7 @@ public class TriggerZoneManager : ManagerBase
 				break;
             case "crystalMine":
                 goalTeamId = Context.Me.PlayerContextManager.LocalPlayerTeamId;
-                if (!this.IsMineCaptured)
+                if (entityEntered.TeamId == goalTeamId && !this.IsMineCaptured)
                 {
                     this.IsMineCaptured = true;
                     Context.Me.EventManager.SendEvent(EventId.CrystalMineCaptured, true);
