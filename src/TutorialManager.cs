@@ -222,17 +222,18 @@ public class TutorialManager : ManagerBase, ISaveable
     {
         if (show)
         {
-            // With more than two buildings the state moves to Villager, yet the rest of this call
-            // still places the marker and posts the building text.
+            // With more than two buildings the state moves to Villager and the building step is
+            // skipped without text or marker.
             if (this.GetNumBuildingsMade() > 2)
             {
                 this.SwitchState(TutorialState.Villager);
+                return;
             }
 
             Entity entity = null;
             // Places the marker on a random empty site of the main player; if none is found, the
             // marker keeps its last position.
-            if (Context.Me.PlayerContextManager.GetMainPlayer().BuildingManager.TryGetRandomEmptySiteEntity(out entity))
+            if (this.SelectedSiteGO != null && Context.Me.PlayerContextManager.GetMainPlayer().BuildingManager.TryGetRandomEmptySiteEntity(out entity))
             {
                 this.SelectedSiteGO.transform.position = entity.Position;
             }
