@@ -162,6 +162,7 @@ public class iOSManagers
 
         try
         {
+            GameCenterManager.OnAuthFinished -= OnAuthFinished;
             GameCenterManager.OnAuthFinished += OnAuthFinished;
             GameCenterManager.Init();
         }
@@ -365,6 +366,7 @@ public class iOSManagers
     {
         if (IsiCloudReady)
         {
+            save.ActionDataLoaded -= HandleActionDataLoaded;
             save.ActionDataLoaded += HandleActionDataLoaded;
             save.LoadData();
         }
