@@ -26,6 +26,7 @@ public class PopupMultiplayerConnectionController : PopupControllerBase
     {
         ObserveEvent (EventId.UIMultiplayerConnectionPopupRequested);
         ObserveEvent (EventId.RemoteSettingsUpdated);
+        ObserveEvent (EventId.GameStarted);
     }
 
     public override void OnEvent(EventId eventId, GameEvent args)

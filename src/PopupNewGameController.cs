@@ -74,6 +74,7 @@ public class PopupNewGameController : PopupControllerBase
         ObserveEvent (EventId.UINewGamePopupRequested);
         ObserveEvent (EventId.RemoteSettingsUpdated);
         ObserveEvent(EventId.LanguageChanged);
+        ObserveEvent(EventId.GameStarted);
     }
 
     public override void OnEvent(EventId eventId, GameEvent args)

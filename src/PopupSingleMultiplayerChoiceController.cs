@@ -48,6 +48,7 @@ public class PopupSingleMultiplayerChoiceController : PopupControllerBase
     {
         ObserveEvent(EventId.UISingleMultiplayerPopupRequested);
         ObserveEvent(EventId.RemoteSettingsUpdated);
+        ObserveEvent(EventId.GameStarted);
     }
     public override void OnEvent(EventId eventId, GameEvent args)
     {

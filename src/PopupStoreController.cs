@@ -26,6 +26,7 @@ public class PopupStoreController : PopupControllerBase
         ObserveEvent(EventId.AppFreeVersionUnlocked);
         ObserveEvent(EventId.IAPTypeUnlocked);
         ObserveEvent(EventId.IAPPurchaseSuccess);
+        ObserveEvent(EventId.GameStarted);
     }
     public override void OnEvent(EventId eventId, GameEvent args)
     {

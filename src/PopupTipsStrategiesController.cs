@@ -46,6 +46,7 @@ public class PopupTipsStrategiesController : PopupControllerBase
     public override void RegisterEvents()
     {
         ObserveEvent(EventId.UITipsStrategiesButtonClicked);
+        ObserveEvent(EventId.GameStarted);
     }
     public override void OnEvent(EventId eventId, GameEvent args)
     {
