@@ -9,9 +9,9 @@
 // properties with a setter, converted to the member's type: numbers, bools, strings, enums by name, Vector2 as [x,y],
 // Vector3 as [x,y,z], and arrays of those. A string starting with "@" is a reference by path from the scene's roots
 // ("@A/B/C"), giving the GameObject, or for a Component-typed field that component; "@A/B:TypeName" picks the
-// component of that full type name. Any other string for a UnityEngine.Object field is a Resources path (Resources.Load of the field's
-// type). Objects are all created first, then fields are set, then (for a scene) the active objects are woken: Awake
-// and OnEnable, then Start in the next frame.
+// component of that full type name. Any other string for a UnityEngine.Object field is a Resources path
+// (Resources.Load of the field's type). Objects are all created first, then fields are set, then (for a scene) the
+// active objects are woken: Awake and OnEnable, then Start in the next frame.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
