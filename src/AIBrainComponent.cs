@@ -71,6 +71,7 @@ public class AIBrainComponent : EntityComponentBase, IAIBrainComponent
 		else if ( actionEvaluationTimer <= 0.0f )
 		{
 			actionEvaluationTimer = ACTION_EVALUATION_INTERVAL;
+			Context.Me.AIBrainManager.QueueBrain( this );
 		}
 
 		if ( actionEvaluationTimer > 0.0f )

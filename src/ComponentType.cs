@@ -2,7 +2,7 @@
 /// Lists the component, manager, input, screen and popup kinds in one numbered sequence, so a
 /// single enum type can name any of them. Values start with Nothing at 0, which is the default of
 /// an unset field, and rise by one, so AIBrainComponent is 1 and AnimationComponent is 2. Count is
-/// not a kind but the number of members before it, here 92, so it can serve as an array length or
+/// not a kind but the number of members before it, here 93, so it can serve as an array length or
 /// loop bound over all kinds. Inserting or reordering members shifts every later value and Count,
 /// so stored numbers would then read as different kinds.
 /// </summary>
@@ -73,6 +73,7 @@ public enum ComponentType
 
     PlayerContextManager,
     SaveGameManager,
+    AIBrainManager,
     InputManager,
     PlayerManager,
     BuildingManager,

@@ -38,6 +38,7 @@ public class Context : GameComponentBase
     public GameplayManager GameplayManager { get; private set; }
     public PlayerContextManager PlayerContextManager { get; private set; }
     public SaveGameManager SaveGameManager { get; private set; }
+    public AIBrainManager AIBrainManager { get; private set; }
 
     public bool IsGameActive
     {
@@ -94,6 +95,7 @@ public class Context : GameComponentBase
         GameplayManager = Add<GameplayManager>(ComponentType.GameplayManager);
         PlayerContextManager = Add<PlayerContextManager>(ComponentType.PlayerContextManager);
         SaveGameManager = Add<SaveGameManager>(ComponentType.SaveGameManager);
+        AIBrainManager = Add<AIBrainManager>(ComponentType.AIBrainManager);
 
         Create();
         StatsManager.LoadAllTimeStats();

@@ -53,9 +53,9 @@ public class GameComponentBase : MonoBehaviour
     {
         GO = go;
 
-        // Size 92 bounds ComponentType. A type whose int value is 92 or more makes Add, Has, Get
+        // Size 93 bounds ComponentType. A type whose int value is 93 or more makes Add, Has, Get
         // and Remove throw IndexOutOfRangeException.
-        Components = new GameComponentBase[92];
+        Components = new GameComponentBase[93];
         ComponentList = new List<GameComponentBase>();
         hasComponents = false;
     }
